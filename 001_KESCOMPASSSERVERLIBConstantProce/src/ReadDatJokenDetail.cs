@@ -1,0 +1,21 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// SP_MIT_DatJoken_Detail_Read
+    /// </summary>
+    public static class ReadDatJokenDetail
+    {
+        /// <summary>
+        /// 物件NO
+        /// </summary>
+        public const string PRM_BUKEN_NO_INT = "BUKEN_NO";
+
+        /// <summary>
+        /// 型 見積条件明細
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtDatJokenDetail);
+    }
+}

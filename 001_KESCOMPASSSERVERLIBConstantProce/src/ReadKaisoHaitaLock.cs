@@ -1,0 +1,26 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// 解総（LOCK）確認
+    /// </summary>
+    public static class ReadKaisoHaitaLock
+    {
+        /// <summary>
+        /// KEY情報（UDT：内訳情報KEY型）
+        /// </summary>
+        public const string PRM_KEY_BUKEN_UCHIWAKE_TYPE = nameof(UdtKeyBukenUchiwakePrm);
+
+        /// <summary>
+        /// KEY情報（UDT：内訳情報KEY型）
+        /// </summary>
+        public static readonly Type TYPE_KEY_BUKEN_UCHIWAKE = typeof(UdtKeyBukenUchiwakePrm);
+
+        /// <summary>
+        /// 排他判定（UDT：ロック結果型）
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtUchiwakeHaitaRet);
+    }
+}

@@ -1,0 +1,16 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// 工数種別 取得処理
+    /// </summary>
+    public static class ReadKosuShubetsuList
+    {
+        /// <summary>
+        /// マスタのの型
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtMstKosuShubetsu);
+    }
+}

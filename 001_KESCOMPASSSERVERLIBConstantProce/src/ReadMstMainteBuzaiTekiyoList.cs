@@ -1,0 +1,19 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// Row type for reading BuzaiTekiyo rows; no named parameters.
+    /// </summary>
+    public static class ReadMstMainteBuzaiTekiyoList
+    {
+
+        #region 戻り値の型
+        /// <summary>
+        /// 戻り値の型(UdtMstBuzaiTekiyo)
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtMstBuzaiTekiyo);
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// Holds the record type that result rows from the procurement-classification list read are
+    /// mapped to.
+    /// </summary>
+    public static class ReadMstMainteChotatsuBunruiList
+    {
+        /// <summary> OUTPUT_TYPE </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType.UdtMstChotatsuBunrui);
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// Keyed by SEDAI_NO; the B variant takes BUKEN_NO.
+    /// </summary>
+    public static class ReadMstMainteKaisoHasuList
+    {
+        public const String PRM_SEDAI_NO_INT = "SEDAI_NO";
+
+        public static readonly Type OUTPUT_TYPE = typeof(UdtMstKaisoHasu);
+    }
+}

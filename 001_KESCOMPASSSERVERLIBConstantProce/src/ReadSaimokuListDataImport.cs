@@ -1,0 +1,31 @@
+using System;
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// 細目名称一括取得 定数定義クラス
+    /// </summary>
+    public static class ReadSaimokuListDataImport
+    {
+        /// <summary>
+        /// 物件番号型
+        /// </summary>
+        public const string PRM_BUKEN_NO_INT = "BUKEN_NO";
+
+        /// <summary>
+        /// システム種別型
+        /// </summary>
+        public const string PRM_SYSTEM_TYPE_INT = "SYSTEM_TYEP";
+
+        /// <summary>
+        /// 世代管理番号型
+        /// </summary>
+        public const string PRM_SEDAI_KANRI_NO_INT = "SEDAI_KANRI_NO";
+
+        /// <summary>
+        /// 出力型
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtReadSaimokuListRet);
+    }
+}

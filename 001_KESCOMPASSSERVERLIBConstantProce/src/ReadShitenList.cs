@@ -1,0 +1,18 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// Row type for reading the branch list; no named parameters.
+    /// </summary>
+    public static class ReadShitenList
+    {
+        #region 戻り値の型
+        /// <summary>
+        /// 戻り値の型(UdtReadShitenListRet)
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtReadShitenListRet);
+        #endregion
+    }
+}

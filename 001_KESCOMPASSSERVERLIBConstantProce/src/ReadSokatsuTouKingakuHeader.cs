@@ -1,0 +1,26 @@
+using System;
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+	/// <summary>
+	/// 総括等内訳取得用のパラメータクラス
+	/// </summary>
+	public class ReadSokatsuTouKingakuHeader
+	{
+		/// <summary>
+        /// 物件番号
+		/// </summary>
+		public const string PRM_BUKEN_INT = "BUKEN_NO";
+        
+        /// <summary>
+        /// 物件完了区分
+        /// </summary>
+		public const string PRM_MOTO_TEI_INT = "MOTOTEI_KBN";
+
+		/// <summary>
+		/// 返却のデータ型
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtSokatsuTou);
+	}
+}

@@ -1,0 +1,31 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// 内訳労務一覧取得
+    /// </summary>
+    public static class ReadUchiwakeRomuList
+    {
+        /// <summary>
+        /// 物件№（INT）
+        /// </summary>
+        public const string PRM_BUKEN_NO_INT = "BUKEN_NO";
+
+        /// <summary>
+        /// 内訳番号（BIGINT）
+        /// </summary>
+        public const string PRM_UCHIWAKE_NO_BIGINT = "UCHIWAKE_NO";
+
+        /// <summary>
+        /// 解総区分（INT）
+        /// </summary>
+        public const string PRM_KAISO_KBN_INT = "KAISO_KBN";
+
+        /// <summary>
+        /// 内訳労務（UDT：内訳_労務情報I/O型）
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtIOUchiwakeRomuInf);
+    }
+}

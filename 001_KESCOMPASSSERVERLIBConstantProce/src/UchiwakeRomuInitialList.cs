@@ -1,0 +1,26 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// 内訳労務初期取得
+    /// </summary>
+    public static class UchiwakeRomuInitialList
+    {
+        /// <summary>
+        /// 初期取得prm（UDT：内訳_概総情報初期取得prm型）
+        /// </summary>
+        public const string PRM_UCHIWAKE_INF_INITIAL_PRM_TYPE = nameof(UdtUchiwakeInfInitialPrm);
+
+        /// <summary>
+        /// 初期取得prm（UDT：内訳_概総情報初期取得prm型）
+        /// </summary>
+        public static readonly Type TYPE_UCHIWAKE_INF_INITIAL_PRM = typeof(UdtUchiwakeInfInitialPrm);
+
+        /// <summary>
+        /// 内訳労務（UDT：内訳_労務情報I/O型）
+        /// </summary>
+        public static readonly Type OUTPUT_TYPE = typeof(UdtIOUchiwakeRomuInf);
+    }
+}

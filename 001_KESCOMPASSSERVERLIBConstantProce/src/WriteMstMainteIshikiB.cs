@@ -1,0 +1,18 @@
+using System;
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    public static class WriteMstMainteIshikiB
+    {
+        public const String PRM_BUKEN_NO_INT = "BUKEN_NO";
+        /// <summary>
+        /// Must equal the class name UdtMstIshikiB, the row type that ReadMstMainteIshikiBList
+        /// returns.
+        /// </summary>
+        public const String PRM_MST_ISHIKI_B_LIST_TYPE = "UdtMstIshikiB";
+        public const String PRM_MST_MEISHO_TEKIYO_KYE_TYPE = "UdtMeishoTekiyoPrm";
+
+        public static readonly Type TYPE_MST_MEISHO_TEKIYO_KYE_LIST = typeof(UdtMeishoTekiyoPrm);
+    }
+}

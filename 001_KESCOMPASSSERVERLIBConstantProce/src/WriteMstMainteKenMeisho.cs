@@ -1,0 +1,14 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+	/// <summary>
+	/// Writes the master list. The repeated MST in the field name is kept as written.
+	/// </summary>
+	public static class WriteMstMainteKenMeisho
+	{
+		public static readonly Type TYPE_MST_MST_KEN_MEISHO_LIST = typeof(UdtMstKenMeisho);	// EXPLODE
+
+		public const string PRM_MST_KEN_MEISHO_LIST_TYPE = "UdtMstKenMeisho";	// EXPLODE
+	}
+}

@@ -1,0 +1,32 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+    /// <summary>
+    /// Names and types for writing RomuTankaB master rows for one BUKEN_NO, filtered by the
+    /// Shumoku/Kamoku/Saimoku keys.
+    /// </summary>
+    public static class WriteMstMainteRomuTankaB
+    {
+        #region パラメータ名称
+        public const string PRM_BUKEN_NO_INT = "BUKEN_NO";
+        public const string PRM_MST_ROMU_TANKA_B_LIST_TYPE = "UdtMstRomuTankaB";
+        /// <summary>
+        /// The string must stay equal to the table type name the procedure declares.
+        /// </summary>
+        public const string PRM_MST_SHUMOKU_KAMOKU_SAIMOKU_KYE_TYPE = "UdtShumokuKamokuSaimokuPrm";
+        #endregion
+
+        #region パラメータタイプ
+        /// <summary>
+        /// パラメータタイプ(UdtShumokuKamokuSaimokuPrm)
+        /// </summary>
+        public static readonly Type TYPE_MST_SHUMOKU_KAMOKU_SAIMOKU_KYE_LIST = typeof(UdtShumokuKamokuSaimokuPrm);
+        /// <summary>
+        /// パラメータタイプ(UdtMstRomuTankaB)
+        /// </summary>
+        public static readonly Type TYPE_MST_MST_ROMU_TANKA_B_LIST = typeof(UdtMstRomuTankaB);
+        #endregion
+    }
+}

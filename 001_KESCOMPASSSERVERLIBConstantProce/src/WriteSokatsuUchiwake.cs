@@ -1,0 +1,21 @@
+using System;
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+
+namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
+{
+	/// <summary>
+    /// 総括内訳データ登録用のパラメータクラス
+	/// </summary>
+	public class WriteSokatsuUchiwake
+	{
+        /// <summary>
+        /// 総括内訳Dataクラスのパラメータ名
+        /// </summary>
+		public const string PRM_SOKATSU_UCHIWAKE_TYPE = "UdtSokatsuUchiwake";
+
+        /// <summary>
+        /// 総括内訳Dataクラスのパラメータのタイプ
+        /// </summary>
+		public static readonly Type TYPE_SOKATSU_UCHIWAKE_PRM = typeof(UdtSokatsuUchiwake);
+	}
+}
