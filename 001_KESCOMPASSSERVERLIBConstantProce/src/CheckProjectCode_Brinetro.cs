@@ -1,5 +1,4 @@
 using K_ESCOMPASS_SERVER_LIB.Constant;
-using K_ESCOMPASS_COMMON_LIB.DataObject.BasicDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 
 namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure

@@ -1,5 +1,4 @@
 using System;
-using SymetecSystem.Framework.Common;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 
 

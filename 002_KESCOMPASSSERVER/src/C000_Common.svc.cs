@@ -2,23 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using SYMETEC_COMMON_LIB.BusinessRule;
-using SYMETEC_COMMON_LIB.Constant;
 using SYMETEC_COMMON_LIB.DataObject;
 using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;
-using SYMETEC_SERVER_LIB.Extensions;
-using K_ESCOMPASS_COMMON_LIB.BusinessRule;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
-using K_ESCOMPASS_COMMON_LIB.Resource;
-using K_ESCOMPASS_COMMON_LIB.Util;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using K_COLLECTION_COMMON_LIB.DataObject.UserDataType.COMPASS.Revision2_0_1;
-using K_COLLECTION_COMMON_LIB.DataObject.WebService.COMPASS.Revision2_0_1;
 
 namespace K_ESCOMPASS_SERVER
 {

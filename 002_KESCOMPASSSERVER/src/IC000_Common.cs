@@ -1,4 +1,3 @@
-using K_COLLECTION_COMMON_LIB.DataObject.WebService.COMPASS.Revision2_0_1;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using System.Collections.Generic;

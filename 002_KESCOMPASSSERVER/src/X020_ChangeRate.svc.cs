@@ -1,7 +1,5 @@
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using System.Activities.Expressions;
-using System.Activities;
 using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;
 using K_ESCOMPASS_SERVER.Base;
@@ -11,10 +9,8 @@ using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using System.Data;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using SYMETEC_COMMON_LIB.Utility;
-using K_ESCOMPASS_COMMON_LIB.Constant.Common;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER_LIB.Constant;
-using K_ESCOMPASS_COMMON_LIB.DataObject.DataBaseObject;
 
 namespace K_ESCOMPASS_SERVER
 {

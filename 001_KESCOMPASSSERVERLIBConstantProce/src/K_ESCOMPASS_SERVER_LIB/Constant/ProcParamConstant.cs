@@ -1,8 +1,6 @@
 using System;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
-using K_ESCOMPASS_COMMON_LIB.DataObject.BasicDataType;
-using K_ESCOMPASS_COMMON_LIB.Constant;
 
 namespace K_ESCOMPASS_SERVER_LIB.Constant
 {

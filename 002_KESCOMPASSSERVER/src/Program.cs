@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+using System.ServiceModel.Web;
+using System.Threading;
+using K_ESCOMPASS_SERVER.Base;
+using K_ESCOMPASS_SERVER.Properties;
+
+namespace K_ESCOMPASS_SERVER
+{
+    /// <summary>
+    /// Starts the services: one WebServiceHost for each class that derives from KServiceBase
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            List<WebServiceHost> hosts = Start();
+            Console.WriteLine("Serving {0} services at {1}", hosts.Count, Settings.Default.BaseAddress);
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        /// <summary>
+        /// Opens every service at Settings.BaseAddress + class name + ".svc", JSON in and out, bare bodies
+        /// </summary>
+        public static List<WebServiceHost> Start()
+        {
+            Directory.CreateDirectory(Settings.Default.ConnectionString);
+            Uri baseAddress = new Uri(Settings.Default.BaseAddress);
+            List<WebServiceHost> hosts = new List<WebServiceHost>();
+            foreach (Type service in typeof(Program).Assembly.GetTypes()
+                .Where(t => t.IsClass && !t.IsAbstract && typeof(KServiceBase).IsAssignableFrom(t))
+                .OrderBy(t => t.Name))
+            {
+                WebServiceHost host = new WebServiceHost(service, new Uri(baseAddress, service.Name + ".svc"));
+                foreach (Type contract in service.GetInterfaces().Where(i => i.IsDefined(typeof(ServiceContractAttribute), false)))
+                {
+                    WebHttpBinding binding = new WebHttpBinding
+                    {
+                        MaxReceivedMessageSize = int.MaxValue,
+                        MaxBufferSize = int.MaxValue,
+                        TransferMode = TransferMode.Buffered,
+                    };
+                    binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+                    binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+                    ServiceEndpoint endpoint = host.AddServiceEndpoint(contract, binding, "");
+                    endpoint.Behaviors.Add(new WebHttpBehavior
+                    {
+                        DefaultBodyStyle = WebMessageBodyStyle.Bare,
+                        DefaultOutgoingRequestFormat = WebMessageFormat.Json,
+                        DefaultOutgoingResponseFormat = WebMessageFormat.Json,
+                    });
+                }
+                host.Open();
+                hosts.Add(host);
+            }
+            return hosts;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Configuration;
+
+namespace K_ESCOMPASS_SERVER.Properties
+{
+    /// <summary>
+    /// The server's settings, read from App.config (appSettings and the connection string K_ESCOMPASS)
+    /// </summary>
+    public sealed class Settings
+    {
+        public static Settings Default { get; } = new Settings();
+
+        /// <summary>Where the services are served: each at BaseAddress + class name + ".svc"</summary>
+        public string BaseAddress { get; set; } = ConfigurationManager.AppSettings["BaseAddress"];
+
+        /// <summary>The database (for the database stand-in: its data folder)</summary>
+        public string ConnectionString { get; set; } = ConfigurationManager.ConnectionStrings["K_ESCOMPASS"]?.ConnectionString;
+
+        public bool IS_CLOUD { get; set; } = bool.Parse(ConfigurationManager.AppSettings["IS_CLOUD"] ?? "false");
+
+        public string COM_ID { get; set; } = ConfigurationManager.AppSettings["COM_ID"];
+    }
+}

@@ -1,0 +1,27 @@
+using K_ESCOMPASS_COMMON_LIB.Utility;
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
+{
+    public class UdtIOProjectBukenInf : KUserDataTypeBase
+    {
+        public UdtIOProjectBukenInf()
+        {
+        }
+
+        /// <summary>
+        /// Starts from the estimate's fields
+        /// </summary>
+        public UdtIOProjectBukenInf(UdtBukenInf bukenInf)
+        {
+            DataObjectCopy.CopyProperties(bukenInf, this);
+        }
+
+        public int? PROJECT_NO { get; set; }
+        public int? OYA_PROJECT_NO { get; set; }
+        public string PROJECT_NM { get; set; }
+        public string PROJECTCODE_TXT { get; set; }
+        public int? COLOR { get; set; }
+        public int? OYA_BUKEN_FLG { get; set; }
+    }
+}

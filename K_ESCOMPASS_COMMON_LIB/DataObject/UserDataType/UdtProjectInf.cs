@@ -1,0 +1,14 @@
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
+{
+    public class UdtProjectInf : KUserDataTypeBase
+    {
+        public int? PROJECT_NO { get; set; }
+        public int? OYA_PROJECT_NO { get; set; }
+        public string PROJECT_NM { get; set; }
+        public string PROJECTCODE_TXT { get; set; }
+        public int? PROJECT_COLOR { get; set; }
+        public int? OYA_BUKEN_FLG { get; set; }
+    }
+}

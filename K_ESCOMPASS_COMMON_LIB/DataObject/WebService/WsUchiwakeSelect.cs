@@ -1,0 +1,7 @@
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
+{
+    public class WsUchiwakeSelect
+    {
+        public int? BukenNo { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for SYMETEC_COMMON_LIB (the maker's common library, not to be had here): a row type.
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace SYMETEC_COMMON_LIB.DataObject.UserDataType
+{
+    public class UdtHanyoNamePrm : KUserDataTypeBase
+    {
+    }
+}
