@@ -5,7 +5,6 @@ using System.Data;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Web;
-using SYMETEC_COMMON_LIB.Exceptions;
 using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_SERVER.Base;

@@ -7,7 +7,6 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.Utility;
 using K_ESCOMPASS_SERVER;
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_SERVER_LIB.DataObject.Table;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstHasuKbn : KUserDataTypeBase
     {
+        public string HASU_CHOSEI_CD { get; set; }
+        public int? DISP_NO { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstKigakuTaishogai : KUserDataTypeBase
     {
+        public int? SEDAI_NO { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstMojiNinshiki : KUserDataTypeBase
     {
+        public int? MOJI_TOROKU_KAISHA_NO { get; set; }
     }
 }
