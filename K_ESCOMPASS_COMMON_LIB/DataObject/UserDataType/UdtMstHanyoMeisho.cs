@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstHanyoMeisho : KUserDataTypeBase
     {
+        public int? CATEGORY_NO { get; set; }
+        public string MEISHO_CD { get; set; }
+        public string MEISHO_NM { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtMstInjijun : KUserDataTypeBase
     {
         public int? SEDAI_NO { get; set; }
+        public string KAMOKU_CD { get; set; }
+        public int? INJI_JUN { get; set; }
     }
 }

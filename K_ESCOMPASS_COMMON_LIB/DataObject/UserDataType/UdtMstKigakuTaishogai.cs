@@ -5,5 +5,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtMstKigakuTaishogai : KUserDataTypeBase
     {
         public int? SEDAI_NO { get; set; }
+        public string BUZAI_CD { get; set; }
     }
 }

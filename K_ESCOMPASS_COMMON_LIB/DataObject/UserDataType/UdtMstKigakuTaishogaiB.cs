@@ -5,5 +5,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtMstKigakuTaishogaiB : KUserDataTypeBase
     {
         public int? BUKEN_NO { get; set; }
+        public string BUZAI_CD { get; set; }
     }
 }

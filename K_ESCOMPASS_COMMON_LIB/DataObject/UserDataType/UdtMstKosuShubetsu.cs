@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstKosuShubetsu : KUserDataTypeBase
     {
+        public string KOSU_SHUBETSU_CD { get; set; }
+        public string KOSU_SHUBETSU_NM { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstKyouryokuGyousha : KUserDataTypeBase
     {
+        public int? KYOURYOKU_GYOUSHA_NO { get; set; }
+        public string KYOURYOKU_GYOUSHA_NM { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstMaker : KUserDataTypeBase
     {
+        public string MAKER_CD { get; set; }
+        public string MAKER_NM { get; set; }
     }
 }

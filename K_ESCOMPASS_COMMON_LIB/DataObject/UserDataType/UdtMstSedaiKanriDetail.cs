@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstSedaiKanriDetail : KUserDataTypeBase
     {
+        public int? SEDAI_KANRI_NO { get; set; }
+        public int? MASTER_KBN { get; set; }
+        public int? SEDAI_NO { get; set; }
     }
 }

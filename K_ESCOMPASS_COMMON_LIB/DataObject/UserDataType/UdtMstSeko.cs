@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstSeko : KUserDataTypeBase
     {
+        public string SEKO_CD { get; set; }
+        public string SEKO_NM { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtMstTeiKakeritsuB : KUserDataTypeBase
     {
         public int? BUKEN_NO { get; set; }
+        public string TEI_KAKERITSU_CD { get; set; }
+        public decimal? KAKERITSU { get; set; }
     }
 }

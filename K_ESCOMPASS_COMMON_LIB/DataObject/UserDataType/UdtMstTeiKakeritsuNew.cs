@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstTeiKakeritsuNew : KUserDataTypeBase
     {
+        public int? TEI_KAKERITSU_SEDAI_NO { get; set; }
+        public string TEI_KAKERITSU_CD { get; set; }
+        public decimal? KAKERITSU { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtMstYakanKbn : KUserDataTypeBase
     {
         public int? SEDAI_NO { get; set; }
+        public int? YAKAN_KBN { get; set; }
+        public string YAKAN_KBN_NM { get; set; }
     }
 }

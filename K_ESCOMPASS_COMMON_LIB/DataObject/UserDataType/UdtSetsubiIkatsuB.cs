@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtSetsubiIkatsuB : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public int? SETSUBI_KOJI_KBN { get; set; }
+        public string SETSUBI_KOJI_NM { get; set; }
     }
 }
