@@ -10,5 +10,6 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
 		public static readonly Type GYOSHA_INF_TYPE = typeof(UdtShitamitsumoriGyoshaInf);	// EXPLODE
 
 		public const string GYOSHA_INF = "UdtShitamitsumoriGyoshaInf";	// EXPLODE
+		public const string PARA_UdtShitamitsumoriGyoshaInf = "UdtShitamitsumoriGyoshaInf";
 	}
 }

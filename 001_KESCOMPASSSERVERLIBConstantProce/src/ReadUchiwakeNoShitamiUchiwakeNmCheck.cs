@@ -18,5 +18,6 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
         /// 型 取込内訳情報
         /// </summary>
         public static readonly Type OUTPUT_TYPE = typeof(IEnumerable<UdtTorikomiUchiwakeInf>);
+        public const string PARA_UdtTorikomiUchiwakeInf = "UdtTorikomiUchiwakeInf";
     }
 }

@@ -35,5 +35,15 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
 		public const string PRM_KAMOKUBETSU_FLG_BIT = "KAMOKUBETSU_FLG";
 		public const string IO_KAMOKUBETSU_SHITA_MITSUMORI = "UdtIOKamokubetsuShitaMitsumori";	// EXPLODE
 		public const string KAMOKUBETSU_GYOSHA_INF = "UdtKamokubetsuShitamitsumoriGyoshaInf";	// EXPLODE
+		public const string PARA_GYOSHA_ADD_ROW_COLOR = "GYOSHA_ADD_ROW_COLOR";
+		public const string PARA_HIKAKU_MOTOTEI_KBN = "HIKAKU_MOTOTEI_KBN";
+		public const string PARA_HOUTEI_FUKURIHI_ROW_COLOR = "HOUTEI_FUKURIHI_ROW_COLOR";
+		public const string PARA_KAMOKUBETSU_FLG = "KAMOKUBETSU_FLG";
+		public const string PARA_KEIHI_KANREN_ROW_COLOR = "KEIHI_KANREN_ROW_COLOR";
+		public const string PARA_MODE_KBN = "MODE_KBN";
+		public const string PARA_TORIKOMI_FILE_BETSU_BUKEN_FLG = "TORIKOMI_FILE_BETSU_BUKEN_FLG";
+		public const string PARA_UdtIOKamokubetsuShitaMitsumori = "UdtIOKamokubetsuShitaMitsumori";
+		public const string PARA_UdtIOShitaMitsumori = "UdtIOShitaMitsumori";
+		public const string PARA_UdtShitamitsumoriGyoshaInf = "UdtShitamitsumoriGyoshaInf";
 	}
 }

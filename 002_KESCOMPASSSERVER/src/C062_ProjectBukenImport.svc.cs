@@ -20,8 +20,6 @@ using SYMETEC_COMMON_LIB.DataObject.Base;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;
-using SYMETEC_SERVER_LIB.Parameter;
-using K_ESCOMPASS_SERVER_LIB.Constant.Table;
 namespace K_ESCOMPASS_SERVER
 {
     /// <summary>

@@ -7,7 +7,6 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using SYMETEC_SERVER_LIB.DataBase;
 using System.Data;
 using SYMETEC_SERVER_LIB.Constant;
-using SYMETEC_COMMON_LIB.DataType;
 using System.Web;
 using System.Web.Configuration;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
@@ -325,6 +324,7 @@ namespace K_ESCOMPASS_SERVER
                 {
                     setStatus(ServiceStatusConstant.C100_DELETE_FILE.DATA_DELETE_ERR);
                     returnResponse();
+                    return;
                 }
             }
 

@@ -1,6 +1,5 @@
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.DataBase;
-using SYMETEC_SERVER_LIB.Logging;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,15 +8,12 @@ using System.IO;
 using System.IO.Compression;
 using System.Web;
 using K_ESCOMPASS_COMMON_LIB.Constant;
-using K_ESCOMPASS_SERVER_LIB.Files;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_SERVER_LIB.WebService;
-using K_ESCOMPASS_SERVER_LIB.Utility;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
-using SYMETEC_COMMON_LIB.Constant;
 using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant;
+using Procedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using C131_SYSTEM_MST_IMPORT = K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant.C131_SYSTEM_MST_IMPORT;
 
 namespace K_ESCOMPASS_SERVER

@@ -1,9 +1,7 @@
 using K_ESCOMPASS_COMMON_LIB.DataObject.DObject;
-using K_ESCOMPASS_COMMON_LIB.DataObject.SObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
 using K_ESCOMPASS_COMMON_LIB.Utility;
-using K_ESCOMPASS_SERVER_LIB.Contract.DBAccessService;
 using SYMETEC_COMMON_LIB.Utility;
 using System;
 using System.Collections.Generic;
@@ -16,66 +14,6 @@ namespace K_ESCOMPASS_SERVER
     /// </summary>
     public partial class D000_DataImport : Base.KServiceBase, ID000_DataImport
     {
-        /// <summary>
-        /// 明細送信件数
-        /// </summary>
-        private const int SEND_MEISAI_COUNT = 10080;
-
-        /// <summary>
-        /// 明細金額内訳区分10
-        /// </summary>
-        private const int MEISAI_KIN_UCHI_KBN_10 = 10;
-
-        /// <summary>
-        /// 明細金額内訳区分13
-        /// </summary>
-        private const int MEISAI_KIN_UCHI_KBN_13 = 13;
-
-        /// <summary>
-        /// 明細名称、摘要名称（実施支払）の最大文字バイト数
-        /// </summary>
-        private const int LINE_BYTE_LENGTH_32 = 32;
-
-        /// <summary>
-        /// 明細備考の最大文字バイト数
-        /// </summary>
-        private const int LINE_BYTE_LENGTH_BIKO_20 = 20;
-
-        /// <summary>
-        /// 改行文字
-        /// </summary>
-        private const string STR_CRLF = "\r\n";
-
-        /// <summary>
-        /// 取込設定
-        /// </summary>
-        private UdtDataTorikomiSeteiPrm torikomiSetei { get; set; }
-
-        /// <summary>
-        /// 取込先設定
-        /// </summary>
-        private IEnumerable<VmCheckList> torikomisakiList { get; set; }
-
-        /// <summary>
-        /// 保存されている明細データリスト
-        /// </summary>
-        private IList<UdtDataTorikomiMeisaiDetail> meisaiDetailList { get; set; }
-
-        /// <summary>
-        /// 保存されている摘要データリスト
-        /// </summary>
-        private IList<UdtDataTorikomiMeisaiTekiyo> meisaiTekiyoList { get; set; }
-
-        /// <summary>
-        /// 明細データリスト（実施支払）
-        /// </summary>
-        private IEnumerable<DObjBcsFileWork> bcsMeisaiCollection { get; set; }
-
-        /// <summary>
-        /// 科目を設定する（実施支払）
-        /// </summary>
-        private bool flgKamokuSet { get; set; }
-
         /// <summary>
         /// 明細データの送信（実施支払）
         /// </summary>

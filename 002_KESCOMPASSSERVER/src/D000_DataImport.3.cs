@@ -1,27 +1,9 @@
-using SYMETEC_COMMON_LIB.DbAccess.UPDATE;
-using SYMETEC_COMMON_LIB.DbAccess.DELETE;
-using SYMETEC_COMMON_LIB.DbAccess.SELECT;
-using SYMETEC_COMMON_LIB.DbAccess.INSERT;
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_SERVER.BusinessLogic.DomainPatternProxy.ES;
-using K_ESCOMPASS_SERVER.DbAccess.K_BH.DELETE;
-using K_ESCOMPASS_SERVER.DbAccess.K_BH.INSERT;
-using K_ESCOMPASS_SERVER.DbAccess.K_BH.SELECT;
-using K_ESCOMPASS_SERVER.DbAccess.K_BH.UPDATE;
-using K_ESCOMPASS_SERVER.DbAccess.K_ES.DELETE;
-using K_ESCOMPASS_SERVER.DbAccess.K_ES.INSERT;
-using K_ESCOMPASS_SERVER.DbAccess.K_ES.SELECT;
-using K_ESCOMPASS_SERVER.DbAccess.K_ES.SP;
-using K_ESCOMPASS_SERVER.DbAccess.K_ES.UPDATE;
 using K_ESCOMPASS_COMMON_LIB.DataObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.DObject;
-using K_ESCOMPASS_COMMON_LIB.DataObject.KObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
-using K_ESCOMPASS_COMMON_LIB.DataObject.WebApiClient;
-using K_ESCOMPASS_COMMON_LIB.Resources;
 using K_ESCOMPASS_COMMON_LIB.Utility;
-using SYMETEC_COMMON_LIB.Message;
 using SYMETEC_COMMON_LIB.Utility;
 using System;
 using System.Collections.Generic;
@@ -37,30 +19,6 @@ namespace K_ESCOMPASS_SERVER
     /// </summary>
     public partial class D000_DataImport : Base.KServiceBase, ID000_DataImport
     {
-        /// <summary>送信を行う明細情報行の数</summary>
-        private const int SEND_MEISAI_COUNT = 10080;
-
-        /// <summary>ファイル入出力固定値：明細-名称_規格100番2行目入力可能文字数</summary>
-        private const int LINE_BYTE_LENGTH_32 = 32;
-
-        /// <summary>改行文字（CRLF）</summary>
-        private const string STR_CRLF = "\r\n";
-
-        /// <summary>データ取込設定パラメータ</summary>
-        private UdtDataTorikomiSeteiPrm torikomiSetei { get; set; }
-
-        /// <summary>取込先一覧</summary>
-        private IEnumerable<VmCheckList> torikomisakiList { get; set; }
-
-        /// <summary>取込単価情報一覧</summary>
-        private IList<UdtDataTorikomiMeisaiDetail> meisaiDetailList { get; set; }
-
-        /// <summary>取込適用情報一覧</summary>
-        private IList<UdtDataTorikomiMeisaiTekiyo> meisaiTekiyoList { get; set; }
-
-        /// <summary>Excel取込単価明細一覧</summary>
-        private IEnumerable<DObjReuptakeExcelFileWork> reuptakeExcelMeisaiCollection { get; set; }
-
         #region 再取込Excel送信処理
 
         /// <summary>

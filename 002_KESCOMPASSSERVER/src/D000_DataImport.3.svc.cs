@@ -7,11 +7,7 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
 using K_ESCOMPASS_COMMON_LIB.Utility;
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_SERVER.BLL.Data;
-using KCommonLibBase.Extensions;
-using SYMETEC_COMMON_LIB.Resource;
 using SYMETEC_COMMON_LIB.Utility;
-using SYMETEC_SERVER_LIB.BLL.Base;
 using System.Linq;
 using K_ESCOMPASS_COMMON_LIB;
 

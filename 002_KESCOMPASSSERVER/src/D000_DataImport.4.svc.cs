@@ -6,8 +6,6 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.DObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
 using K_ESCOMPASS_COMMON_LIB.Utility;
-using K_ESCOMPASS_SERVER_LIB.MExcelUtility;
-using SYMETEC_COMMON_LIB.ResClass;
 
 namespace K_ESCOMPASS_SERVER
 {

@@ -12,16 +12,6 @@ namespace K_ESCOMPASS_SERVER
 {
     public partial class D000_DataImport : KServiceBase, ID000_DataImport
     {
-        private const int SEND_MEISAI_COUNT = 10080;
-        private const int LINE_BYTE_LENGTH_32 = 32; //!改行と、１行の文字列長(半角32文字まで)
-        private const int LINE_BYTE_LENGTH_BIKO_20 = 20;
-        private const string STR_CRLF = "\r\n";
-        private int CHECK_STR_LEN_NG;
-        private UdtDataTorikomiSeteiPrm torikomiSetei { get; set; }
-        private IList<UdtDataTorikomiMeisaiDetail> meisaiDetailList { get; set; }
-        private IList<UdtDataTorikomiMeisaiTekiyo> meisaiTekiyoList { get; set; }
-        private VmCompassTorikomisaki torikomisaki { get; set; }
-        private IEnumerable<DObjNesteemFileWorkM> nesteemMeisaiCollection { get; set; }
 
         /// <summary>
         /// This builds detail and summary rows for every item and each chosen price column, sending

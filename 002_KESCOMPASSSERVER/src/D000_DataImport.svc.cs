@@ -8,16 +8,12 @@ using System;
 using K_ESCOMPASS_COMMON_LIB.DataObject.DObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.Utility;
-using K_COLLECTION_COMMON_LIB.Utility;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using SYMETEC_COMMON_LIB.Utility;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using System.IO.Compression;
 using System.IO;
-using K_BH_COMMON_LIB.DataObject.WebService;
-using K_BH_COMMON_LIB.Constant;
-using K_BH_COMMON_LIB.DataObject.ViewModel;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace K_ESCOMPASS_SERVER

@@ -4,7 +4,6 @@ using K_ESCOMPASS_COMMON_LIB.Utility;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using SYMETEC_COMMON_LIB.Utility;
-using SYMETEC_SERVER_LIB.Base;
 using SYMETEC_SERVER_LIB.Constant;
 using System;
 using System.Collections.Generic;
@@ -12,7 +11,7 @@ using System.Linq;
 
 namespace K_ESCOMPASS_SERVER
 {
-    [System.ServiceModel.ServiceBehavior(IncludeExceptionDetailInFaults = true, RuntimeConnectionFailureAction = System.ServiceModel.RuntimeConnectionFailureAction.IgnoreAndContinue, UnknownConnectionFailureAction = System.ServiceModel.UnknownConnectionFailureAction.IgnoreAndContinue)]
+    [System.ServiceModel.ServiceBehavior(IncludeExceptionDetailInFaults = true)]
     public partial class D040_ExcelTorikomi : KServiceBase, ID040_ExcelTorikomi
     {
         #region サーバーメソッド

@@ -11,7 +11,7 @@ namespace K_ESCOMPASS_SERVER
     /// <summary>
     /// 外部単価マスタ取込を実装します。
     /// </summary>
-    [System.ServiceModel.ServiceBehavior(IncludeExceptionDetailInFaults = true, RuntimeConnectionFailureAction = System.ServiceModel.RuntimeConnectionFailureAction.IgnoreAndContinue, UnknownConnectionFailureAction = System.ServiceModel.UnknownConnectionFailureAction.IgnoreAndContinue)]
+    [System.ServiceModel.ServiceBehavior(IncludeExceptionDetailInFaults = true)]
     public partial class D090_GaibuTankaMasterImport : KServiceBase, ID090_GaibuTankaMasterImport
     {
 #pragma warning disable ERP0032 // Close or dispose before scope ends

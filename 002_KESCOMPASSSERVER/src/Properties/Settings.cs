@@ -18,5 +18,11 @@ namespace K_ESCOMPASS_SERVER.Properties
         public bool IS_CLOUD { get; set; } = bool.Parse(ConfigurationManager.AppSettings["IS_CLOUD"] ?? "false");
 
         public string COM_ID { get; set; } = ConfigurationManager.AppSettings["COM_ID"];
+
+        /// <summary>The folder of attached files (each named by its TENPU_FILE_NO), used when not IS_CLOUD</summary>
+        public string FILE_ARCHIVES { get; set; } = ConfigurationManager.AppSettings["FILE_ARCHIVES"];
+
+        /// <summary>The cipher block size (bits) of the project export package</summary>
+        public int ENCODE_DATA_BLOCK_SIZE { get; set; } = int.Parse(ConfigurationManager.AppSettings["ENCODE_DATA_BLOCK_SIZE"] ?? "128");
     }
 }

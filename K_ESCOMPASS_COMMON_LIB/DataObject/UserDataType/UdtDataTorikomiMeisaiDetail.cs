@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtDataTorikomiMeisaiDetail : KUserDataTypeBase
     {
+        public long? MEISAI_NO { get; set; }
+        public int? TEKIYO_KAISHI_KBN { get; set; }
     }
 }

@@ -1,8 +1,11 @@
 using SYMETEC_COMMON_LIB.DataObject.Base;
+using System;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
+    [Serializable]
     public class UdtDatateikyoMeisaiInfRet : KUserDataTypeBase
     {
+        public long? UCHIWAKE_NO { get; set; }
     }
 }

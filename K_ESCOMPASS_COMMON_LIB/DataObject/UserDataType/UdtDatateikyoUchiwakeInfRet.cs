@@ -1,8 +1,13 @@
 using SYMETEC_COMMON_LIB.DataObject.Base;
+using System;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
+    [Serializable]
     public class UdtDatateikyoUchiwakeInfRet : KUserDataTypeBase
     {
+        public long? UCHIWAKE_NO { get; set; }
+        public string UCHIWAKE_NM { get; set; }
+        public string KAMOKU_CD { get; set; }
     }
 }

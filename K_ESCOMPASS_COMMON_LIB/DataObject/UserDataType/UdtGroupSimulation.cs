@@ -1,7 +1,11 @@
 using SYMETEC_COMMON_LIB.DataObject.Base;
+using System;
+using System.Runtime.Serialization;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
+    // Written by BinaryFormatter (H000_DataExport) and sent as JSON: each property needs [DataMember]
+    [Serializable, DataContract]
     public class UdtGroupSimulation : KUserDataTypeBase
     {
     }

@@ -4,5 +4,12 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtIOColumnPatternDetail : KUserDataTypeBase
     {
+        public string LOGIN_ID { get; set; }
+        public string GAMEN_ID { get; set; }
+        public int? GAMEN_MODE_KBN { get; set; }
+        public long? COLUMN_PATTERN_NO { get; set; }
+        public string COL_1_ID { get; set; }
+        public string COL_2_ID { get; set; }
+        public int? COL_3_ID { get; set; }
     }
 }

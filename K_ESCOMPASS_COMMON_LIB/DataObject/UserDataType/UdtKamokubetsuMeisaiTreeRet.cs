@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtKamokubetsuMeisaiTreeRet : KUserDataTypeBase
     {
+        public string SHUMOKU_CD { get; set; }
+        public string KAMOKU_CD { get; set; }
     }
 }

@@ -4,5 +4,14 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstPrintSetei : KUserDataTypeBase
     {
+        public int? UCHI_FOOTER_LEFT_INJI_KBN { get; set; }
+        public int? UCHI_FOOTER_LEFT_DETAIL_KBN { get; set; }
+        public int? UCHI_FOOTER_CENTER_INJI_KBN { get; set; }
+        public int? UCHI_FOOTER_CENTER_DETAIL_KBN { get; set; }
+        public int? UCHI_FOOTER_RIGHT_INJI_KBN { get; set; }
+        public int? UCHI_FOOTER_RIGHT_DETAIL_KBN { get; set; }
+        public int? SHOSUIKA_ZERO_INJI_KBN { get; set; }
+        public int? SOTO_LINE_STYLE_KBN { get; set; }
+        public int? UCHI_LINE_STYLE_KBN { get; set; }
     }
 }

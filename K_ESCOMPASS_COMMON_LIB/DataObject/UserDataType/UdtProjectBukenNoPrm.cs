@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtProjectBukenNoPrm : KUserDataTypeBase
     {
+        public int? PROJECT_NO { get; set; }
+        public int? BUKEN_NO { get; set; }
     }
 }

@@ -1,10 +1,12 @@
 // Stand-in for SYMETEC_COMMON_LIB (the maker's common library, not to be had here):
-// turns a list of rows into the DataTable of a table-valued parameter.
+// turns a list of rows into the DataTable of a table-valued parameter, or into an XML file.
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Serialization;
 
 namespace SYMETEC_COMMON_LIB.Utility
 {
@@ -29,6 +31,18 @@ namespace SYMETEC_COMMON_LIB.Utility
                 table.Rows.Add(props.Select(p => item == null ? DBNull.Value : p.GetValue(item) ?? DBNull.Value).ToArray());
             }
             return table;
+        }
+
+        /// <summary>
+        /// Writes the rows to directory/fileName.xml, readable back with XmlSerializer(typeof(T[]))
+        /// (root ArrayOf + the type's name); no rows still give a file
+        /// </summary>
+        public static void SaveXmlFile<T>(string directory, string fileName, IEnumerable<T> rows)
+        {
+            using (FileStream stream = File.Create(Path.Combine(directory, fileName + ".xml")))
+            {
+                new XmlSerializer(typeof(T[])).Serialize(stream, (rows ?? Enumerable.Empty<T>()).ToArray());
+            }
         }
 
         private static int depth(Type type)
