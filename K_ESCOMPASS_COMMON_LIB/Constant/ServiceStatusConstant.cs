@@ -5,6 +5,72 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
     /// </summary>
     public static class ServiceStatusConstant
     {
+        public enum A001_CHANGE_PASSWORD
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A001_CHECK_DATA_BASE_STATE
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A001_CHECK_IIS_SERVICE
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A001_CHECK_USER
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A001_CLEAR_LOGIN_INFO
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A001_GET_HAITA_DETAIL
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A001_START_SERVICE
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A001_UPDATE_LOGIN_DATE
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A002_CHECK_LICENSE
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A002_LOGIN
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum A002_LOGOUT
+        {
+            ERROR,
+            NORMAL
+        }
+
         public enum B010_GET_BANGO_TYPE_DATA
         {
             ERROR,
@@ -381,6 +447,24 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         {
             DB_ERROR,
             NORMAL_END
+        }
+
+        public enum C061_DEL_BUKEN_COLLECTION_HAITA
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum C061_EXPORT_PROJECT_BUKEN
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum C061_SET_BUKEN_COLLECTION_HAITA
+        {
+            ERROR,
+            NORMAL
         }
 
         public enum C062_CHECK_PROJECT_BUKEN
@@ -920,6 +1004,54 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         public enum E010_WRITE_MITSUMORI_DATA
         {
             EXEC_MITSUMORI_WRITE_ERR,
+            NORMAL
+        }
+
+        public enum E012_GET_BUZAI_LIST
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum E012_GET_BUZAI_LIST_MEISHO_TEKIYO_CD
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum E012_GET_BUZAI_TREE
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum E012_GET_ISSHIKI_UWAGAKI_LIST
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum E012_UPDATE_TEI_KAKERITSU_B
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum E013_GET_MST_SETSUBI_IKATSU_B_LIST
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum E013_GET_UCHIWAKE_KEIHI_LIST
+        {
+            ERROR,
+            NORMAL
+        }
+
+        public enum E013_GET_UCHIWAKE_ROMU_LIST
+        {
+            ERROR,
             NORMAL
         }
 

@@ -24,5 +24,11 @@ namespace K_ESCOMPASS_SERVER.Properties
 
         /// <summary>The cipher block size (bits) of the project export package</summary>
         public int ENCODE_DATA_BLOCK_SIZE { get; set; } = int.Parse(ConfigurationManager.AppSettings["ENCODE_DATA_BLOCK_SIZE"] ?? "128");
+
+        /// <summary>The local database service that A001.StartService starts</summary>
+        public string DB_SERVICE_NAME { get; set; } = ConfigurationManager.AppSettings["DB_SERVICE_NAME"];
+
+        /// <summary>The local web-server service that A001.CheckIISService reads</summary>
+        public string IIS_SERVICE_NAME { get; set; } = ConfigurationManager.AppSettings["IIS_SERVICE_NAME"];
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtHaitaInfoDetail : KUserDataTypeBase
     {
+        public string LOGIN_ID { get; set; }
+        public int? BUKEN_NO { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtReadBuzaiTreeRet : KUserDataTypeBase
     {
+        public int? BUZAI_KAISO_NO { get; set; }
     }
 }

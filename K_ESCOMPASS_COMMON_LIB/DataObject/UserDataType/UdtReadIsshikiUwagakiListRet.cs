@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtReadIsshikiUwagakiListRet : KUserDataTypeBase
     {
+        public string MEISAI_NM { get; set; }
+        public string TEKIYO_NM { get; set; }
     }
 }

@@ -1,0 +1,85 @@
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Issue 11: A001, A002, E012, E013, C061 through the running host
+    /// </summary>
+    public class LoginExportTests
+    {
+        public LoginExportTests()
+        {
+            Server.Reset();
+        }
+
+        [Fact]
+        public void CheckUser_answers_by_ReadUser_with_the_login_id_and_password_sent()
+        {
+            Server.Rows("ReadUser", new[] { new { LOGIN_ID = "u1" } });
+
+            Reply reply = Server.Post("A001_Login.svc/CheckUser", new { LOGIN_ID = "u1", USER_PASS = "pw" });
+
+            Assert.Equal("A001_CHECK_USER.NORMAL", reply.Status);
+            Assert.Equal("u1", (string)reply.Json["LOGIN_ID"]);
+            JObject prms = Server.Params("ReadUser");
+            Assert.Equal("u1", (string)prms["LOGIN_ID"]);
+            Assert.Equal("pw", (string)prms["USER_PASS"]);
+
+            Server.Rows("ReadUser", new[] { new { LOGIN_ID = "u1" } }, 1);
+            reply = Server.Post("A001_Login.svc/CheckUser", new { LOGIN_ID = "u1", USER_PASS = "bad" });
+            Assert.Equal("A001_CHECK_USER.ERROR", reply.Status);
+            Assert.Equal(JTokenType.Null, reply.Json.Type);
+        }
+
+        [Fact]
+        public void Database_state_is_normal_and_the_missing_local_services_are_reported()
+        {
+            Assert.Equal("A001_CHECK_DATA_BASE_STATE.NORMAL", Server.Post("A001_Login.svc/CheckDataBaseState", "null").Status);
+            Assert.Equal("A001_START_SERVICE.ERROR", Server.Post("A001_Login.svc/StartService", 1).Status);
+            Assert.Equal("A001_CHECK_IIS_SERVICE.ERROR", Server.Post("A001_Login.svc/CheckIISService", "null").Status);
+        }
+
+        [Fact]
+        public void CheckLicense_is_refused_whatever_the_data_folder_says()
+        {
+            Server.Rows("CheckLicense", null, 0);
+
+            Reply reply = Server.Post("A002_License.svc/CheckLicense", new { SHIKIBETSU_MOJIRETSU = "pc1" });
+
+            Assert.Equal("A002_CHECK_LICENSE.ERROR", reply.Status);
+            Assert.Equal("pc1", (string)Server.Params("CheckLicense")["SHIKIBETSU_MOJIRETSU"]);
+            Assert.Equal("A002_LOGIN.NORMAL", Server.Post("A002_License.svc/Login", new { SHIKIBETSU_MOJIRETSU = "pc1" }).Status);
+            Assert.Equal("pc1", (string)Server.Params("WriteRiyoInf")["SHIKIBETSU_MOJIRETSU"]);
+        }
+
+        [Fact]
+        public void GetBuzaiList_returns_the_rows_for_the_line_sent()
+        {
+            Server.Rows("ReadBuzaiList", new[] { new { MEISHO_CD = "M1" }, new { MEISHO_CD = "M2" } });
+
+            Reply reply = Server.Post("E012_BuzaiSelect.svc/GetBuzaiList", new { BUKEN_NO = 5, NAIGAI_KBN = 1, BUI_CD = "B" });
+
+            Assert.Equal("E012_GET_BUZAI_LIST.NORMAL", reply.Status);
+            Assert.Equal(new[] { "M1", "M2" }, reply.Json.Select(r => (string)r["MEISHO_CD"]));
+            JObject prms = Server.Params("ReadBuzaiList");
+            Assert.Equal(5, (int)prms["BUKEN_NO"]);
+            Assert.Equal(1, (int)prms["NAIGAI_KBN"]);
+            Assert.Equal("B", (string)prms["BUI_CD"]);
+        }
+
+        [Fact]
+        public void GetUchiwakeKeihiList_returns_the_rows_of_the_breakdown_sent()
+        {
+            Server.Rows("ReadUchiwakeKeihiList", new[] { new { BUKEN_NO = 5, UCHIWAKE_NO = 7L } });
+
+            Reply reply = Server.Post("E013_UchiwakeShousai.svc/GetUchiwakeKeihiList", new { BUKEN_NO = 5, UCHIWAKE_NO = 7L, KAISO_KBN = 1 });
+
+            Assert.Equal("E013_GET_UCHIWAKE_KEIHI_LIST.NORMAL", reply.Status);
+            Assert.Equal(7L, (long)reply.Json.Single()["UCHIWAKE_NO"]);
+            JObject prms = Server.Params("ReadUchiwakeKeihiList");
+            Assert.Equal(new[] { 5L, 7L, 1L }, new[] { "BUKEN_NO", "UCHIWAKE_NO", "KAISO_KBN" }.Select(k => (long)prms[k]));
+        }
+    }
+}
