@@ -131,7 +131,7 @@ namespace K_ESCOMPASS_SERVER
                 switch (db.ReturnValue)
                 {
                     case SqlServerConstant.RETURN_VALUE.正常終了:
-                        if (result.Any())
+                        if (!result.Any())
                         {
                             this.setStatus(ServiceStatusConstant.K0A0_MST_TEI_KAKERITSU.データなし);
                         }
@@ -162,7 +162,7 @@ namespace K_ESCOMPASS_SERVER
                 switch (db.ReturnValue)
                 {
                     case SqlServerConstant.RETURN_VALUE.正常終了:
-                        if (result.Any())
+                        if (!result.Any())
                         {
                             this.setStatus(ServiceStatusConstant.K0A0_MST_TEI_KAKERITSU.データなし);
                         }
@@ -191,7 +191,7 @@ namespace K_ESCOMPASS_SERVER
                 switch (db.ReturnValue)
                 {
                     case SqlServerConstant.RETURN_VALUE.正常終了:
-                        if (result.Any())
+                        if (!result.Any())
                         {
                             this.setStatus(ServiceStatusConstant.K0A0_MST_TEI_KAKERITSU.データなし);
                         }
