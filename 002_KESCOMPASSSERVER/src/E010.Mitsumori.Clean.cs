@@ -9,8 +9,6 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.DObject;
 using System.Text;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using MITABEX.ENV.DaoService;
-using K_ESCOMPASS_SERVER_LIB.Server.Dao;
 
 namespace K_ESCOMPASS_SERVER
 {

@@ -8,7 +8,6 @@ using System.IO.Compression;
 using Symetec =  SYMETEC_COMMON_LIB;
 using KServer =  K_ESCOMPASS_SERVER_LIB;
 using KCollection =  K_COLLECTION_COMMON_LIB;
-using KBH =  K_BH_COMMON_LIB;
 using KCommon =  K_ESCOMPASS_COMMON_LIB;
 using K_ESCOMPASS_SERVER.Base;
 

@@ -4,13 +4,7 @@ using System.Runtime.Serialization.Json;
 using System.Web;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using SYMETEC_COMMON_LIB.Common.CalcUtility;
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_COMMON_LIB.System;
-using K_ESCOMPASS_COMMON_LIB.DataObject.ReportData;
-using K_ESCOMPASS_SERVER_LIB._02_TableAccess;
-using K_ESCOMPASS_COMMON_LIB.DataObject.DbTableData;
-using K_ESCOMPASS_SERVER_LIB._38_MtsmrWebService;
 
 namespace K_ESCOMPASS_SERVER
 {

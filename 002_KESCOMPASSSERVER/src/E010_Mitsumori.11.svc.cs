@@ -3,8 +3,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.DataBase;
-using SYMETEC_SERVER_LIB.LogTrace;
-using K_ESCOMPASS_COMMON_LIB.DataObject.Table;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER.Base;
@@ -12,8 +10,6 @@ using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
-using SYMETEC_COMMON_LIB.Exception;
-using SYMETEC_COMMON_LIB.DataObject.Table;
 
 namespace K_ESCOMPASS_SERVER
 {

@@ -1,18 +1,9 @@
 using System.Collections.Generic;
 using System.ServiceModel;
-using K_ESCOMPASS_COMMON_LIB.Constant.Common;
-using K_ESCOMPASS_COMMON_LIB.Constant.DataConst;
-using K_ESCOMPASS_COMMON_LIB.DataObject.DatabaseDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_COMMON_LIB.WebConnection;
 using K_ESCOMPASS_SERVER.Base;
-using SYMETEC_COMMON_LIB.ExceptionTask;
-using SYMETEC_COMMON_LIB.FunctionTask;
-using SYMETEC_COMMON_LIB.ObjectTask;
 using SYMETEC_SERVER_LIB.Constant;
-using SYMETEC_SERVER_LIB.ExceptionTask;
-using SYMETEC_SERVER_LIB.FunctionTask;
 
 namespace K_ESCOMPASS_SERVER
 {

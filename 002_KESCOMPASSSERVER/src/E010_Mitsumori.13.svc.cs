@@ -7,30 +7,19 @@ using System.ServiceModel;
 
 using SYMETEC_SERVER_LIB;
 using SYMETEC_SERVER_LIB.Constant;
-using SYMETEC_SERVER_LIB.Utility;
 
-using SYMETEC_COMMON_LIB.Filter;
 using SYMETEC_COMMON_LIB.Utility;
-using SYMETEC_COMMON_LIB.Exception;
 using SYMETEC_COMMON_LIB.Constant;
-using SYMETEC_COMMON_LIB.Enum;
-using SYMETEC_COMMON_LIB.Message;
-using SYMETEC_COMMON_LIB.DataObject.Response;
-using SYMETEC_COMMON_LIB.DataObject.WebService;
 using SYMETEC_COMMON_LIB.DataObject.UserDataType;
 
-using K_COLLECTION_COMMON_LIB.Utility;
 
 using K_ESCOMPASS_COMMON_LIB.DataObject;
-using K_ESCOMPASS_COMMON_LIB.DataObject.Response;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_COMMON_LIB.WS;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 
 using K_ESCOMPASS_SERVER.Base;
 
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
-using K_ESCOMPASS_SERVER_LIB.Utility;
 
 
 namespace K_ESCOMPASS_SERVER

@@ -1,11 +1,9 @@
 using SYMETEC_COMMON_LIB.Utility;
-using K_ESCOMPASS_COMMON_LIB.DataObject.TableDataType;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using SYMETEC_SERVER_LIB.DataBase;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
-using K_ESCOMPASS_COMMON_LIB.Procedure.Param;
 using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;

@@ -1,28 +1,17 @@
 namespace K_ESCOMPASS_SERVER
 {
-    using K_ESCOMPASS_COMMON_LIB.Common;
-    using K_ESCOMPASS_COMMON_LIB.Const;
-    using K_ESCOMPASS_COMMON_LIB.DataObject.DataSetInherit;
     using K_ESCOMPASS_COMMON_LIB.DataObject.DObject;
     using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
     using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
     using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
     using K_ESCOMPASS_SERVER.Base;
-    using SYMETEC_COMMON_LIB.Log;
-    using SYMETEC_COMMON_LIB.Setting;
-    using SYMETEC_COMMON_LIB.Tran;
     using SYMETEC_COMMON_LIB.Utility;
-    using SYMETEC_SERVER_LIB.Const;
-    using K_ESCOMPASS_COMMON_LIB.Common.ConstTable;
     using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
     using System.Text;
-    using System.Transactions;
     using System.Web;
-    using SYMETEC_COMMON_LIB.Common;
-    using SYMETEC_COMMON_LIB.Common.ConstTable;
 
     /// <summary>
     /// E010_見積

@@ -10,22 +10,14 @@ using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
-using K_ESCOMPASS_SERVER_LIB.DataObject.Base;
-using K_ESCOMPASS_SERVER_LIB.DataObject.Entity;
-using K_ESCOMPASS_SERVER_LIB.DataObject.Table;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.DataBase;
 using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant;
+using Procedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using System.Net.Mail;
-using K_ESCOMPASS_SERVER_LIB.Utility;
-using K_ESCOMPASS_SERVER_LIB.DataObject;
-using K_ESCOMPASS_SERVER_LIB.DataObject.Map;
 using System.Linq.Expressions;
-using SYMETEC_SERVER_LIB.Utility;
 using System.Data.Odbc;
-using static K_ESCOMPASS_SERVER_LIB.Constant.FileMailConstant;
-using K_ESCOMPASS_COMMON_LIB.DataObject.LocalDataType;
 
 namespace K_ESCOMPASS_SERVER
 {

@@ -8,7 +8,7 @@ using RETURN_VALUE = SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE;
 
 namespace K_ESCOMPASS_SERVER
 {
-	public class E010_Mitsumori : K_ESCOMPASS_SERVER.Base.KServiceBase, IE010_Mitsumori
+	public partial class E010_Mitsumori : K_ESCOMPASS_SERVER.Base.KServiceBase, IE010_Mitsumori
 	{
 		/// <summary>
 		/// Loads main items and per-company sub-items for a project breakdown, merges them, and

@@ -6,13 +6,10 @@ using System.ServiceModel;
 using System.Data.SqlClient;
 using System.Data;
 using System.Threading.Tasks;
-using SYMETEC_SERVER_LIB.Function;
-using SYMETEC_SERVER_LIB.Connection;
 using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_SERVER_LIB.Connection;
 using RETURN_VALUE = SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE;
 
 

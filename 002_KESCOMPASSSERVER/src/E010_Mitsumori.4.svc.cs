@@ -2,13 +2,10 @@ using System;
 using System.Collections;
 using System.Data.SqlClient;
 using System.Linq;
-using SYMETEC_COMMON_LIB.Log;
 using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_COMMON_LIB.DataObject.BaseType;
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_SERVER_LIB.Dao;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using RETURN_VALUE = SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE;
 

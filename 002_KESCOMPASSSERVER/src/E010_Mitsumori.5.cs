@@ -7,10 +7,8 @@ using SYMETEC_SERVER_LIB.Constant;
 using RETURN_VALUE = SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE;
 
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_SERVER.Common;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_COMMON_LIB.DataObject.BusinessObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 
 namespace K_ESCOMPASS_SERVER

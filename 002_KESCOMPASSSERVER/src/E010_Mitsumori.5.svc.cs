@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SYMETEC_COMMON_LIB.ExtensionMethods;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
-using K_ESCOMPASS_COMMON_LIB.TableObject;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
-using K_ESCOMPASS_SERVER_LIB.Enum;
-using K_BH_COMMON_LIB.Constant;
 
 namespace K_ESCOMPASS_SERVER
 {

@@ -1,12 +1,8 @@
-using K_ESCOMPASS_COMMON_LIB.Constant.DataBaseConstant;
-using K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant;
-using K_ESCOMPASS_COMMON_LIB.Constant.SqlConstant.ActivateLogConstant;
-using K_ESCOMPASS_COMMON_LIB.Constant.SqlConstant.SearchConstant;
+using static K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER.Base;
-using SYMETEC_SERVER_LIB.Base;
-using SYMETEC_SERVER_LIB.Constant.SqlServerConstant;
+using static SYMETEC_SERVER_LIB.Constant.SqlServerConstant;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,23 +1,17 @@
 using K_ESCOMPASS_COMMON_LIB.Constant;
-using K_ESCOMPASS_COMMON_LIB.DataObject.ServerResource;
-using K_ESCOMPASS_COMMON_LIB.DataObject.Table;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
-using K_ESCOMPASS_SERVER_LIB.Utility;
 using SYMETEC_COMMON_LIB;
 using SYMETEC_COMMON_LIB.Constant;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;
-using SYMETEC_SERVER_LIB.Utility;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using K_BH_COMMON_LIB.Constant;
-using Table = K_ESCOMPASS_COMMON_LIB.DataObject.Table;
 
 namespace K_ESCOMPASS_SERVER
 {
@@ -218,7 +212,7 @@ namespace K_ESCOMPASS_SERVER
             WsBukenInitializeInf wsBuken = new WsBukenInitializeInf();
             // The project settings are read into their own object. They are copied into wsTree
             // only after every task has finished.
-            tasks[3] = new Task<SqlServerConstant.RETURN_VALUE>(() => readBukenSeteiDetailListTask(wsBuken, bukenNo));
+            tasks[3] = new Task<SqlServerConstant.RETURN_VALUE>(() => readBukenSeteiDetailListTask(wsBuken, bukenNo, null));
 
             //タスク開始
             foreach (var task in tasks)
@@ -268,7 +262,7 @@ namespace K_ESCOMPASS_SERVER
             tasks[2] = new Task<SqlServerConstant.RETURN_VALUE>(() => readTopShohizeiTask(wsTree, bukenNo));
             //歩掛初期化処理
             WsBukenInitializeInf wsBuken = new WsBukenInitializeInf();
-            tasks[3] = new Task<SqlServerConstant.RETURN_VALUE>(() => readBukenSeteiDetailListTask(wsBuken, bukenNo));
+            tasks[3] = new Task<SqlServerConstant.RETURN_VALUE>(() => readBukenSeteiDetailListTask(wsBuken, bukenNo, null));
 
             //タスク開始
             foreach (var task in tasks)

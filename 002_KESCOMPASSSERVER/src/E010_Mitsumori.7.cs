@@ -6,16 +6,10 @@ using System.Threading.Tasks;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_COMMON_LIB.Exceptions;
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_SERVER.Connection;
-using K_ESCOMPASS_SERVER_LIB.Logic;
 using SYMETEC_COMMON_LIB.Constant;
 using SYMETEC_COMMON_LIB.DataObject;
-using SYMETEC_COMMON_LIB.DataObject.SystemDataType;
-using SYMETEC_COMMON_LIB.Functions;
 using SYMETEC_SERVER_LIB.Constant;
-using SYMETEC_SERVER_LIB.Logic;
 using RETURN_VALUE = SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE;
 
 namespace K_ESCOMPASS_SERVER

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_SERVER_LIB.Constant;
+using Procedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
@@ -21,7 +22,7 @@ namespace K_ESCOMPASS_SERVER
     /// Estimate service operations. Each one runs a stored procedure, sets an E010 or E085 status
     /// from the procedure's return value, and reports through returnResponse.
     /// </summary>
-    public class E010_Mitsumori : KServiceBase, IE010_Mitsumori
+    public partial class E010_Mitsumori : KServiceBase, IE010_Mitsumori
     {
         #region 初期値
 
@@ -400,7 +401,7 @@ namespace K_ESCOMPASS_SERVER
 
             // Details are read only after the header read succeeds. If either read returns null,
             // the result is null with FAIL status, so partial settings are never returned.
-            IEnumerable<UdtIOBukenSeteiDetail> bukenSeteiDetail = this.readBukenSeteiDetailList(bukenNo);
+            IEnumerable<UdtIOBukenSeteiDetail> bukenSeteiDetail = this.readBukenSeteiDetailList(bukenNo, null);
 
             if (bukenSeteiDetail == null)
             {

@@ -11,7 +11,6 @@ using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 
-using K_ESCOMPASS_SERVER_LIB.DataAccess;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 
 using K_ESCOMPASS_SERVER.Base;

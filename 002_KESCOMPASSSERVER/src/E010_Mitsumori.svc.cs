@@ -4,18 +4,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_COMMON_LIB.Blogic;
 using K_ESCOMPASS_COMMON_LIB.Constant;
-using K_ESCOMPASS_COMMON_LIB.Dac;
-using K_ESCOMPASS_COMMON_LIB.DataAccess;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_COMMON_LIB.Util;
-using K_ESCOMPASS_SERVER_LIB.Common;
-using K_ESCOMPASS_SERVER_LIB.Dac;
-using K_ESCOMPASS_SERVER_LIB.DataAccess;
 using SYMETEC_SERVER_LIB.Constant;
-using SYMETEC_SERVER_LIB.Logging;
 
 namespace K_ESCOMPASS_SERVER
 {

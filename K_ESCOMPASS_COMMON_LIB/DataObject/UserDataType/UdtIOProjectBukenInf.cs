@@ -23,5 +23,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public string PROJECTCODE_TXT { get; set; }
         public int? COLOR { get; set; }
         public int? OYA_BUKEN_FLG { get; set; }
+        public int? BUKEN_NO { get; set; }
     }
 }

@@ -4,5 +4,13 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtIshikiDetailInitialPrm : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
+        public long? KARI_MEISAI_NO { get; set; }
+        public string MEISHO_CD { get; set; }
+        public string TEKIYO_CD { get; set; }
+        public string YOTO_CD { get; set; }
+        public string SEKO_CD { get; set; }
+        public string KOKEI { get; set; }
     }
 }

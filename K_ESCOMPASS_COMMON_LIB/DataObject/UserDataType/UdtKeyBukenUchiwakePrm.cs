@@ -5,5 +5,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtKeyBukenUchiwakePrm : KUserDataTypeBase
     {
         public int? BUKEN_NO { get; set; }
+        public long? UCHIWAKE_NO { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtReadKamokubetsuMeisaiSimDetailListRet : KUserDataTypeBase
     {
+        public int? MOTO_TEI_KBN { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtShitamitsumoriGyoshaInf : KUserDataTypeBase
     {
         public int? MOTO_TEI_KBN { get; set; }
+        public string MITSUMORIGYOSHA_NM { get; set; }
     }
 }

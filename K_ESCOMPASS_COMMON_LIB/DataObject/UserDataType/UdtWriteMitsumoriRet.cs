@@ -4,5 +4,9 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtWriteMitsumoriRet : KUserDataTypeBase
     {
+        public int? ERR_NO { get; set; }
+        public string UCHI_MEI { get; set; }
+        public int? KARI_NO { get; set; }
+        public int? HON_NO { get; set; }
     }
 }
