@@ -18,9 +18,9 @@ namespace K_ESCOMPASS_SERVER
 		{
 			var wsMeisai = new K_ESCOMPASS_COMMON_LIB.DataObject.WebService.WsMeisaiData();
 			long? bukenNo = info.BukenNo;
-			int? uchiwakeNo = info.UchiwakeNo;
+			long? uchiwakeNo = info.UchiwakeNo;
 			long? meisaiNo = info.MeisaiNo;
-			long cnt = info.MeisaiCount;
+			int? cnt = info.MeisaiCount;
 			var wsKai = new K_ESCOMPASS_COMMON_LIB.DataObject.WebService.WsMeisaiData();
 			int? taishoMototei = (int)K_ESCOMPASS_COMMON_LIB.Constant.TableConstant.A_MITSUMORI_MEISAI.MEISAI_TORIHIKISAKI_TEI.YET_REGISTERED;
 			// Main-item queries receive YET_REGISTERED by default, or DELETED when

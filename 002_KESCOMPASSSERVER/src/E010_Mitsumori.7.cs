@@ -30,8 +30,8 @@ namespace K_ESCOMPASS_SERVER
             //作成処理結果データを取得するための変数を宣言
             WsMeisaiData wsMeisai = new WsMeisaiData();
 
-            string bukenNo = info.BukenNo;
-            string uchiwakeNo = info.UchiwakeNo;
+            int? bukenNo = info.BukenNo;
+            long? uchiwakeNo = info.UchiwakeNo;
             long? meisaiNo = info.MeisaiNo;
             int? cnt = info.MeisaiCount;
             WsMeisaiData wsKai = new WsMeisaiData();

@@ -30,8 +30,8 @@ namespace K_ESCOMPASS_SERVER
         {
             #region 引数定義
             // Request values are copied to locals so the lambdas capture them rather than info.
-            string bukenNo = info.BukenNo;
-            string uchiwakeNo = info.UchiwakeNo;
+            int? bukenNo = info.BukenNo;
+            long? uchiwakeNo = info.UchiwakeNo;
             var meisaiNo = info.MeisaiNo;
             var cnt = info.MeisaiCount;
             int? taishoMototei = 3; // 対象元底区分

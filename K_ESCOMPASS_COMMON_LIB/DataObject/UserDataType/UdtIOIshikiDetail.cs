@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtIOIshikiDetail : KUserDataTypeBase
     {
+        public long? MEISAI_NO { get; set; }
+        public int? MEISAI_KAI_DISP_FLG { get; set; }
+        public int? MEISAI_INPUT_FLG { get; set; }
     }
 }

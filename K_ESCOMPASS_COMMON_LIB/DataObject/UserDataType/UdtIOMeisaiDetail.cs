@@ -16,5 +16,15 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public DateTime? USER_LAST_TS { get; set; }
         public decimal? MEISAI_SU { get; set; }
         public decimal? MEISAI_KG { get; set; }
+        public int? MEISAI_KIGO_RENDO_MOTO_TEI_KBN { get; set; }
+        public int? MEISAI_NM_RENDO_MOTO_TEI_KBN { get; set; }
+        public int? MEISAI_TEKI_RENDO_MOTO_TEI_KBN { get; set; }
+        public int? MEISAI_SU_RENDO_MOTO_TEI_KBN { get; set; }
+        public int? MEISAI_TANI_RENDO_MOTO_TEI_KBN { get; set; }
+        public int? MEISAI_TN_RENDO_MOTO_TEI_KBN { get; set; }
+        public long? KARI_MEISAI_NO { get; set; }
+        public int? MEISAI_SUB_GROUP_CODE { get; set; }
+        public int? MEISAI_KAI_FLG { get; set; }
+        public long? OYA_MEISAI_NO { get; set; }
     }
 }

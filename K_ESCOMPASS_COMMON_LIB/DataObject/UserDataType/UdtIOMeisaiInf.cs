@@ -1,4 +1,5 @@
 using SYMETEC_COMMON_LIB.DataObject.Base;
+using System;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
@@ -22,5 +23,11 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public long? OYA_KARI_MEISAI_NO { get; set; }
         public string MAKER_CD { get; set; }
         public string KOKEI { get; set; }
+        public DateTime? USER_LAST_TS { get; set; }
+        public int? MEISAI_SHUBETSU_KBN { get; set; }
+        public int? KAI_SHUBETSU_KBN { get; set; }
+        public int? SOZAI_KIKI_KBN { get; set; }
+        public int? MEISAI_KAI_DISP_FLG { get; set; }
+        public int? MEISAI_INPUT_FLG { get; set; }
     }
 }

@@ -22,5 +22,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public bool? SAI_HIHYOJI_FLG { get; set; }
         public bool? KAIPAGE_FLG { get; set; }
         public bool? KIJUN_SU_DISP_FLG { get; set; }
+        public string SHUMOKU_CD { get; set; }
     }
 }

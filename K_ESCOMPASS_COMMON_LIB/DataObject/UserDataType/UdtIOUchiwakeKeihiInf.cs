@@ -6,5 +6,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     {
         public int? BUKEN_NO { get; set; }
         public long? UCHIWAKE_NO { get; set; }
+        public int? KEIHI_SUB_DISP_SEQ2 { get; set; }
+        public int? KEIHI_SUB_DISP_SEQ1 { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public decimal? LCA_ATSU_HENKO { get; set; }
         public string LCA_TANI_KANSAN_KEISU { get; set; }
         public bool? LCA_TAISHO { get; set; }
+        public bool? IS_DUMMY_ROW { get; set; }
+        public string MEISAI_NM { get; set; }
+        public string TANI_NM { get; set; }
     }
 }

@@ -1,7 +1,10 @@
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
 {
-    public class WsFindDataMode
+    /// <summary>
+    /// データ取得モード (読込の階層区分として渡す)
+    /// </summary>
+    public enum WsFindDataMode
     {
-        public int? Update { get; set; }
+        Update = 1,
     }
 }

@@ -11,7 +11,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
         public IEnumerable<UdtIOUchiwakeInf> OyaUchiwakeList { get; set; }
         public IEnumerable<UdtIOUchiwakeDetail> OyaUchiwakeDetailList { get; set; }
         public IEnumerable<UdtIOUchiwakeKeihiInf> OyaUchiwakeKeihiList { get; set; }
-        public bool? IshikiDetailList { get; set; }
+        public IEnumerable<UdtIOIshikiDetail> IshikiDetailList { get; set; }
         public IEnumerable<UdtIOMeisaiDetail> MeisaiDetailList { get; set; }
         public IEnumerable<UdtIOMeisaiTekiyo> MeisaiTekiyoList { get; set; }
         public IEnumerable<UdtUchiwakemeisaiKaiJugde> OyaUchiwakeKaiList { get; set; }

@@ -5,7 +5,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
 {
     public class WsMeisaiInitRet
     {
-        public bool? IshikiDetailList { get; set; }
+        public IEnumerable<UdtIOIshikiDetail> IshikiDetailList { get; set; }
         public IEnumerable<UdtIOIshikiDetail> ExistingIshikiDetailList { get; set; }
         public IEnumerable<UdtIOMeisaiInf> MeisaiInfList { get; set; }
         public IEnumerable<UdtIOMeisaiDetail> MeisaiDetailList { get; set; }

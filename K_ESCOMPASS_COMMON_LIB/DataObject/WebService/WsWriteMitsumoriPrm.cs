@@ -22,7 +22,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
         public IEnumerable<UdtIOUchiwakeInf> ChildDelUchiwakeInfOnMeisai { get; set; }
         public IEnumerable<UdtIOMeisaiInf> ChildDelMeisaiInf { get; set; }
         public UdtIOProjectBukenInf BukenInf { get; set; }
-        public IEnumerable<UdtIOBukenSetei> BukenSetei { get; set; }
+        public UdtIOBukenSetei BukenSetei { get; set; }
         public long? MoveOutKariMeisaiNo { get; set; }
         public long? MoveOutMeisaiNo { get; set; }
         public IEnumerable<UdtIOUchiwakeInf> MoveUchiwakeInf { get; set; }
