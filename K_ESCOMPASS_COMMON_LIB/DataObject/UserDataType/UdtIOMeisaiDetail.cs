@@ -26,5 +26,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? MEISAI_SUB_GROUP_CODE { get; set; }
         public int? MEISAI_KAI_FLG { get; set; }
         public long? OYA_MEISAI_NO { get; set; }
+        public int? MEISAI_SU_UCHI_KBN { get; set; }
+        public int? MEISAI_KIN_UCHI_KBN { get; set; }
     }
 }

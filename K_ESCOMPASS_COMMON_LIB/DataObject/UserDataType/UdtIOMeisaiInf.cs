@@ -29,5 +29,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? SOZAI_KIKI_KBN { get; set; }
         public int? MEISAI_KAI_DISP_FLG { get; set; }
         public int? MEISAI_INPUT_FLG { get; set; }
+        public int? MEISAI_ZOKUSEI_KBN { get; set; }
+        public bool? KARAGYO_FLG { get; set; }
     }
 }

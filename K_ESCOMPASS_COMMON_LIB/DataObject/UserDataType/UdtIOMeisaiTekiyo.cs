@@ -31,7 +31,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public bool? ManualKanrenShiyouhinFlg { get; set; }
         public bool? AnbunAllMeisaiKanrenChuFlg { get; set; }
         public string OYA_MEISAI_NO { get; set; }
-        public int? KAI_NO { get; set; }
+        public long? KAI_NO { get; set; }
         public int? MEISAI_KAI_DISP_FLG { get; set; }
         public int? KbnNo { get; set; }
         public string Hinmei { get; set; }

@@ -6,7 +6,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     {
         public int? ERR_NO { get; set; }
         public string UCHI_MEI { get; set; }
-        public int? KARI_NO { get; set; }
-        public int? HON_NO { get; set; }
+        public long? KARI_NO { get; set; }
+        public long? HON_NO { get; set; }
     }
 }

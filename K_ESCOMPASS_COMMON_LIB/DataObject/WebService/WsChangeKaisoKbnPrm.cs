@@ -7,7 +7,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
         public int? BukenNo { get; set; }
         public long? UchiwakeNo { get; set; }
         public int? KaisoKbn { get; set; }
-        public string Option_Cd { get; set; }
-        public UdtIOProjectBukenInf BukenInf { get; set; }
+        public int? Option_Cd { get; set; }
+        public UdtBukenInf BukenInf { get; set; }
     }
 }

@@ -19,5 +19,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
         public IEnumerable<UdtIOKohiDetail> KohiDetailList { get; set; }
         public IEnumerable<UdtShitamitsumoriGyoshaInf> ShitaMitsumoriGyoshaList { get; set; }
         public IEnumerable<UdtGroupSimulation> GroupSimulationList { get; set; }
+        public IEnumerable<UdtIOMeisaiDALRIVOBiko> MeisaiDALRIVOBikoList { get; set; }
     }
 }

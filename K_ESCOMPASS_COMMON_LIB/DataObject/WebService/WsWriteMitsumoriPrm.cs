@@ -14,14 +14,14 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
         public IEnumerable<UdtUchiwakeDispNo> UchiwakeDispNo { get; set; }
         public IEnumerable<UdtMeisaiDispNo> MeisaiDispNo { get; set; }
         public int? BukenNo { get; set; }
-        public string Option_Cd { get; set; }
+        public int? Option_Cd { get; set; }
         public IEnumerable<UdtIOBukenSeteiDetail> BukenSeteiDetail { get; set; }
         public IEnumerable<UdtKeyBukenUchiwakePrm> KeyBukenUchiwakePrm { get; set; }
         public bool? IsReCalc { get; set; }
         public IEnumerable<UdtIOUchiwakeInf> ChildDelUchiwakeInfOnUchiwake { get; set; }
         public IEnumerable<UdtIOUchiwakeInf> ChildDelUchiwakeInfOnMeisai { get; set; }
         public IEnumerable<UdtIOMeisaiInf> ChildDelMeisaiInf { get; set; }
-        public UdtIOProjectBukenInf BukenInf { get; set; }
+        public UdtBukenInf BukenInf { get; set; }
         public UdtIOBukenSetei BukenSetei { get; set; }
         public long? MoveOutKariMeisaiNo { get; set; }
         public long? MoveOutMeisaiNo { get; set; }
