@@ -17,5 +17,7 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
 		public const string PRM_UCHIWAKE_NO_LIST_TYPE = "UdtReadUchiwakeTreeRet"; // EXPLODE
 		public const string PRM_MOTO_TEI_KBN_INT = "MOTO_TEI_KBN";
 		public const string PRM_SHUKEI_KEY_INT = "SHUKEI_KEY";
+		public const string PARA_UdtReadUchiwakeTreeRet = "UdtReadUchiwakeTreeRet";
+		public const string PARA_SHUKEI_KEY = "SHUKEI_KEY";
 	}
 }

@@ -18,5 +18,8 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
 		/// </summary>
 		public const string PRM_SHUKEI_KEY1_INT = "SHUKEI_KEY1";
 		public const string PRM_SHUKEI_KEY2_INT = "SHUKEI_KEY2";
+		public const string PARA_UdtReadUchiwakeTreeRet = "UdtReadUchiwakeTreeRet";
+		public const string PARA_SHUKEI_KEY1 = "SHUKEI_KEY1";
+		public const string PARA_SHUKEI_KEY2 = "SHUKEI_KEY2";
 	}
 }

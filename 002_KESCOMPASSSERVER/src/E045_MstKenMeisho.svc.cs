@@ -9,16 +9,11 @@ using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_COMMON_LIB.DataObject.SystemDataType;
 using K_ESCOMPASS_SERVER.Base;
 
-using KYOEI_COMMON.DataObject.SystemDataType;
-using KYOEI_COMMON.DataObject.UserDataType;
-using KYOEI_COMMON.DataObject.WebService;
-using KYOEI_SERVER_LIB.DataBase;
-using KYOEI_COMMON_LIB.Utility;
-using KYOEI_COMMON_LIB.Constant;
-using KYOEI_SERVER_LIB.Constant;
+using SYMETEC_SERVER_LIB.DataBase;
+using SYMETEC_SERVER_LIB.Constant;
+using SYMETEC_COMMON_LIB.Utility;
 
 namespace K_ESCOMPASS_SERVER
 {
@@ -89,7 +84,7 @@ namespace K_ESCOMPASS_SERVER
                 accessKen.SetParam("SEDAI_NO", SqlDbType.Int, mstShumokuKamokuSaimokuKey.SEDAI_NO);
                 // Structured sends the list as a table-valued parameter, so the DataTable's
                 // columns have to line up with the procedure's table type.
-                accessKen.SetParam("UdtShumokuKamokuSaimokuPrm", SqlDbType.Structured, KYOEI_COMMON_LIB.Utility.DataObjectUtility.List2DataTable(mstShumokuKamokuSaimokuKey.ShumokuKamokuSaimokuPrm));
+                accessKen.SetParam("UdtShumokuKamokuSaimokuPrm", SqlDbType.Structured, DataObjectUtility.List2DataTable(mstShumokuKamokuSaimokuKey.ShumokuKamokuSaimokuPrm));
                 result = accessKen.ExecProcedure<UdtShumokuKamokuSaimokuTree>();
                 switch (accessKen.ReturnValue)
                 {
@@ -122,7 +117,7 @@ namespace K_ESCOMPASS_SERVER
             // otherwise be found first by typeof.
             using (DataBaseAccess accessKen = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.WriteMstMainteKenMeisho).Name, "WriteMstMainteKenMeisho", "c:\\src\\K-ESCOMPASS-下期リリース用□サポート\\K-ESCOMPASS_SERVER\\E045_MstKenMeisho.svc.cs"))
             {
-                accessKen.SetParam("UdtMstKenMeisho", SqlDbType.Structured, KYOEI_COMMON_LIB.Utility.DataObjectUtility.List2DataTable(mstKenMeisho));
+                accessKen.SetParam("UdtMstKenMeisho", SqlDbType.Structured, DataObjectUtility.List2DataTable(mstKenMeisho));
                 // No rows are read back. Success depends only on the return value, so an empty
                 // input list gets no separate status.
                 accessKen.ExecProcedure();

@@ -9,16 +9,11 @@ using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using K_ESCOMPASS_COMMON_LIB.DataObject.SystemDataType;
 using K_ESCOMPASS_SERVER.Base;
 
-using KYOEI_COMMON.DataObject.SystemDataType;
-using KYOEI_COMMON.DataObject.UserDataType;
-using KYOEI_COMMON.DataObject.WebService;
-using KYOEI_SERVER_LIB.DataBase;
-using KYOEI_COMMON_LIB.Utility;
-using KYOEI_COMMON_LIB.Constant;
-using KYOEI_SERVER_LIB.Constant;
+using SYMETEC_SERVER_LIB.DataBase;
+using SYMETEC_SERVER_LIB.Constant;
+using SYMETEC_COMMON_LIB.Utility;
 
 namespace K_ESCOMPASS_SERVER
 {
@@ -89,7 +84,7 @@ namespace K_ESCOMPASS_SERVER
                 accessKen.SetParam("SEDAI_NO", SqlDbType.Int, mstShumokuKamokuSaimokuKey.SEDAI_NO);
                 // Structured sends the list as a table-valued parameter, so the DataTable's
                 // columns have to line up with the procedure's table type.
-                accessKen.SetParam("UdtShumokuKamokuSaimokuPrm", SqlDbType.Structured, KYOEI_COMMON_LIB.Utility.DataObjectUtility.List2DataTable(mstShumokuKamokuSaimokuKey.ShumokuKamokuSaimokuPrm));
+                accessKen.SetParam("UdtShumokuKamokuSaimokuPrm", SqlDbType.Structured, DataObjectUtility.List2DataTable(mstShumokuKamokuSaimokuKey.ShumokuKamokuSaimokuPrm));
                 result = accessKen.ExecProcedure<UdtShumokuKamokuSaimokuTree>();
                 switch (accessKen.ReturnValue)
                 {

@@ -8,7 +8,7 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using K_ESCOMPASS_COMMON_LIB.Constant;
-using K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant;
+using static K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant;
 
 
 namespace K_ESCOMPASS_SERVER

@@ -1,4 +1,3 @@
-using SYMETEC_COMMON_LIB.Message;
 using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;
 using System.Collections.Generic;

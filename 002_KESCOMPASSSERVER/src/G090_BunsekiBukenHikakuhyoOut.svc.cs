@@ -1,13 +1,10 @@
 namespace K_ESCOMPASS_SERVER
 {
-    using K_COLLECTION_COMMON_LIB.Message;
     using K_ESCOMPASS_COMMON_LIB.Constant;
     using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
     using K_ESCOMPASS_COMMON_LIB.Utility;
     using K_ESCOMPASS_SERVER.Base;
     using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
-    using SYMETEC_COMMON_LIB.Exception;
-    using SYMETEC_COMMON_LIB.SourceCodeInformation;
     using SYMETEC_COMMON_LIB.Utility;
     using SYMETEC_SERVER_LIB.Constant;
     using SYMETEC_SERVER_LIB.DataBase;

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Data;
-using K_ESCOMPASS_SERVER_LIB.Define;
-using SYMETEC_COMMON_LIB.Define;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
-using SYMETEC_SERVER_LIB.Function;
 using SYMETEC_COMMON_LIB.Utility;
 
 namespace K_ESCOMPASS_SERVER

@@ -1,4 +1,3 @@
-using SYMETEC_SERVER_LIB.Base;
 using SYMETEC_SERVER_LIB.DataBase;
 using SYMETEC_COMMON_LIB.Utility;
 using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
@@ -9,11 +8,8 @@ using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using System.Collections.Generic;
 using System.Linq;
-using K_ESCOMPASS_COMMON_LIB.Base;
 using SYMETEC_SERVER_LIB.Constant;
-using SYMETEC_COMMON_LIB.CommonUtility;
 using System.Threading.Tasks;
-using K_ESCOMPASS_COMMON_LIB.DataObject.DgvParamModel;
 using System.Data;
 
 namespace K_ESCOMPASS_SERVER

@@ -4,7 +4,6 @@ using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using SYMETEC_SERVER_LIB;
 using SYMETEC_SERVER_LIB.DataBase;
-using SYMETEC_SERVER_LIB.Log;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_SERVER.Base;
 
@@ -21,6 +20,7 @@ namespace K_ESCOMPASS_SERVER
         /// 物件選択条件を取得する
         /// </summary>
         /// <returns>物件選択条件</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         UdtIOBunsekiSubject ReadBunsekiSubject(UdtIOBunsekiSubject param);
 
@@ -28,6 +28,7 @@ namespace K_ESCOMPASS_SERVER
         /// 物件選択条件を保存する
         /// </summary>
         /// <returns>物件選択条件</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         UdtIOBunsekiSubject WriteBunsekiSubject(UdtIOBunsekiSubject bukens);
 
@@ -35,6 +36,7 @@ namespace K_ESCOMPASS_SERVER
         /// 分析条件履歴保を示すテーブルの値
         /// </summary>
         /// <returns>分析条件履歴</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         IEnumerable<UdtBunsekiParam> ReadBunsekiParam(UdtBunsekiParam bukens);
 
@@ -42,6 +44,7 @@ namespace K_ESCOMPASS_SERVER
         /// 分析条件履歴保を示すテーブルの値
         /// </summary>
         /// <returns>分析条件履歴</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         IEnumerable<UdtBunsekiParam> WriteBunsekiParam(IEnumerable<UdtBunsekiParam> data);
 
@@ -49,6 +52,7 @@ namespace K_ESCOMPASS_SERVER
         /// 分析条件マスター保を示すテーブルを示すテーブルの値-計算表を28の後のクエリをするため
         /// </summary>
         /// <returns>分析条件履歴</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         IEnumerable<UdtBunsekiParam> ReadForParamHyoSU(UdtBunsekiParam bukens);
 
@@ -56,6 +60,7 @@ namespace K_ESCOMPASS_SERVER
         /// 合計償却費の値 率の値
         /// </summary>
         /// <returns>合計償却費と率</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         UdtTotalShokeihiAndRT ReadTotalShokeihiAndRT(UdtBunsekiParam bukens);
 
@@ -63,6 +68,7 @@ namespace K_ESCOMPASS_SERVER
         /// 分析条件マスター処理をするため
         /// </summary>
         /// <returns>分析条件マスター</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         IEnumerable<UdtBunsekiMst> WriteMstBunsekiParam(IEnumerable<UdtBunsekiMst> param);
 
@@ -70,6 +76,7 @@ namespace K_ESCOMPASS_SERVER
         /// 分析条件マスター 
         /// </summary>
         /// <returns>分析条件マスター</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         IEnumerable<UdtBunsekiMst> ReadMstBunsekiParam();
 
@@ -77,6 +84,7 @@ namespace K_ESCOMPASS_SERVER
         /// 分析比較_見積比較
         /// </summary>
         /// <returns>分析比較_見積比較</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         IEnumerable<UdtBunsekiHikakuKG> ReadBunsekHikakuKG(UdtBunsekiHikakuKG param);
 
@@ -84,6 +92,7 @@ namespace K_ESCOMPASS_SERVER
         /// 分析比較_見積比較_備考
         /// </summary>
         /// <returns>分析比較_見積比較_備考</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         IEnumerable<UdtBunsekiHikakuBiko> ReadBunsekiHikakuBiko(UdtBunsekiHikakuBiko param);
 
@@ -91,6 +100,7 @@ namespace K_ESCOMPASS_SERVER
         /// 分析比較_見積比較_備考
         /// </summary>
         /// <returns>分析比較_見積比較_備考</returns>
+        [OperationContract]
         [WebInvoke(Method = "POST")]
         IEnumerable<UdtBunsekiHikakuBiko> WriteBunsekiHikakuBiko(IEnumerable<UdtBunsekiHikakuBiko> data);
     }

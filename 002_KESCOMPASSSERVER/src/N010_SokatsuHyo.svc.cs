@@ -9,9 +9,7 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.Utility;
-using K_ESCOMPASS_SERVER_LIB.Constant.Table;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
-using K_ESCOMPASS_SERVER_LIB.DataAccess;
 using SYMETEC_SERVER_LIB.DataBase;
 using SYMETEC_COMMON_LIB.Utility;
 

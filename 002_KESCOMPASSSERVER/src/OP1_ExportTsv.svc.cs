@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using SYMETEC_SERVER_LIB.DataBase;
-using SYMETEC_SERVER_LIB.Log;
 using K_COLLECTION_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;

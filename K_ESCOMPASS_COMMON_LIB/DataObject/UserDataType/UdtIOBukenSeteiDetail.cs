@@ -8,5 +8,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     [Serializable, DataContract]
     public class UdtIOBukenSeteiDetail : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public int? MOTO_TEI_KBN { get; set; }
     }
 }

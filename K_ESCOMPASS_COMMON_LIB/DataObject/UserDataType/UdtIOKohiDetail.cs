@@ -7,5 +7,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public long? MEISAI_NO { get; set; }
         public int? MEISAI_KAI_DISP_FLG { get; set; }
         public int? MEISAI_INPUT_FLG { get; set; }
+        public int? BUKEN_NO { get; set; }
     }
 }

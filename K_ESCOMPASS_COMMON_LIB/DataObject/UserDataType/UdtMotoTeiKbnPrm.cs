@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMotoTeiKbnPrm : KUserDataTypeBase
     {
+        public int? MOTO_TEI_KBN { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstBubun : KUserDataTypeBase
     {
+        public int? SEDAI_NO { get; set; }
+        public string BUBUN_NM { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstBui : KUserDataTypeBase
     {
+        public string BUI_CD { get; set; }
+        public string BUI_NM { get; set; }
     }
 }

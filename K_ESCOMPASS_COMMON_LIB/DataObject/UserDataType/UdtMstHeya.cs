@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstHeya : KUserDataTypeBase
     {
+        public int? SEDAI_NO { get; set; }
+        public string HEYA_NM { get; set; }
     }
 }

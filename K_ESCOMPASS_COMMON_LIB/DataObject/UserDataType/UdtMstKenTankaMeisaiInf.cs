@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstKenTankaMeisaiInf : KUserDataTypeBase
     {
+        public int? SEDAI_NO { get; set; }
+        public decimal? TANKA { get; set; }
     }
 }

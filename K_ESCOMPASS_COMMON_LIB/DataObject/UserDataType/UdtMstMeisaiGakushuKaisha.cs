@@ -6,5 +6,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     {
         public int? MEISAI_GAKUSHU_KAISHA_NO { get; set; }
         public string KAISHA_NM { get; set; }
+        public int? TOROKU_KAISHA_NO { get; set; }
     }
 }

@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtShumokuKamokuSaimokuPrm : KUserDataTypeBase
     {
+        public string SHUMOKU_CD { get; set; }
+        public string KAMOKU_CD { get; set; }
+        public string SAIMOKU_CD { get; set; }
     }
 }

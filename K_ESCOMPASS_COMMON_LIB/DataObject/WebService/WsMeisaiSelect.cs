@@ -16,5 +16,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
         public bool? IsGetMeisaiIshikimono { get; set; }
         public bool? IsGetGroupSimulation { get; set; }
         public int? RequestTimes { get; set; }
+        public long? KaisoKbn { get; set; }
     }
 }

@@ -9,6 +9,7 @@ namespace SYMETEC_SERVER_LIB.Utility.SqlServer
     /// </summary>
     public static class ProcedureCommon
     {
+        public const string PARA_BUKEN_NO = "BUKEN_NO";
         public const string PARA_MOTO_TEI_KBN = "MOTO_TEI_KBN";
 
         public const SqlServerConstant.RETURN_VALUE GETE_SIZE_NORMAL = SqlServerConstant.RETURN_VALUE.NORMAL;

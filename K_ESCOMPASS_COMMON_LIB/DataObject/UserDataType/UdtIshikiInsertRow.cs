@@ -1,0 +1,10 @@
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
+{
+    public class UdtIshikiInsertRow : KUserDataTypeBase
+    {
+        public long? UCHIWAKE_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
+    }
+}

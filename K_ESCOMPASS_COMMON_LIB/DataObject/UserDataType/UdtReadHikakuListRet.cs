@@ -1,0 +1,10 @@
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
+{
+    public class UdtReadHikakuListRet : KUserDataTypeBase
+    {
+        public int? BUKEN_NO { get; set; }
+        public int? MOTO_TEI_KBN { get; set; }
+    }
+}

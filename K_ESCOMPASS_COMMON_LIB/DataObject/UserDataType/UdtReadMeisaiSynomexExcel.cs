@@ -1,0 +1,10 @@
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
+{
+    public class UdtReadMeisaiSynomexExcel : KUserDataTypeBase
+    {
+        public int? BUKEN_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
+{
+    public class WsBunsekiHyoKey
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System.Collections.Generic;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
+{
+    public class WsMstShumokuKamokuSaimokuKey
+    {
+        public int? SEDAI_NO { get; set; }
+        public IEnumerable<UdtShumokuKamokuSaimokuPrm> ShumokuKamokuSaimokuPrm { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for K_COLLECTION_COMMON_LIB (a sister product's common library, not to be had here):
+// the equipment outline (設備概要) row of the batch exports that OP1 reads.
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace K_COLLECTION_COMMON_LIB.DataObject.UserDataType.BATCHES
+{
+    public class UdtSetsubiGaiyo : KUserDataTypeBase
+    {
+        public int? BUKEN_NO { get; set; }
+        public string SETSUBI_GAIYO { get; set; }
+    }
+}
