@@ -1,8 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Security.Cryptography;
+using System.Text;
+using System.Xml.Serialization;
+using K_ESCOMPASS_COMMON_LIB.DataObject.DObject;
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER.Properties;
 using Xunit;
@@ -10,7 +16,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 10: imports, exports and files (C100, C130, C131, H000) through the running host
+    /// Issue 10: imports, exports and files (C062, C100, C130, C131, D000, D040, D080, D090, H000) through the running host
     /// </summary>
     public class ImportExportTests
     {
@@ -33,6 +39,111 @@ namespace Tests
                 archive.GetEntry(name).Open().CopyTo(bytes);
                 return bytes.ToArray();
             }
+        }
+
+        /// <summary>A zip holding the named files</summary>
+        private static byte[] zip(params (string name, byte[] data)[] files)
+        {
+            using (MemoryStream bytes = new MemoryStream())
+            {
+                using (ZipArchive archive = new ZipArchive(bytes, ZipArchiveMode.Create))
+                {
+                    foreach (var file in files)
+                    {
+                        using (Stream s = archive.CreateEntry(file.name).Open())
+                        {
+                            s.Write(file.data, 0, file.data.Length);
+                        }
+                    }
+                }
+                return bytes.ToArray();
+            }
+        }
+
+        private static byte[] xml<T>(params T[] rows)
+        {
+            MemoryStream bytes = new MemoryStream();
+            new XmlSerializer(typeof(T[])).Serialize(bytes, rows);
+            return bytes.ToArray();
+        }
+
+        private static byte[] bin(object graph)
+        {
+            MemoryStream bytes = new MemoryStream();
+            new BinaryFormatter().Serialize(bytes, graph);
+            return bytes.ToArray();
+        }
+
+        /// <summary>Encrypts as SYMETEC_COMMON_LIB.Utility.FileUtility describes: IV, then AES-CBC of the key's text</summary>
+        private static byte[] encrypt(byte[] plain)
+        {
+            using (RijndaelManaged cipher = new RijndaelManaged { BlockSize = Settings.Default.ENCODE_DATA_BLOCK_SIZE, Key = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(SYMETEC_COMMON_LIB.Utility.FileUtility.KEY_TEXT)) })
+            {
+                byte[] body = cipher.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length);
+                return cipher.IV.Concat(body).ToArray();
+            }
+        }
+
+        [Fact]
+        public void C062_imports_an_encrypted_package_of_xml_files()
+        {
+            Server.Rows("ImportProjectBukenII_GetSeiriNo", new[] { new { SERCHKEY_NO = 9 } });
+            byte[] package = zip(
+                ("UdtIOProjectBukenInf.xml", xml(new UdtIOProjectBukenInf_List { BUKEN_NO = 3, USE_LOGIN_ID = "x" })),
+                ("UdtProjectInf.xml", xml(new UdtProjectInf())),
+                ("dataDir.zip", zip(("UdtKagami3.xml", xml(new UdtKagami { KOKI_5 = "C050" })))));
+
+            Reply reply = Server.Post("C062_ProjectBukenImport.svc/ImportProjectBuken", encrypt(package));
+
+            Assert.Equal("C062_IMPORT_PROJECT_BUKEN.OK", reply.Status);
+            var appends = Server.Calls("ImportProjectBukenII_AppendData").Select(c => c["Params"]).ToList();
+            Assert.Equal(3, (int)appends[0]["UdtIOProjectBukenInf"].Single()["BUKEN_NO"]);
+            Assert.Equal("C050", (string)appends.Single(p => p["UdtKagami"].Any())["UdtKagami"].Single()["KOKI_5"]);
+            Assert.Equal(9, (int)Server.Params("ImportProjectBukenII_FlushData")["SeiriNo"]);
+        }
+
+        [Fact]
+        public void C062_refuses_a_bad_package()
+        {
+            Server.Rows("ImportProjectBukenII_GetSeiriNo", new[] { new { SERCHKEY_NO = 9 } });
+
+            Assert.Equal("C062_IMPORT_PROJECT_BUKEN.NG", Server.Post("C062_ProjectBukenImport.svc/ImportProjectBuken", new byte[] { 1, 2, 3 }).Status);
+            Assert.Equal("C062_IMPORT_PROJECT_BUKEN.NG", Server.Post("C062_ProjectBukenImport.svc/ImportProjectBuken", encrypt(new byte[] { 1, 2, 3 })).Status);
+            Assert.Empty(Server.Calls("ImportProjectBukenII_AppendData"));
+        }
+
+        private static object compassUpload()
+        {
+            byte[] upload = zip(
+                ("Meisai.bin", bin(new List<DObjCompassFileWorkDT> { new DObjCompassFileWorkDT { MeisaiNo = 5, Meisho = "pipe", Suryo = 1.5m, Tanka1 = 100, Kikaku = "A\r\nB" } })),
+                ("UdtDataTorikomiUchiwakeDetail.bin", bin(new List<UdtDataTorikomiUchiwakeDetail> { new UdtDataTorikomiUchiwakeDetail { UCHIWAKE_NM = "u1" } })),
+                ("UdtDataTorikomiUchiwakeTekiyo.bin", bin(new List<UdtDataTorikomiUchiwakeTekiyo>())));
+            return new { TorikomiSeteiPrm = new { BUKEN_NO = 3 }, CompassTorikomisaki = new { Tanka1 = 101 }, UchiwakeMeisai = json(upload) };
+        }
+
+        [Fact]
+        public void D000_sends_the_lines_of_the_uploaded_bin_files()
+        {
+            Server.Rows("WriteDatatorikomiII_GetSeiriNo", new[] { new { SERCHKEY_NO = 9 } });
+
+            Reply reply = Server.Post("D000_DataImport.svc/WriteCompassData", compassUpload());
+
+            Assert.Equal("D000_DATA_IMPORT_WRITE_FILE_IMPORT_DATA.WORK_END", reply.Status);
+            Assert.Equal(9, (int)reply.Json);
+            var sent = Server.Calls("WriteDatatorikomiII_AppendData").Select(c => c["Params"]).ToList();
+            Assert.Equal("u1", (string)sent[1]["UdtDataTorikomiUchiwakeDetail"].Single()["UCHIWAKE_NM"]);
+            var meisai = sent.Last()["UdtDataTorikomiMeisaiDetail"].Single();
+            Assert.Equal(new object[] { "pipe", 1.5m, 100m, 101, 1 }, new object[] { (string)meisai["MEISAI_NM"], (decimal)meisai["MEISAI_SU"], (decimal)meisai["MEISAI_TN"], (int)meisai["MOTO_TEI_KBN"], (int)meisai["MEISAI_SU_SHOSU_KETA"] });
+            Assert.Equal(new[] { "A", "B" }, sent.Last()["UdtDataTorikomiMeisaiTekiyo"].Select(r => (string)r["TEKIYO_NM"]));
+        }
+
+        [Fact]
+        public void D000_reports_a_failure_return_value()
+        {
+            Server.Rows("WriteDatatorikomiII_GetSeiriNo", new[] { new { SERCHKEY_NO = 9 } });
+            Server.Fails("WriteDatatorikomiII_AppendData");
+
+            Assert.Equal("D000_DATA_IMPORT_WRITE_FILE_IMPORT_DATA.DB_ERROR", Server.Post("D000_DataImport.svc/WriteCompassData", compassUpload()).Status);
         }
 
         [Fact]
@@ -110,6 +221,28 @@ namespace Tests
             WsDatateikyoRet ret = (WsDatateikyoRet)new BinaryFormatter().Deserialize(new MemoryStream(reply.Bytes));
             Assert.Equal("t1", ret.MeisaikeTekiyoRetList.Single().TEKIYO_NM);
             Assert.Equal(1, (int)Server.Params("ReadDatateikyoMeisaiTekiyo")["UdtDatateikyoPrm"][0]["BUKEN_NO"]);
+        }
+
+        [Fact]
+        public void D040_D080_D090_send_their_parameters_and_return_the_rows()
+        {
+            Server.Rows("ReadExcelTorikomiList", new[] { new { }, new { } });
+            Reply excel = Server.Post("D040_ExcelTorikomi.svc/GetExcelTorikomiList", true);
+            Assert.Equal("D040_EXCEL_TORIKOMI_GET_EXCEL_TORIKOMI_LIST.SUCCESS", excel.Status);
+            Assert.Equal(2, excel.Json.Count());
+            Assert.True((bool)Server.Params("ReadExcelTorikomiList")["VER3_FLG"]);
+
+            Server.Rows("WriteShitamitsumoriTorikomi", new[] { new { } });
+            Reply shitami = Server.Post("D080_ShitamitsumoriFileTorikomi.svc/SetShitamitsumori", new { gyoshaKbn = 101, modeKbn = 2, shitaMitsumoriGyoshaInf = new[] { new { MOTO_TEI_KBN = 101 } } });
+            Assert.Equal("D080_WRITE_SHITA_MITSUMORI_TORIKOMI.GETE_SIZE_NORMAL", shitami.Status);
+            var prms = Server.Params("WriteShitamitsumoriTorikomi");
+            Assert.Equal(new[] { 101, 2, 101 }, new[] { (int)prms["MOTO_TEI_KBN"], (int)prms["MODE_KBN"], (int)prms["UdtShitamitsumoriGyoshaInf"][0]["MOTO_TEI_KBN"] });
+
+            Server.Rows("SearchMstMainteGaibuTankaToshiName", new[] { new { TOSHI_NM = "Tokyo" } });
+            Reply toshi = Server.Post("D090_GaibuTankaMasterImport.svc/GetToshiCd", new { GAIBU_TANKA_KBN = 2, TOSHI_NM = "To" });
+            Assert.Equal("D090_GAIBU_TANKA_MST_IMP_GET_TOSHI_CD.SUCCESS", toshi.Status);
+            Assert.Equal("Tokyo", (string)toshi.Json.Single()["TOSHI_NM"]);
+            Assert.Equal(2, (int)Server.Params("SearchMstMainteGaibuTankaToshiName")["GAIBU_TANKA_KBN"]);
         }
 
         [Fact]

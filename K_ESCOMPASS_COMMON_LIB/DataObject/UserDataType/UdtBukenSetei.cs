@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtBukenSetei : KUserDataTypeBase
     {
+        public int? TEKIYO_KAISHI_KBN { get; set; }
     }
 }

@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtDataTorikomiMeisaiDalrivoBiko : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
+        public string SEKISAN_BIKO { get; set; }
     }
 }

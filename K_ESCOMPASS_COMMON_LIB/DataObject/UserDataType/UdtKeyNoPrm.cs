@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtKeyNoPrm : KUserDataTypeBase
     {
+        public long? SERCHKEY_NO { get; set; }
     }
 }

@@ -6,5 +6,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     {
         public string TANI_CD { get; set; }
         public string TANI_NM { get; set; }
+        public string TANI_LANG2_NM { get; set; }
+        public bool? KEN_SHOSU_UMU_FLG { get; set; }
+        public bool? SET_SHOSU_UMU_FLG { get; set; }
     }
 }

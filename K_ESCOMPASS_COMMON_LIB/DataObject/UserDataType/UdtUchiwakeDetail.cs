@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtUchiwakeDetail : KUserDataTypeBase
     {
+        public bool? UCHI_TN_KOTEI_FLG { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtUchiwakeInf : KUserDataTypeBase
     {
+        public int? KEISAN_KEIHI_KBN { get; set; }
+        public string LOGIN_ID { get; set; }
     }
 }
