@@ -81,5 +81,41 @@ namespace Tests
             JObject prms = Server.Params("ReadUchiwakeKeihiList");
             Assert.Equal(new[] { 5L, 7L, 1L }, new[] { "BUKEN_NO", "UCHIWAKE_NO", "KAISO_KBN" }.Select(k => (long)prms[k]));
         }
+
+        [Fact]
+        public void An_estimate_exported_by_C061_imports_through_C062_with_the_same_rows()
+        {
+            Server.Rows("ReadProjectBukenPrmList", new[] { new { PROJECT_NO = 1, BUKEN_NO = 5, PROJECT_NM = "P" } });
+            Server.Rows("ReadProjectInf", new[] { new { PROJECT_NO = 1, PROJECT_NM = "P" } });
+            var uchiwake = new[] { new { BUKEN_NO = 5, UCHIWAKE_NO = 11L }, new { BUKEN_NO = 5, UCHIWAKE_NO = 12L } };
+            Server.Rows("ExportUchiwakeInf", uchiwake);
+
+            Reply export = Server.Post("C061_ProjectBukenExport.svc/ExportProjectBuken", new { ExportList = new[] { new { PROJECT_NO = 1, BUKEN_NO = 5 } } });
+
+            Assert.Equal("C061_EXPORT_PROJECT_BUKEN.NORMAL", export.Status);
+            Assert.Equal(5, (int)Server.Params("ExportUchiwakeInf")["UdtIOProjectBukenInf"].Single()["BUKEN_NO"]);
+            Server.Rows("ImportProjectBukenII_GetSeiriNo", new[] { new { SERCHKEY_NO = 9 } });
+            Reply import = Server.Post("C062_ProjectBukenImport.svc/ImportProjectBuken", export.Bytes);
+            Assert.Equal("C062_IMPORT_PROJECT_BUKEN.OK", import.Status);
+            var appends = Server.Calls("ImportProjectBukenII_AppendData").Select(c => c["Params"]).ToList();
+            Assert.Equal("P", (string)appends[0]["UdtProjectInf"].Single()["PROJECT_NM"]);
+            Assert.Equal("P", (string)appends[0]["UdtIOProjectBukenInf"].Single()["PROJECT_NM"]);
+            Assert.Equal(uchiwake.Select(r => new { r.BUKEN_NO, r.UCHIWAKE_NO }),
+                appends.SelectMany(a => a["UdtUchiwakeInf"]).Select(r => new { BUKEN_NO = (int)r["BUKEN_NO"], UCHIWAKE_NO = (long)r["UCHIWAKE_NO"] }));
+        }
+
+        [Fact]
+        public void Export_locks_and_unlocks_the_estimates_by_their_numbers()
+        {
+            Server.Rows("WriteKaisoHaitaLock", new[] { new { BUKEN_NO = 5 } });
+
+            Reply reply = Server.Post("C061_ProjectBukenExport.svc/SetBukenCollectionHaita", new[] { new { BUKEN_NO = 5 } });
+
+            Assert.Equal("C061_SET_BUKEN_COLLECTION_HAITA.NORMAL", reply.Status);
+            Assert.Equal(5, (int)reply.Json.Single()["BUKEN_NO"]);
+            Assert.Equal(5, (int)Server.Params("WriteKaisoHaitaLock")["UdtKeyBukenUchiwakePrm"].Single()["BUKEN_NO"]);
+            Assert.Equal("C061_DEL_BUKEN_COLLECTION_HAITA.NORMAL", Server.Post("C061_ProjectBukenExport.svc/DelBukenCollectionHaita", new[] { new { BUKEN_NO = 5 } }).Status);
+            Assert.Equal(5, (int)Server.Params("WriteKaisoHaitaUnLock")["UdtKeyBukenUchiwakePrm"].Single()["BUKEN_NO"]);
+        }
     }
 }

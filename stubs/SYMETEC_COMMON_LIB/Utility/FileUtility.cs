@@ -78,6 +78,37 @@ namespace SYMETEC_COMMON_LIB.Utility
             }
         }
 
+        /// <summary>
+        /// Encrypts input into output (format above); false when it can't
+        /// </summary>
+        public static bool EncryptFile(FileInfo input, FileInfo output, int blockSize)
+        {
+            try
+            {
+                using (RijndaelManaged cipher = createCipher(blockSize))
+                using (FileStream outStream = output.Create())
+                {
+                    cipher.GenerateIV();
+                    outStream.Write(cipher.IV, 0, cipher.IV.Length);
+                    using (CryptoStream crypto = new CryptoStream(outStream, cipher.CreateEncryptor(), CryptoStreamMode.Write))
+                    using (FileStream inStream = input.OpenRead())
+                    {
+                        inStream.CopyTo(crypto);
+                    }
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                output.Refresh();
+                if (output.Exists)
+                {
+                    output.Delete();
+                }
+                return false;
+            }
+        }
+
         private static RijndaelManaged createCipher(int blockSize)
         {
             using (SHA256 sha = SHA256.Create())
