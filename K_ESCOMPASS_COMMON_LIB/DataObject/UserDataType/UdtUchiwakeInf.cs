@@ -6,5 +6,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     {
         public int? KEISAN_KEIHI_KBN { get; set; }
         public string LOGIN_ID { get; set; }
+        public int? BUKEN_NO { get; set; }
+        public long? UCHIWAKE_NO { get; set; }
     }
 }
