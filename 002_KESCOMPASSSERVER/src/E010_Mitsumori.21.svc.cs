@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER.Base;
@@ -90,10 +91,11 @@ namespace K_ESCOMPASS_SERVER
         /// </summary>
         /// <param name="procedureName">ストアド名</param>
         /// <param name="bukenNo">物件NO</param>
+        /// <param name="memberName">呼出元 (更新PG)</param>
         /// <returns>一覧、DBエラーの場合 null</returns>
-        private IEnumerable<T> readBukenKey<T>(string procedureName, int? bukenNo)
+        private IEnumerable<T> readBukenKey<T>(string procedureName, int? bukenNo, [CallerMemberName] string memberName = "")
         {
-            using (var dba = this.getDataBaseAccess(procedureName))
+            using (var dba = this.getDataBaseAccess(procedureName, memberName))
             {
                 dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
 
@@ -283,10 +285,11 @@ namespace K_ESCOMPASS_SERVER
         /// </summary>
         /// <param name="procedureName">ストアド名</param>
         /// <param name="prmList">初期値の取得条件</param>
+        /// <param name="memberName">呼出元 (更新PG)</param>
         /// <returns>初期値、DBエラーの場合 null</returns>
-        private IEnumerable<TRet> initialList<TPrm, TRet>(string procedureName, IEnumerable<TPrm> prmList)
+        private IEnumerable<TRet> initialList<TPrm, TRet>(string procedureName, IEnumerable<TPrm> prmList, [CallerMemberName] string memberName = "")
         {
-            using (var dba = this.getDataBaseAccess(procedureName))
+            using (var dba = this.getDataBaseAccess(procedureName, memberName))
             {
                 dba.SetParam(typeof(TPrm).Name, SqlDbType.Structured, prmList.List2DataTable());
 

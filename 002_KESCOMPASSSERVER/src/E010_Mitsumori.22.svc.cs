@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER.Base;
@@ -51,10 +52,10 @@ namespace K_ESCOMPASS_SERVER
         }
 
         /// <summary>明細明細 (ReadMeisaiDetailList) を ws.MeisaiDetailList に取得します。</summary>
-        private RETURN_VALUE readMeisaiDetail(WsMeisaiData ws, long? bukenNo, long? uchiwakeNo, long? meisaiNo, int? mototeiKbn, int? kaisoKbn, int? chushutsuKbn, int? shikiichi)
+        private RETURN_VALUE readMeisaiDetail(WsMeisaiData ws, long? bukenNo, long? uchiwakeNo, long? meisaiNo, int? mototeiKbn, int? kaisoKbn, int? chushutsuKbn, int? shikiichi, [CallerMemberName] string memberName = "")
         {
             return readList<UdtIOMeisaiDetail>(typeof(Procedure.ReadMeisaiDetailList).Name, list => ws.MeisaiDetailList = list,
-                bukenNo, uchiwakeNo, meisaiNo, mototeiKbn, kaisoKbn, chushutsuKbn, shikiichi);
+                bukenNo, uchiwakeNo, meisaiNo, mototeiKbn, kaisoKbn, chushutsuKbn, shikiichi, memberName);
         }
 
         #endregion
@@ -101,10 +102,10 @@ namespace K_ESCOMPASS_SERVER
         /// 明細摘要 (ReadMeisaiTekiyoList) を ws.MeisaiTekiyoList に追加します。
         /// Two lookups of one request may fill the same object at once, so rows are appended under a lock.
         /// </summary>
-        private RETURN_VALUE selectMeisaiTekiyo(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? mototeiKbn, int? kaisoKbn, int? chushutsuKbn, int? shikiichi)
+        private RETURN_VALUE selectMeisaiTekiyo(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? mototeiKbn, int? kaisoKbn, int? chushutsuKbn, int? shikiichi, [CallerMemberName] string memberName = "")
         {
             return readList<UdtIOMeisaiTekiyo>(typeof(Procedure.ReadMeisaiTekiyoList).Name, list => append(ws, list),
-                bukenNo, uchiwakeNo, meisaiNo, mototeiKbn, kaisoKbn, chushutsuKbn, shikiichi);
+                bukenNo, uchiwakeNo, meisaiNo, mototeiKbn, kaisoKbn, chushutsuKbn, shikiichi, memberName);
         }
 
         #endregion
@@ -148,10 +149,10 @@ namespace K_ESCOMPASS_SERVER
         }
 
         /// <summary>業者別明細明細 (ReadGyoushabetsuMeisaiDetailList) を ws.MeisaiDetailList に取得します。</summary>
-        private RETURN_VALUE readGyoushabetsuMeisaiDetail(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? mototeiKbn, int? kaisoKbn, int? chushutsuKbn, int? shikiichi)
+        private RETURN_VALUE readGyoushabetsuMeisaiDetail(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? mototeiKbn, int? kaisoKbn, int? chushutsuKbn, int? shikiichi, [CallerMemberName] string memberName = "")
         {
             return readList<UdtIOMeisaiDetail>(typeof(Procedure.ReadGyoushabetsuMeisaiDetailList).Name, list => ws.MeisaiDetailList = list,
-                bukenNo, uchiwakeNo, meisaiNo, mototeiKbn, kaisoKbn, chushutsuKbn, shikiichi);
+                bukenNo, uchiwakeNo, meisaiNo, mototeiKbn, kaisoKbn, chushutsuKbn, shikiichi, memberName);
         }
 
         #endregion
@@ -198,10 +199,10 @@ namespace K_ESCOMPASS_SERVER
         /// 業者別明細摘要 (ReadGyoushabetsuMeisaiTekiyoList) を ws.MeisaiTekiyoList に追加します。
         /// Two lookups of one request may fill the same object at once, so rows are appended under a lock.
         /// </summary>
-        private RETURN_VALUE readGyoushabetsuMeisaiTekiyo(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? kaisoKbn, int? chushutsuKbn, int? shikiichi)
+        private RETURN_VALUE readGyoushabetsuMeisaiTekiyo(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? kaisoKbn, int? chushutsuKbn, int? shikiichi, [CallerMemberName] string memberName = "")
         {
             return readList<UdtIOMeisaiTekiyo>(typeof(Procedure.ReadGyoushabetsuMeisaiTekiyoList).Name, list => append(ws, list),
-                bukenNo, uchiwakeNo, meisaiNo, null, kaisoKbn, chushutsuKbn, shikiichi);
+                bukenNo, uchiwakeNo, meisaiNo, null, kaisoKbn, chushutsuKbn, shikiichi, memberName);
         }
 
         /// <summary>明細摘要を ws.MeisaiTekiyoList の後ろに追加します。</summary>
@@ -218,9 +219,9 @@ namespace K_ESCOMPASS_SERVER
         /// (物件NO・内訳NO・明細NO・対象元提区分・階層区分・抽出区分・識別位置)。
         /// </summary>
         private RETURN_VALUE readList<T>(string procedureName, Action<IEnumerable<T>> setList, long? bukenNo, long? uchiwakeNo, long? meisaiNo,
-            int? mototeiKbn, int? kaisoKbn, int? chushutsuKbn, int? shikiichi)
+            int? mototeiKbn, int? kaisoKbn, int? chushutsuKbn, int? shikiichi, string memberName)
         {
-            using (var dba = this.getDataBaseAccess(procedureName))
+            using (var dba = this.getDataBaseAccess(procedureName, memberName))
             {
                 dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
                 dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
@@ -308,9 +309,9 @@ namespace K_ESCOMPASS_SERVER
         /// 内訳 (明細系は当階層) の一覧を検索し、ストアドの戻り値を返します。
         /// GetMeisaiData reads the lists it returns itself, so the rows found here are not kept.
         /// </summary>
-        private RETURN_VALUE search<T>(string procedureName, int? bukenNo, long? uchiwakeNo, bool isMeisai)
+        private RETURN_VALUE search<T>(string procedureName, int? bukenNo, long? uchiwakeNo, bool isMeisai, [CallerMemberName] string memberName = "")
         {
-            using (var dba = this.getDataBaseAccess(procedureName))
+            using (var dba = this.getDataBaseAccess(procedureName, memberName))
             {
                 dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
                 dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
