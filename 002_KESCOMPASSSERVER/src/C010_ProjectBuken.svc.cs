@@ -3,9 +3,9 @@ using K_COLLECTION_COMMON_LIB.DataObject.UserDataType.COMPASS.Revision2_0_1;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using UdtBukenInf = K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType.UdtBukenInf;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.EsCommon;
-using K_ESCOMPASS_COMMON_LIB.Util.CommonAccessor;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 using ESProcedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 

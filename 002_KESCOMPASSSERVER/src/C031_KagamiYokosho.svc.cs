@@ -10,10 +10,7 @@ using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.Constant;
-using SYMETEC_COMMON_LIB.Constant;
 using System.Collections;
-using K_ESCOMPASS_COMMON_LIB.DataObject.ValueObject;
-using K_BH_COMMON_LIB.DataObject.ValueObject;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 namespace K_ESCOMPASS_SERVER
 {

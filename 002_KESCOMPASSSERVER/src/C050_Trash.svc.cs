@@ -8,7 +8,7 @@ using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.DataBase;
-using SYMETEC_SERVER_LIB.Messages;
+using SYMETEC_SERVER_LIB.Constant;
 
 namespace K_ESCOMPASS_SERVER
 {

@@ -6,7 +6,6 @@ namespace K_ESCOMPASS_SERVER
     using System.Linq;
     using SYMETEC_COMMON_LIB.Utility;
     using SYMETEC_SERVER_LIB.DataBase;
-    using K_ESCOMPASS_COMMON_LIB.Common;
     using K_ESCOMPASS_COMMON_LIB.Constant;
     using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
     using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;

@@ -571,7 +571,7 @@ namespace K_ESCOMPASS_SERVER
                 // First() throws InvalidOperationException if the pattern query returned NORMAL
                 // with no rows, so at least one pattern must exist. Details are loaded only for
                 // the first pattern.
-                dba.SetParam<Int32>("COLUMN_PATTERN_NO", retVal.ColumnPattern.First().COLUMN_PATTERN_NO);
+                dba.SetParam<Int64?>("COLUMN_PATTERN_NO", retVal.ColumnPattern.First().COLUMN_PATTERN_NO);
                 dba.SetParam<Int32?>("OPTION_CD", param.ColumnPatternPrm.Option_Cd);
                 wkColumnPatternDetail = dba.ExecProcedure<UdtIOColumnPatternDetail>();
                 switch (dba.ReturnValue)

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 
-using CydaRo.Framework.ExClass;
 
 using K_ESCOMPASS_COMMON_LIB.DataObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;

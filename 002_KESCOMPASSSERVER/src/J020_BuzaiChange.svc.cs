@@ -1,4 +1,4 @@
-using K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant;
+using static K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER.Base;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using System.Activities.Expressions;
-using System.Activities;
 using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;
 using K_ESCOMPASS_SERVER.Base;
@@ -13,10 +11,8 @@ using System.Collections;
 using System.Data;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using SYMETEC_COMMON_LIB.Utility;
-using K_ESCOMPASS_COMMON_LIB.Constant.Common;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER_LIB.Constant;
-using K_ESCOMPASS_COMMON_LIB.DataObject.DataBaseObject;
 
 namespace K_ESCOMPASS_SERVER
 {

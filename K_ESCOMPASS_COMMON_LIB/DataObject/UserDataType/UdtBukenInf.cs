@@ -21,5 +21,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public string SHITEN_CD { get; set; }
         public int? MITSUMORIKI_KBN { get; set; }
         public int? BUKEN_NO { get; set; }
+        public string MITSUMORICODE_TXT { get; set; }
     }
 }

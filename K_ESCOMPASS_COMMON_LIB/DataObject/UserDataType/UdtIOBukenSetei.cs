@@ -10,5 +10,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public string KAIKEI_NM { get; set; }
         public string SOKEI_NM { get; set; }
         public string SHITAMI_HASU_CHOSEI_CD { get; set; }
+        public int? BUKEN_NO { get; set; }
     }
 }

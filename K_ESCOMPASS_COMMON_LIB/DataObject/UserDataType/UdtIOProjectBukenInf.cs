@@ -24,5 +24,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? COLOR { get; set; }
         public int? OYA_BUKEN_FLG { get; set; }
         public int? BUKEN_NO { get; set; }
+        public string PROJECT_NO_PATH { get; set; }
+        public bool? SHIBORIKOMI_FLG { get; set; }
+        public int? DISP_NO { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? SHOSUIKA_ZERO_INJI_KBN { get; set; }
         public int? SOTO_LINE_STYLE_KBN { get; set; }
         public int? UCHI_LINE_STYLE_KBN { get; set; }
+        public bool? SENTAKU_FLG { get; set; }
     }
 }

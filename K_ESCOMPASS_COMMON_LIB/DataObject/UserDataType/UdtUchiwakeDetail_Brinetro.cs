@@ -1,0 +1,8 @@
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
+{
+    public class UdtUchiwakeDetail_Brinetro : KUserDataTypeBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System.Collections.Generic;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
+{
+    public class WsBangoType
+    {
+        public IEnumerable<UdtMstBangoType> mstBangoType { get; set; }
+        public int? bukenNo { get; set; }
+    }
+}
