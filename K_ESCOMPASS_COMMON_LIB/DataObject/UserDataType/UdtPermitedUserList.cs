@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtPermitedUserList : KUserDataTypeBase
     {
+        public int? PROJECT_NO { get; set; }
+        public string LOGIN_ID { get; set; }
     }
 }
