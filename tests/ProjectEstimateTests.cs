@@ -75,6 +75,22 @@ namespace Tests
         }
 
         [Fact]
+        public void GetCompassProjectBuken_converts_the_collection_estimate()
+        {
+            Server.Rows("CollectionReadBukenInf", new[] { new { BUKEN_NO = 10, MITSUMORICODE_TXT = "M-1" } });
+
+            Reply reply = Server.Post("C010_ProjectBuken.svc/GetCompassProjectBuken", new { TORIKOMI_PROJECT_NO = 1, TORIKOMI_BUKEN_NO = 10 }, "me");
+
+            Assert.Equal("C010_GET_CP_GAIYO.NOR", reply.Status);
+            Assert.Equal(10, (int)reply.Json["TORIKOMI_BUKEN_NO"]);
+            Assert.Equal("M-1", (string)reply.Json["torikomiBukenInf"]["MITSUMORICODE_TXT"]);
+            JObject prms = Server.Params("CollectionReadBukenInf");
+            Assert.Equal(10, (int)prms["BUKEN_NO"]);
+            Assert.Equal("", (string)prms["KAISHA_ID"]);
+            Assert.Null(prms["LOGIN_ID"]);
+        }
+
+        [Fact]
         public void WriteProjectInf_returns_the_new_project_and_sends_its_users()
         {
             Server.Rows("WriteProjectInf", new[] { new { PROJECT_NO = 9, PROJECT_NM = "New" } });

@@ -6,6 +6,10 @@ namespace K_BH_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtUchiwakeDetail : K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType.UdtUchiwakeDetail
     {
+        public UdtUchiwakeDetail()
+        {
+        }
+
         /// <summary>
         /// Copies the columns of this product's row
         /// </summary>

@@ -6,6 +6,10 @@ namespace K_BH_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtUchiwakeDetail_DALRIVO : K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType.UdtUchiwakeDetail_Brinetro
     {
+        public UdtUchiwakeDetail_DALRIVO()
+        {
+        }
+
         /// <summary>
         /// Copies the columns of this product's row
         /// </summary>

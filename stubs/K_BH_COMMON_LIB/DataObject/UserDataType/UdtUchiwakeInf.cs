@@ -6,6 +6,10 @@ namespace K_BH_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtUchiwakeInf : K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType.UdtUchiwakeInf
     {
+        public UdtUchiwakeInf()
+        {
+        }
+
         /// <summary>
         /// Copies the columns of this product's row
         /// </summary>
