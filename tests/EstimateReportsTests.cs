@@ -258,6 +258,74 @@ namespace Tests
             Assert.Single(Server.Calls("ReadTatemono"));
         }
 
+        [Fact]
+        public void E015_GetSearchUchiwakeList_sends_the_search_as_tables()
+        {
+            JToken json = Read("SearchUchiwakeMeisaiList", Rows("UCHIWAKE_NO", 4L), "E015_UchiwakeMeisaiKensakuChikan.svc/GetSearchUchiwakeList",
+                new { KeyBukenUchiwakeMeisai = new { BUKEN_NO = 1 }, UchiMeiSearchJoukenList = new[] { new { JOKEN_SHITEI_INPUT = "UCHIWAKE_SU" } } }, "E015_GET_UCHIWAKE_MEISAI_SEARCH_LIST.NORMAL");
+
+            Assert.Equal(new[] { "4" }, Values(json, "UCHIWAKE_NO"));
+            JObject prms = Server.Params("SearchUchiwakeMeisaiList");
+            Assert.Equal(1, (int)prms["UdtKeyBukenUchiwakeMeisaiPrm"].Single()["BUKEN_NO"]);
+            Assert.Single(prms["UdtUchiwakeMeisaiSearchJoken"]);
+            Assert.Single(prms["UdtUchiwakeMeisaiSearchTable"]);
+        }
+
+        [Fact]
+        public void E100_Read_HyoshiList_returns_the_cover_sheets()
+        {
+            JToken json = Read("ReadHyoshiList", Rows("HYOSHI_NO", 1, 2), "E100_Hyoshi.svc/Read_HyoshiList", 3, "E100_HYOSHI_INSATSU.RET_OK");
+
+            Assert.Equal(new[] { "1", "2" }, Values(json, "HYOSHI_NO"));
+            Assert.Equal(3, (int)Server.Params("ReadHyoshiList")["BUKEN_NO"]);
+        }
+
+        [Fact]
+        public void F010_GetSimulationTree_sends_the_two_level_keys()
+        {
+            JToken json = Read("ReadSimulationTree", Rows("UCHIWAKE_NO", 9L), "F010_Simulation.svc/GetSimulationTree",
+                new { bukenNo = 1, kaisoKey1 = 2, kaisoKey2 = 3 }, "F010_GET_SIMULATION_TREE.F010_00");
+
+            Assert.Equal(new[] { "9" }, Values(json, "UCHIWAKE_NO"));
+            JObject prms = Server.Params("ReadSimulationTree");
+            Assert.Equal(2, (int)prms["KAISO_KEY1"]);
+            Assert.Equal(3, (int)prms["KAISO_KEY2"]);
+        }
+
+        [Fact]
+        public void G010_GetPrintSeteiData_turns_a_stored_minus_one_into_null_and_a_null_header_kind_into_minus_one()
+        {
+            JToken json = Read("ReadPrintSetei", new[] { new { BUKEN_NO = 5, SOTO_LINE_STYLE_KBN = -1, UCHI_LINE_STYLE_KBN = 2, HEADER_PRT_KBN = (int?)null } },
+                "G010_MitsumoriShoshiki.svc/GetPrintSeteiData", 5, "G010_GET_PRINT_SETTEI_DATA.OK");
+
+            JToken row = json["printsetei"].Single();
+            Assert.Equal(JTokenType.Null, row["SOTO_LINE_STYLE_KBN"].Type);
+            Assert.Equal(2, (int)row["UCHI_LINE_STYLE_KBN"]);
+            Assert.Equal(-1, (int)row["HEADER_PRT_KBN"]);
+            Assert.Empty(Server.Calls("ReadMstMaintePrintSetei"));
+        }
+
+        [Fact]
+        public void H070_ReadShitaMitsumori_sends_the_tree_and_the_kind()
+        {
+            JToken json = Read("ReadShitaMitsumori", Rows("UCHIWAKE_NO", 3L), "H070_ShitaMitsumoriFileTeikyo.svc/ReadShitaMitsumori",
+                new { bukenNo = 1, motoTeiKbn = 0, uchiwakeTree = new[] { new { UCHIWAKE_NO = 3 } } }, "H070_SHITAMITSUMORI_FILE_TEIKYO.NORMAL");
+
+            Assert.Equal(new[] { "3" }, Values(json, "UCHIWAKE_NO"));
+            Assert.Equal(3, (long)Server.Params("ReadShitaMitsumori")["UdtReadUchiwakeTreeRet"].Single()["UCHIWAKE_NO"]);
+        }
+
+        [Fact]
+        public void N010_GetSokatsuHeiretsuKg_joins_the_headers_and_the_amounts()
+        {
+            Server.Rows("ReadSokatsuKingakuHeader", Rows("HEIRETSU_NM", "h1", "h2"));
+            JToken json = Read("ReadSokatsuKingaku", Rows("KINGAKU", 300m), "N010_SokatsuHyo.svc/GetSokatsuHeiretsuKg", new { BUKEN_NO = 8 }, "N010_GET_SOKATSU_HEIRETSU_KG.SUCCESS");
+
+            Assert.Equal(new[] { "h1", "h2" }, Values(json["SokatsuHeiretsu"], "HEIRETSU_NM"));
+            Assert.Equal(new[] { "300" }, Values(json["SokatsuHeiUchiKg"], "KINGAKU"));
+            Assert.Equal(8, (int)Server.Params("ReadSokatsuKingaku")["BUKEN_NO"]);
+        }
+
         // ---- rules the services check ----
 
         [Fact]
@@ -287,6 +355,165 @@ namespace Tests
             Assert.Equal(40, (int)Server.Post("G090_BunsekiBukenHikakuhyoOut.svc/WriteBunsekiSubject", new { }).Json["BUKEN_NO"]);
             Assert.Equal(7, (int)Server.Post("G090_BunsekiBukenHikakuhyoOut.svc/WriteBunsekiSubject", new { BUKEN_NO = 7 }).Json["BUKEN_NO"]);
             Assert.Equal(2, Server.Calls("WriteBunsekiSubject").Count);
+        }
+
+        [Fact]
+        public void E015_WriteChikanUchiwakeList_drops_the_breakdown_amount_conditions_and_the_second_text()
+        {
+            Server.Post("E015_UchiwakeMeisaiKensakuChikan.svc/WriteChikanUchiwakeList", new
+            {
+                UchiMeiSearchJoukenList = new[] { "UCHIWAKE_SU", "MEISAI_SU", "UCHIWAKE_TN", "UCHIWAKE_KG", "MEISAI_KG" }.Select(j => new { JOKEN_SHITEI_INPUT = j }),
+                UchiMeiSearchMojiList = new[] { "a", "b", "c" }.Select(m => new { SEARCH_MOJI = m }),
+            });
+
+            JObject prms = Server.Params("ChikanUchiwakeMeisaiList");
+            Assert.Equal(new[] { "MEISAI_SU", "MEISAI_KG" }, Values(prms["UdtUchiwakeMeisaiSearchJoken"], "JOKEN_SHITEI_INPUT"));
+            Assert.Equal(new[] { "a", "c" }, Values(prms["UdtUchiwakeMeisaiSearchMoji"], "SEARCH_MOJI"));
+        }
+
+        [Fact]
+        public void E015_GetMeisaiRelationData_attaches_details_by_line_and_joins_the_paths()
+        {
+            Server.Rows("ReadMeisaiInfListByKey", Rows("MEISAI_NO", 1L, 2L));
+            Server.Rows("ReadMeisaiDetailListByKey", new[]
+            {
+                new { MEISAI_NO = 1L, MEISAI_NM = "x", UCHIWAKE_NM_PATH = "A/", MEISAI_NM_PATH = "x" },
+                new { MEISAI_NO = 2L, MEISAI_NM = "y", UCHIWAKE_NM_PATH = "B/", MEISAI_NM_PATH = "y" },
+                new { MEISAI_NO = 2L, MEISAI_NM = "z", UCHIWAKE_NM_PATH = "C/", MEISAI_NM_PATH = "z" },
+            });
+            Server.Rows("ReadMeisaiTekiyoListByKey", new[] { new { MEISAI_NO = 2L, TEKIYO_NM = "t" } });
+
+            Reply reply = Server.Post("E015_UchiwakeMeisaiKensakuChikan.svc/GetMeisaiRelationData", new[] { new { BUKEN_NO = 1, MEISAI_NO = 1 } });
+
+            Assert.Equal("E015_GET_UCHIWAKE_MEISAI_SEARCH_LIST.NORMAL", reply.Status);
+            JToken second = reply.Json[1];
+            Assert.Equal(new[] { "A/x", "B/y" }, Values(reply.Json, "MeisaiNmPath"));
+            Assert.Equal(new[] { "y", "z" }, Values(second["MeisaiDetail"], "MEISAI_NM"));
+            Assert.Equal(new[] { "t" }, Values(second["MeisaiTekiyo"], "TEKIYO_NM"));
+            Assert.Empty(reply.Json[0]["MeisaiTekiyo"]);
+        }
+
+        [Fact]
+        public void E015_GetBukenCommentColorList_drops_colour_minus_one_and_keeps_null()
+        {
+            JToken json = Read("ReadBukenCommentColorList", new object[] { new { COMMENT_COLOR = -1 }, new { COMMENT_COLOR = 3 }, new { COMMENT_COLOR = (int?)null } },
+                "E015_UchiwakeMeisaiKensakuChikan.svc/GetBukenCommentColorList", new { BukenNo = 1 }, "E015_GET_UCHIWAKE_MEISAI_SEARCH_LIST.NORMAL");
+            Assert.Equal(new[] { "3", null }, Values(json, "COMMENT_COLOR"));
+
+            Read("ReadBukenCommentColorList", Rows("COMMENT_COLOR", -1), "E015_UchiwakeMeisaiKensakuChikan.svc/GetBukenCommentColorList", new { BukenNo = 1 }, "E015_GET_UCHIWAKE_MEISAI_SEARCH_LIST.NO_DATA");
+        }
+
+        [Fact]
+        public void E100_Update_HyoshiTenkai_sends_one_kind_for_each_box_ticked()
+        {
+            Reply reply = Server.Post("E100_Hyoshi.svc/Update_HyoshiTenkai", new { BUKEN_NO = 1, HYOSHI_NO = 2, chk_moto = true, chk_tei = false, chk_yobi3 = true, chk_name = true });
+
+            Assert.Equal("E100_HYOSHI_INSATSU.RET_OK", reply.Status);
+            JObject prms = Server.Params("UpdateHyoshiTenkai");
+            Assert.Equal(new[] { "0", "4" }, Values(prms["UdtMotoTeiKbnPrm"], "MOTO_TEI_KBN"));
+            Assert.True((bool)prms["CHK_NAME"]);
+        }
+
+        [Fact]
+        public void F010_GetSimulationData2_fills_every_list_and_answers_null_when_one_read_fails()
+        {
+            Server.Rows("ReadMeisaiDetailYukoList2", Rows("MEISAI_NO", 1L));
+            Server.Rows("ReadSimKohiDetailList", Rows("MEISAI_NO", 2L));
+            Server.Rows("ReadUchiwakeInfList", Rows("UCHIWAKE_NO", 3L));
+            object key = new { bukenNo = 1, inMotoTeiKbn = 0, outMotoTeiKbn = 1, shukeiKey1 = 5 };
+            Reply reply = Server.Post("F010_Simulation.svc/GetSimulationData2", key);
+
+            Assert.Equal("F010_GET_SIMULATION_DATA.F010_00", reply.Status);
+            Assert.Equal(new[] { "1" }, Values(reply.Json["meisaiDetailYukoList"], "MEISAI_NO"));
+            Assert.Equal(new[] { "2" }, Values(reply.Json["kohiDetailList"], "MEISAI_NO"));
+            Assert.Equal(new[] { "3" }, Values(reply.Json["UchiwakeInfList"], "UCHIWAKE_NO"));
+            Assert.Equal(2, (int)Server.Params("ReadUchiwakeInfList")["KAISO_KBN"]);
+            Assert.Equal(new[] { "0", "1" }, Values(Server.Params("ReadSimIshikiDetailList")["UdtMotoTeiKbnPrm"], "MOTO_TEI_KBN"));
+
+            Server.Fails("ReadSetsubiSimulationList");
+            reply = Server.Post("F010_Simulation.svc/GetSimulationData2", key);
+            Assert.Equal("F010_GET_SIMULATION_DATA.F010_01", reply.Status);
+            Assert.Equal(JTokenType.Null, reply.Json.Type);
+        }
+
+        [Fact]
+        public void F010_GetGenkashukeiT_echoes_the_keys_reads_equipment_under_key_12_and_reports_the_last_read()
+        {
+            Server.Fails("ReadGenkashukei");
+            Server.Rows("ReadSetsubiGenkashukeiT", Rows("GENKA_KG", 50m));
+            Reply reply = Server.Post("F010_Simulation.svc/GetGenkashukeiT", new { bukenNo = 4, inMotoTeiKbn = 0, outMotoTeiKbn = 1, shukeiKey1 = 7 });
+
+            Assert.Equal("F010_GET_SIMULATION_TREE.F010_00", reply.Status);
+            Assert.Equal(4, (int)reply.Json["BukenNo"]);
+            Assert.Equal(7, (int)reply.Json["ShukeiKey"]);
+            Assert.Equal(new[] { "50" }, Values(reply.Json["GenkaShukeiList"], "GENKA_KG"));
+            Assert.Equal(12, (int)Server.Params("ReadSetsubiGenkashukeiT")["SHUKEIKEY1"]);
+
+            Server.Reset();
+            Assert.Equal("F010_UPDATE_SIMULATION_DATA.F010_00", Server.Post("F010_Simulation.svc/WriteGenkashukeiT", reply.Json.ToString()).Status);
+            JObject prms = Server.Params("WriteSetsubiGenkashukeiT");
+            Assert.Equal(7, (int)prms["SHUKEIKEY1"]);
+            Assert.Equal(new[] { "50" }, Values(prms["UdtIOSimulationGenkashukeiT"], "GENKA_KG"));
+        }
+
+        [Fact]
+        public void G010_GetPrintSeteiData_falls_back_to_the_master_rows_stamped_with_the_project()
+        {
+            Server.Rows("ReadMstMaintePrintSetei", Rows("SOTO_LINE_STYLE_KBN", 1));
+            Server.Rows("ReadMstUchiwakeKigoList", Rows("BUKEN_NO", 0));
+            JToken json = Server.Post("G010_MitsumoriShoshiki.svc/GetPrintSeteiData", 5).Json;
+
+            Assert.Equal(new[] { "5" }, Values(json["printsetei"], "BUKEN_NO"));
+            Assert.Equal(new[] { "I" }, Values(json["printsetei"], "UPDATE_CD"));
+            Assert.Equal(new[] { "5" }, Values(json["kigoInfo"], "BUKEN_NO"));
+
+            Server.Reset();
+            Server.Fails("ReadPrintSetei");
+            Reply reply = Server.Post("G010_MitsumoriShoshiki.svc/GetPrintSeteiData", 5);
+            Assert.Equal("G010_GET_PRINT_SETTEI_DATA.E", reply.Status);
+            Assert.Empty(Server.Calls("ReadPrintSeteiDetail"));
+        }
+
+        [Fact]
+        public void H070_MergeKaiHantei_marks_each_breakdown_from_its_first_judgement_and_clears_the_path()
+        {
+            Server.Rows("CheckUchiwakeMeisaiKaiHantei", new[] { new { KAIHANTEI_FLG = true }, new { KAIHANTEI_FLG = false } });
+            Reply reply = Server.Post("H070_ShitaMitsumoriFileTeikyo.svc/MergeKaiHantei",
+                new { UchiwakeTreeList = new[] { new { BUKEN_NO = 1, UCHIWAKE_NO = 10, UCHIWAKE_NO_PATH = "p" }, new { BUKEN_NO = 1, UCHIWAKE_NO = 11, UCHIWAKE_NO_PATH = "q" } } });
+
+            Assert.Equal("H070_GET_KAI_HANTEI.NORMAL", reply.Status);
+            Assert.Equal(new[] { "True", "True" }, Values(reply.Json, "KARAGYO_FLG"));
+            Assert.Equal(new string[] { null, null }, Values(reply.Json, "UCHIWAKE_NO_PATH"));
+            Assert.Equal(new[] { 10L, 11L }, Server.Calls("CheckUchiwakeMeisaiKaiHantei").Select(c => (long)c["Params"]["UdtUchiwakemeisaiKaiJugde"].Single()["UCHIWAKE_NO"]));
+        }
+
+        [Fact]
+        public void H070_UpdateUchiwake_writes_only_the_breakdowns_whose_status_changed()
+        {
+            Server.Rows("ReadUchiwakeInfListBukenKey", new[] { new { UCHIWAKE_NO = 10L, STATUS_KBN = 1 }, new { UCHIWAKE_NO = 11L, STATUS_KBN = 1 } });
+            Reply reply = Server.Post("H070_ShitaMitsumoriFileTeikyo.svc/UpdateUchiwake",
+                new { UchiwakeTreeList = new[] { new { BUKEN_NO = 1, UCHIWAKE_NO = 10, STATUS_KBN = 1 }, new { BUKEN_NO = 1, UCHIWAKE_NO = 11, STATUS_KBN = 2 }, new { BUKEN_NO = 1, UCHIWAKE_NO = 12, STATUS_KBN = 3 } } });
+
+            Assert.Equal("H070_GET_UPDATE_UCHIWAKE.NORMAL", reply.Status);
+            JToken row = Server.Params("WriteMitsumori")["UdtIOUchiwakeInf"].Single();
+            Assert.Equal(11, (long)row["UCHIWAKE_NO"]);
+            Assert.Equal(2, (int)row["STATUS_KBN"]);
+            Assert.Equal("U", (string)row["UPDATE_CD"]);
+
+            Server.Reset();
+            Server.Post("H070_ShitaMitsumoriFileTeikyo.svc/UpdateUchiwake", new { UchiwakeTreeList = new[] { new { BUKEN_NO = 1, UCHIWAKE_NO = 10 } } });
+            Assert.Empty(Server.Calls("WriteMitsumori"));
+        }
+
+        [Fact]
+        public void N010_GetSokatsuHeiretsuKg_answers_null_and_skips_the_amounts_when_the_headers_fail()
+        {
+            Server.Fails("ReadSokatsuKingakuHeader");
+            Reply reply = Server.Post("N010_SokatsuHyo.svc/GetSokatsuHeiretsuKg", new { BUKEN_NO = 8 });
+
+            Assert.Equal("N010_GET_SOKATSU_HEIRETSU_KG.SQL_ERROR", reply.Status);
+            Assert.Equal(JTokenType.Null, reply.Json.Type);
+            Assert.Empty(Server.Calls("ReadSokatsuKingaku"));
         }
     }
 }

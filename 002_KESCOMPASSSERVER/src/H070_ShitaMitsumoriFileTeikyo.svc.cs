@@ -4,6 +4,7 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant;
+using Procedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using System.Collections.Generic;

@@ -22,5 +22,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? MITSUMORIKI_KBN { get; set; }
         public int? BUKEN_NO { get; set; }
         public string MITSUMORICODE_TXT { get; set; }
+        public int? SOKATSU_TOBETSU_MOTO_TEI_KBN { get; set; }
+        public bool? SOKATSU_TOBETSU_ARARI_FLG { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtCommentColor : KUserDataTypeBase
     {
+        public int? COMMENT_COLOR { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 using SYMETEC_COMMON_LIB.DataObject.Base;
-using System;
 using System.Runtime.Serialization;
+using System;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
@@ -8,5 +8,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     [Serializable, DataContract]
     public class UdtGroupSimulation : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
     }
 }

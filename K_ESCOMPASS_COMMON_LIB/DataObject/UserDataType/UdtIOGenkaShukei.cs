@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtIOGenkaShukei : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public decimal? GENKA_KG { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtIOHyoshiList : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public int? HYOSHI_NO { get; set; }
     }
 }

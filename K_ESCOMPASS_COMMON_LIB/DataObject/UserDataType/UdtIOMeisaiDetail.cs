@@ -1,3 +1,4 @@
+using K_ESCOMPASS_COMMON_LIB.Utility;
 using SYMETEC_COMMON_LIB.DataObject.Base;
 using System;
 
@@ -5,6 +6,18 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtIOMeisaiDetail : KUserDataTypeBase
     {
+        public UdtIOMeisaiDetail()
+        {
+        }
+
+        /// <summary>
+        /// Starts from the fields of the row read with its path
+        /// </summary>
+        public UdtIOMeisaiDetail(UdtIOMeisaiDetailWithPath withPath)
+        {
+            DataObjectCopy.CopyProperties(withPath, this);
+        }
+
         public string MEISAI_NM { get; set; }
         public string UPDATE_CD { get; set; }
         public string TANI_NM { get; set; }

@@ -1,8 +1,8 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtIOMeisaiDetailWithPath : KUserDataTypeBase
+    public class UdtIOMeisaiDetailWithPath : UdtIOMeisaiDetail
     {
+        public string UCHIWAKE_NM_PATH { get; set; }
+        public string MEISAI_NM_PATH { get; set; }
     }
 }

@@ -1,9 +1,22 @@
+using K_ESCOMPASS_COMMON_LIB.Utility;
 using SYMETEC_COMMON_LIB.DataObject.Base;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtIOUchiwakeDetail : KUserDataTypeBase
     {
+        public UdtIOUchiwakeDetail()
+        {
+        }
+
+        /// <summary>
+        /// Starts from the fields of the row read with its path
+        /// </summary>
+        public UdtIOUchiwakeDetail(UdtIOUchiwakeDetailWithPath withPath)
+        {
+            DataObjectCopy.CopyProperties(withPath, this);
+        }
+
         public string UCHIWAKE_NM { get; set; }
         public string UPDATE_CD { get; set; }
         public string TANI_NM { get; set; }

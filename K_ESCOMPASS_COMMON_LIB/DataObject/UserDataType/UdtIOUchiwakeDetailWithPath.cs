@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtIOUchiwakeDetailWithPath : KUserDataTypeBase
+    public class UdtIOUchiwakeDetailWithPath : UdtIOUchiwakeDetail
     {
+        public string UCHIWAKE_NM_PATH { get; set; }
     }
 }

@@ -23,5 +23,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public bool? KAIPAGE_FLG { get; set; }
         public bool? KIJUN_SU_DISP_FLG { get; set; }
         public string SHUMOKU_CD { get; set; }
+        public int? STATUS_KBN { get; set; }
     }
 }

@@ -4,5 +4,9 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMeisaiTankaKingaku : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
+        public decimal? TANKA { get; set; }
+        public decimal? KINGAKU { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public string HASU_CHOSEI_CD { get; set; }
         public int? DISP_NO { get; set; }
         public string HASU_CHOSEI_NM { get; set; }
+        public int? HASU_KBN { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     {
         public string HASU_CHOSEI_CD { get; set; }
         public int? DISP_NO { get; set; }
+        public int? HASU_KBN { get; set; }
+        public string TANI_NM { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? SOTO_LINE_STYLE_KBN { get; set; }
         public int? UCHI_LINE_STYLE_KBN { get; set; }
         public bool? SENTAKU_FLG { get; set; }
+        public int? BUKEN_NO { get; set; }
+        public string UPDATE_CD { get; set; }
+        public int? HEADER_PRT_KBN { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstPrintSeteiDetail : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public string UPDATE_CD { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstPrintTemplate : KUserDataTypeBase
     {
+        public int? TEMPLATE_NO { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMyJoken : KUserDataTypeBase
     {
+        public int? MY_JOKEN_NO { get; set; }
+        public string MY_JOKEN_NM { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtReadHachusakiHyokaListRet : KUserDataTypeBase
     {
+        public string HACHUSAKI_CD { get; set; }
+        public decimal? HYOKA { get; set; }
     }
 }

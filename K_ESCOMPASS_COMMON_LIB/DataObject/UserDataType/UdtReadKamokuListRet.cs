@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtReadKamokuListRet : KUserDataTypeBase
     {
+        public string KAMOKU_CD { get; set; }
     }
 }

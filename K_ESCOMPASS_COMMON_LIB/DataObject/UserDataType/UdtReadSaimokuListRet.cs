@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtReadSaimokuListRet : KUserDataTypeBase
     {
+        public string SAIMOKU_CD { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtReadShumokuListRet : KUserDataTypeBase
     {
+        public string SHUMOKU_CD { get; set; }
     }
 }

@@ -6,5 +6,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     {
         public int? BUKEN_NO { get; set; }
         public long? UCHIWAKE_NO { get; set; }
+        public int? STATUS_KBN { get; set; }
+        public bool? KARAGYO_FLG { get; set; }
+        public string UCHIWAKE_NO_PATH { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtSokatsuTouUchiwake : KUserDataTypeBase
     {
+        public int? SOKATSU_TOU_NO { get; set; }
+        public long? UCHIWAKE_NO { get; set; }
     }
 }

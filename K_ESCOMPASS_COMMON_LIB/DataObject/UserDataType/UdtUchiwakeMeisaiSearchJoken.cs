@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtUchiwakeMeisaiSearchJoken : KUserDataTypeBase
     {
+        public string JOKEN_SHITEI_INPUT { get; set; }
     }
 }

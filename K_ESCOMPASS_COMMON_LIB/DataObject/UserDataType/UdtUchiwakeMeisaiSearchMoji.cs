@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtUchiwakeMeisaiSearchMoji : KUserDataTypeBase
     {
+        public string SEARCH_MOJI { get; set; }
     }
 }

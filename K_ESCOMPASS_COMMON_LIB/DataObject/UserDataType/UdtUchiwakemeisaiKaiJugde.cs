@@ -7,5 +7,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? BUKEN_NO { get; set; }
         public long? UCHIWAKE_NO { get; set; }
         public long? MEISAI_NO { get; set; }
+        public bool? KAIHANTEI_FLG { get; set; }
     }
 }

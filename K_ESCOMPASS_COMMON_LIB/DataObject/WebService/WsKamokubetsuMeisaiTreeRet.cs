@@ -7,5 +7,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
     {
         public IEnumerable<UdtKamokubetsuShukeiListRet> KamokubetsuShukeiList { get; set; }
         public IEnumerable<UdtKamokubetsuMeisaiTreeRet> KamokubetsuMeisaiTreeList { get; set; }
+        public IEnumerable<KeyValuePair<int?, decimal?>> Sogokei { get; set; }
     }
 }
