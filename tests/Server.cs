@@ -23,7 +23,7 @@ namespace Tests
     public static class Server
     {
         private static readonly Lazy<string> started = new Lazy<string>(start);
-        private static readonly HttpClient client = new HttpClient();
+        private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 
         public static string DataFolder => Settings.Default.ConnectionString;
 

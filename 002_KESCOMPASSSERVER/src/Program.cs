@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.Threading;
@@ -31,9 +32,23 @@ namespace K_ESCOMPASS_SERVER
             Directory.CreateDirectory(Settings.Default.ConnectionString);
             Uri baseAddress = new Uri(Settings.Default.BaseAddress);
             List<WebServiceHost> hosts = new List<WebServiceHost>();
-            foreach (Type service in typeof(Program).Assembly.GetTypes()
+            List<Type> services = typeof(Program).Assembly.GetTypes()
                 .Where(t => t.IsClass && !t.IsAbstract && typeof(KServiceBase).IsAssignableFrom(t))
-                .OrderBy(t => t.Name))
+                .OrderBy(t => t.Name).ToList();
+            // Each host's receive loop holds a pool thread while it waits for a request, and Mono adds pool
+            // threads only a few a second: start them all before the hosts open.
+            int threads = 2 * services.Count + 16;
+            ThreadPool.SetMaxThreads(1000, 1000);
+            ThreadPool.SetMinThreads(threads, threads);
+            using (CountdownEvent started = new CountdownEvent(threads))
+            {
+                for (int i = 0; i < threads; i++)
+                {
+                    ThreadPool.QueueUserWorkItem(_ => { started.Signal(); started.Wait(); });
+                }
+                started.Wait();
+            }
+            foreach (Type service in services)
             {
                 WebServiceHost host = new WebServiceHost(service, new Uri(baseAddress, service.Name + ".svc"));
                 foreach (Type contract in service.GetInterfaces().Where(i => i.IsDefined(typeof(ServiceContractAttribute), false)))
@@ -46,7 +61,10 @@ namespace K_ESCOMPASS_SERVER
                     };
                     binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
                     binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-                    ServiceEndpoint endpoint = host.AddServiceEndpoint(contract, binding, "");
+                    CustomBinding custom = new CustomBinding(binding);
+                    int encoding = custom.Elements.IndexOf(custom.Elements.Find<WebMessageEncodingBindingElement>());
+                    custom.Elements[encoding] = new EmptyBodyEncodingBindingElement((WebMessageEncodingBindingElement)custom.Elements[encoding]);
+                    ServiceEndpoint endpoint = host.AddServiceEndpoint(contract, custom, "");
                     endpoint.Behaviors.Add(new WebHttpBehavior
                     {
                         DefaultBodyStyle = WebMessageBodyStyle.Bare,

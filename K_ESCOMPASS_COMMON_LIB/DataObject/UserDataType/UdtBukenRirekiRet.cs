@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtBukenRirekiRet : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public string BUKEN_NM { get; set; }
     }
 }

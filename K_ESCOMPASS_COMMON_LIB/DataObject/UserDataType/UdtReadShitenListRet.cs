@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtReadShitenListRet : KUserDataTypeBase
     {
+        public string SHITEN_CD { get; set; }
+        public string SHITEN_NM { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? STATUS_KBN { get; set; }
         public bool? KARAGYO_FLG { get; set; }
         public string UCHIWAKE_NO_PATH { get; set; }
+        public long? OYA_UCHIWAKE_NO { get; set; }
+        public string UCHIWAKE_NM { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace SYMETEC_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtHanyoNameRet : KUserDataTypeBase
     {
+        public int? CATEGORY_NO { get; set; }
+        public int? HANYO_NO { get; set; }
+        public string HANYO_NM { get; set; }
     }
 }

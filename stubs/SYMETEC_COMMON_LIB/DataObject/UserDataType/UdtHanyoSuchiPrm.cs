@@ -5,5 +5,6 @@ namespace SYMETEC_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtHanyoSuchiPrm : KUserDataTypeBase
     {
+        public int? CATEGORY_NO { get; set; }
     }
 }

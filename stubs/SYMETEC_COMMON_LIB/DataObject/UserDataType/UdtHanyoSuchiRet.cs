@@ -5,5 +5,8 @@ namespace SYMETEC_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtHanyoSuchiRet : KUserDataTypeBase
     {
+        public int? CATEGORY_NO { get; set; }
+        public int? HANYO_NO { get; set; }
+        public decimal? HANYO_SUCHI { get; set; }
     }
 }
