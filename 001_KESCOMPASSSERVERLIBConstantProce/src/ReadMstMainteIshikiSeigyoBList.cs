@@ -8,6 +8,11 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
     /// </summary>
     public static class ReadMstMainteIshikiSeigyoBList
     {
+        /// <summary>SetParam で使うパラメータ名称</summary>
+        public static class PrmName
+        {
+            public const string BUKEN_NO = "BUKEN_NO";
+        }
         #region パラメータ名称
         public const string PRM_BUKEN_NO_INT = "BUKEN_NO";
         #endregion

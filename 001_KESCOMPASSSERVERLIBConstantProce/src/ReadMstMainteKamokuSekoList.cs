@@ -8,6 +8,11 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
     /// </summary>
     public static class ReadMstMainteKamokuSekoList
     {
+        /// <summary>SetParam で使うパラメータ名称</summary>
+        public static class PrmName
+        {
+            public const string SEDAI_NO = "SEDAI_NO";
+        }
         #region パラメータ名称
         public const string PRM_SEDAI_NO_INT = "SEDAI_NO";
         #endregion

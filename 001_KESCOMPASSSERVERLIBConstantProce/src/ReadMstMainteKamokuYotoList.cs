@@ -7,6 +7,11 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
     /// </summary>
     public static class ReadMstMainteKamokuYotoList
     {
+        /// <summary>SetParam で使うパラメータ名称</summary>
+        public static class PrmName
+        {
+            public const string SEDAI_NO = "SEDAI_NO";
+        }
         /// <summary> PRM_SEDAI_NO_INT </summary>
         public const string PRM_SEDAI_NO_INT = "SEDAI_NO";
         /// <summary> OUTPUT_TYPE </summary>

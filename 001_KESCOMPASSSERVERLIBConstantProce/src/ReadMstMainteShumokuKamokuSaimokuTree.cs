@@ -54,6 +54,12 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
     /// </summary>
     public static class ReadMstMainteShuKaSaimokuTree
     {
+        /// <summary>SetParam で使うパラメータ名称</summary>
+        public static class PrmName
+        {
+            public const string SEDAI_NO = "SEDAI_NO";
+            public const string UdtShumokuKamokuSaimokuPrm = "UdtShumokuKamokuSaimokuPrm";
+        }
         /// <summary>
         /// Generation number key, the same as in the per-level reads.
         /// </summary>

@@ -9,6 +9,13 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
     /// </summary>
     public static class WriteMstMainteKamokuSeko
     {
+        /// <summary>SetParam で使うパラメータ名称</summary>
+        public static class PrmName
+        {
+            public const string SEDAI_NO = "SEDAI_NO";
+            public const string UdtShumokuKamokuSaimokuPrm = "UdtShumokuKamokuSaimokuPrm";
+            public const string UdtMstKamokuSeko = "UdtMstKamokuSeko";
+        }
         #region パラメータ名称
         public const string PRM_SEDAI_NO_INT = "SEDAI_NO";
         public const string PRM_MST_KAMOKU_SEKO_LIST_TYPE = "UdtMstKamokuSeko";

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using K_ESCOMPASS_COMMON_LIB.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 
-using K_ESCOMPASS_SERVER_LIB.DaoFacade;
 
 
 namespace K_ESCOMPASS_SERVER

@@ -2,7 +2,6 @@ using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.Utility;
 using K_ESCOMPASS_SERVER.Base;
-using K_ESCOMPASS_SERVER_LIB.Constant.AppSetting;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.DataBase;

@@ -12,7 +12,6 @@ using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 
-using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType.IUdt;
 using K_ESCOMPASS_SERVER.Base;
 namespace K_ESCOMPASS_SERVER
 {

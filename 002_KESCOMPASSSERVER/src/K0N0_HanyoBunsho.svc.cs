@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
 
-using SYMETEC_COMMON_LIB.Constant;
 using SYMETEC_COMMON_LIB.DataObject;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.DataBase;
@@ -12,6 +11,7 @@ using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.DataObject;
 using K_ESCOMPASS_SERVER_LIB.Constant;
+using Procedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 

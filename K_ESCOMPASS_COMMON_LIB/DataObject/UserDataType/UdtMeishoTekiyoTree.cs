@@ -4,5 +4,9 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMeishoTekiyoTree : KUserDataTypeBase
     {
+        public string MEISHO_CD { get; set; }
+        public string MEISHO_NM { get; set; }
+        public string TEKIYO_CD { get; set; }
+        public string TEKIYO_NM { get; set; }
     }
 }

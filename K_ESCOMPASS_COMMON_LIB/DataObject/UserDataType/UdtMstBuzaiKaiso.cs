@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstBuzaiKaiso : KUserDataTypeBase
     {
+        public string BUZAI_KAISO_CD { get; set; }
+        public string OYA_BUZAI_KAISO_CD { get; set; }
+        public string BUZAI_KAISO_NM { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstBuzaiTekiyo : KUserDataTypeBase
     {
+        public string TEKIYO_CD { get; set; }
+        public string TEKIYO_NM { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstKumiawaseBuzai : KUserDataTypeBase
     {
+        public string MEISHO_CD { get; set; }
+        public string TEKIYO_CD { get; set; }
     }
 }

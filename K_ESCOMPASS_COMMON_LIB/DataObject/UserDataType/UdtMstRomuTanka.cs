@@ -4,5 +4,10 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstRomuTanka : KUserDataTypeBase
     {
+        public int? SEDAI_NO { get; set; }
+        public string SHUMOKU_CD { get; set; }
+        public string KAMOKU_CD { get; set; }
+        public string SAIMOKU_CD { get; set; }
+        public decimal? TANKA { get; set; }
     }
 }

@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstShumoku : KUserDataTypeBase
     {
+        public int? SEDAI_NO { get; set; }
+        public string SHUMOKU_CD { get; set; }
+        public string SHUMOKU_NM { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtReadKamokuListRet : KUserDataTypeBase
     {
         public string KAMOKU_CD { get; set; }
+        public string SHUMOKU_CD { get; set; }
+        public string KAMOKU_NM { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtReadShumokuListRet : KUserDataTypeBase
     {
         public string SHUMOKU_CD { get; set; }
+        public string SHUMOKU_NM { get; set; }
     }
 }

@@ -7,5 +7,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public string SHUMOKU_CD { get; set; }
         public string KAMOKU_CD { get; set; }
         public string SAIMOKU_CD { get; set; }
+        public string SHUMOKU_NM { get; set; }
+        public string KAMOKU_NM { get; set; }
+        public string SAIMOKU_NM { get; set; }
     }
 }

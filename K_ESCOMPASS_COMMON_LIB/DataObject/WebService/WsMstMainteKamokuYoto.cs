@@ -1,0 +1,12 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System.Collections.Generic;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
+{
+    public class WsMstMainteKamokuYoto
+    {
+        public int? SEDAI_NO { get; set; }
+        public IEnumerable<UdtShumokuKamokuSaimokuPrm> ShumokuKamokuSaimokuPrm { get; set; }
+        public IEnumerable<UdtMstKamokuYoto> KamokuYotoPrm { get; set; }
+    }
+}
