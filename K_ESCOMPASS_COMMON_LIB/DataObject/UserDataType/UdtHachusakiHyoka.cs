@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtHachusakiHyoka : KUserDataTypeBase
     {
+        public long? HACHUSAKI_HYOKA_NO { get; set; }
+        public string HACHUSAKI_CD { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtHachusakiHyokaKensakuPrm : KUserDataTypeBase
     {
+        public string HACHUSAKI_CD { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtTotalShokeihi : KUserDataTypeBase
     {
+        public int? PROJECT_NO { get; set; }
     }
 }
