@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
 
+using SYMETEC_COMMON_LIB.Constant;
 using SYMETEC_COMMON_LIB.DataObject;
 using SYMETEC_COMMON_LIB.Utility;
 using SYMETEC_SERVER_LIB.DataBase;
