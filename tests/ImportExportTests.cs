@@ -189,12 +189,14 @@ namespace Tests
             Assert.Contains("<GAMEN_ID>G1</GAMEN_ID>", System.Text.Encoding.UTF8.GetString(entry(dataZip, "UdtIOColumnPatternDetail.xml")));
 
             Reply import = Server.Post("C131_SystemMstImport.svc/writeSystemMst",
-                new { columnPatternFlg = true, columnPatternDetaliFile = json(dataZip), columnPattern = new[] { new { LOGIN_ID = "u1" } }, columnPatternHeader = new object[0] });
+                new { columnPatternFlg = true, columnPatternDetaliFile = json(dataZip), columnPattern = new[] { new { LOGIN_ID = "u1" } }, columnPatternHeader = new object[0],
+                    kanriInfFlg = true, iOBukenSeteiDetail = new[] { new { BUKEN_NO = 4 } }, printSetei = new object[0] });
 
             Assert.Equal("C131_SYSTEM_MST_IMPORT.NONE", import.Status);
             var sent = Server.Params("ImportColumnPattern")["UdtIOColumnPatternDetail"].Single();
             Assert.Equal("G1", (string)sent["GAMEN_ID"]);
             Assert.Equal(3, (int)sent["COL_3_ID"]);
+            Assert.Equal(4, (int)Server.Params("WriteMstBukenSetei")["UdtIOBukenSeteiDetail"].Single()["BUKEN_NO"]);
         }
 
         [Fact]
