@@ -10,6 +10,7 @@ using SYMETEC_COMMON_LIB.DataObject.Base;
 using System.Data;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_SERVER_LIB.Constant;
+using SYMETEC_COMMON_LIB.Constant;
 using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using Procedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;

@@ -11,6 +11,7 @@ using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using SYMETEC_COMMON_LIB.Constant;
 using SYMETEC_SERVER_LIB.Constant;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 using Procedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;

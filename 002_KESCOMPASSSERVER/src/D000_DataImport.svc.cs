@@ -14,6 +14,7 @@ using SYMETEC_COMMON_LIB.Utility;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using System.IO.Compression;
 using System.IO;
+using K_BH_COMMON_LIB.DataObject.WebService;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace K_ESCOMPASS_SERVER
