@@ -8,7 +8,9 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     [Serializable, DataContract]
     public class UdtGroupSimulation : KUserDataTypeBase
     {
+        [DataMember]
         public int? BUKEN_NO { get; set; }
+        [DataMember]
         public long? MEISAI_NO { get; set; }
     }
 }
