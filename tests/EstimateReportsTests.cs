@@ -472,6 +472,10 @@ namespace Tests
             Reply reply = Server.Post("G010_MitsumoriShoshiki.svc/GetPrintSeteiData", 5);
             Assert.Equal("G010_GET_PRINT_SETTEI_DATA.E", reply.Status);
             Assert.Empty(Server.Calls("ReadPrintSeteiDetail"));
+
+            Server.Reset();
+            Server.Fails("ReadMstUchiwakeKigoList");
+            Assert.Equal("G010_GET_PRINT_SETTEI_DATA.E", Server.Post("G010_MitsumoriShoshiki.svc/GetPrintSeteiData", 5).Status);
         }
 
         [Fact]

@@ -47,7 +47,7 @@ namespace K_ESCOMPASS_SERVER {
                     if (printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstUchiwakeKigoList).Name, "GetPrintSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtUchiwakeKigoListRet>();
-                            if (dba.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == 0) {
                                 foreach(var mstConfig in printconfig) {
                                     // The symbol fallback stamps only BUKEN_NO on the master rows;
                                     // unlike the print settings, no UPDATE_CD is set.
@@ -161,7 +161,7 @@ namespace K_ESCOMPASS_SERVER {
                     if(printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintSeteiDetail).Name, "GetPrintSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtMstPrintSeteiDetail>();
-                            if (dba.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == 0) {
                                 //印刷設定取得
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;
@@ -189,7 +189,7 @@ namespace K_ESCOMPASS_SERVER {
                     if (!printconfig.Any()) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintKaisoSetei).Name, "GetPrintSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtMstPrintKaisoSetei>();
-                            if (dba.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == 0) {
                                 //印刷設定取得
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;
@@ -310,7 +310,7 @@ namespace K_ESCOMPASS_SERVER {
                     if(bangoTypeResult.Count() == 0) {
                         using(var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMainteBangoType).Name, "GetPrintSeteiData")) {
                             bangoTypeResult = dbaM.ExecProcedure<UdtMstBangoType>();
-                            if (dba.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == 0) {
                                 //印刷設定取得
                                 foreach(var mstResult in bangoTypeResult) {
                                     mstResult.BUKEN_NO = Buken;
@@ -685,7 +685,7 @@ namespace K_ESCOMPASS_SERVER {
                     if (printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstUchiwakeKigoList).Name, "GetUchiwakeKigoSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtUchiwakeKigoListRet>();
-                            if (dba.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == 0) {
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;
                                 }
@@ -714,7 +714,7 @@ namespace K_ESCOMPASS_SERVER {
                     if (bangoTypeResult.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMainteBangoType).Name, "GetUchiwakeKigoSeteiData")) {
                             bangoTypeResult = dbaM.ExecProcedure<UdtMstBangoType>();
-                            if (dba.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == 0) {
                                 //印刷設定取得
                                 foreach (var mstResult in bangoTypeResult) {
                                     mstResult.BUKEN_NO = Buken;
@@ -1020,7 +1020,7 @@ namespace K_ESCOMPASS_SERVER {
                     if (printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintSeteiDetail).Name, "getPrintSetteiDetail")) {
                             printconfig = dbaM.ExecProcedure<UdtMstPrintSeteiDetail>();
-                            if (dba.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == 0) {
                                 //印刷設定取得
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = bukenNo;
