@@ -217,10 +217,10 @@ namespace K_ESCOMPASS_SERVER
         /// Saves the line items and their remarks in one procedure call. Returns true on success
         /// and false otherwise.
         /// </summary>
-        public bool? WriteGyoushabetsuMeisai(
+        public bool? WriteKamokubetsuMeisai(
             WsWriteKamokubetsuMeisaiPrm prm)
         {
-            using (var db = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.WriteKamokubetsuMeisaiList).Name, "WriteGyoushabetsuMeisai"))
+            using (var db = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.WriteKamokubetsuMeisaiList).Name, "WriteKamokubetsuMeisai"))
             {
                 // Both lists are sent as table-valued parameters in this same call, so the
                 // procedure receives them together.
@@ -250,11 +250,11 @@ namespace K_ESCOMPASS_SERVER
         /// <summary>
         /// Reads the details for the given line items. Returns null when the procedure fails.
         /// </summary>
-        public IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> GetGyoushabetsuMeisaiDetailList(
+        public IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> GetKamokubetsuMeisaiDetailList(
             IEnumerable<UdtKamokubetsuMeisaiListRet> prm)
         {
             IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> results = null;
-            using (var db = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.ReadKamokubetsuMeisaiDetailList).Name, "GetGyoushabetsuMeisaiDetailList"))
+            using (var db = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.ReadKamokubetsuMeisaiDetailList).Name, "GetKamokubetsuMeisaiDetailList"))
             {
                 db.SetParam("UdtKamokubetsuMeisaiListRet", SqlDbType.Structured,
                     DataObjectUtility.List2DataTable(prm));
@@ -281,9 +281,9 @@ namespace K_ESCOMPASS_SERVER
         /// Saves the given detail rows in one procedure call. Returns true on success and false
         /// otherwise.
         /// </summary>
-        public bool? WriteGyoushabetsuMeisaiDetail(IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> prm)
+        public bool? WriteKamokubetsuMeisaiDetail(IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> prm)
         {
-            using (var db = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.WriteKamokubetsuMeisaiDetailList).Name, "WriteGyoushabetsuMeisaiDetail"))
+            using (var db = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.WriteKamokubetsuMeisaiDetailList).Name, "WriteKamokubetsuMeisaiDetail"))
             {
                 db.SetParam("UdtReadKamokubetsuMeisaiDetailListRet", SqlDbType.Structured,
                     DataObjectUtility.List2DataTable(prm));
@@ -309,10 +309,10 @@ namespace K_ESCOMPASS_SERVER
         /// <summary>
         /// Reads the remarks for one BukenNo and KamokuCode. Returns null when the procedure fails.
         /// </summary>
-        public IEnumerable<UdtIOMeisaiTekiyo> GetGyoushabetsuMeisaiTekiyoList(WsKamokubetsuMeisaiListPrm prm)
+        public IEnumerable<UdtIOMeisaiTekiyo> GetKamokubetsuMeisaiTekiyoList(WsKamokubetsuMeisaiListPrm prm)
         {
             IEnumerable<UdtIOMeisaiTekiyo> results = null;
-            using (var db = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.ReadKamokubetsuMeisaiTekiyoList).Name, "GetGyoushabetsuMeisaiTekiyoList"))
+            using (var db = getDataBaseAccess(typeof(K_ESCOMPASS_SERVER_LIB.Constant.Procedure.ReadKamokubetsuMeisaiTekiyoList).Name, "GetKamokubetsuMeisaiTekiyoList"))
             {
                 db.SetParam("BUKEN_NO", SqlDbType.Int, prm.BukenNo);
                 db.SetParam("KAMOKU_CD", SqlDbType.Char, prm.KamokuCode);

@@ -36,7 +36,7 @@ namespace K_ESCOMPASS_SERVER
         /// Collects detail lines for the chosen cost categories, from either aggregate or detail
         /// selections, and returns their detail rows.
         /// </summary>
-        public IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> GetGyoushabetsuSelectedMeisaiList(WsKamokubetsuSelectedMeisaiListPrm prm)
+        public IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> GetKamokubetsuSelectedMeisaiList(WsKamokubetsuSelectedMeisaiListPrm prm)
         {
             IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> res = null;
             IEnumerable<UdtReadKamokubetsuMeisaiDetailListRet> temp = null;

@@ -684,7 +684,48 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
             PROCESS_NORMAL
         }
 
+        public enum E010_CHANGE_SURYO_SHOSUKETA_IKATSU
+        {
+            ERROR,
+            SUCCESS
+        }
+
         public enum E010_CHANGE_TANKA_IKATSU
+        {
+            ERROR,
+            PROCESS_NORMAL
+        }
+
+        public enum E010_CHECK_SEDAI_NO
+        {
+            NORMALLY
+        }
+
+        public enum E010_CHECK_SURYO_DECIMAL
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_CHECK_UCHIWAKE_MEISAI_KAI
+        {
+            NG,
+            OK
+        }
+
+        public enum E010_CHG_KAMOKUBETSU_MODE
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_CONVERT_DATA_TO_20
+        {
+            ERROR,
+            PROCESS_NORMAL
+        }
+
+        public enum E010_CONVERT_DATA_TO_32
         {
             ERROR,
             PROCESS_NORMAL
@@ -694,6 +735,24 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         {
             OK,
             PARAMETER_ERROR
+        }
+
+        public enum E010_CREATE_BUKEN_CD_SHUKEI
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_CUT_SPACE
+        {
+            ERROR,
+            PROCESS_NORMAL
+        }
+
+        public enum E010_DELETE_ALL_SAIYO_GYOSHA
+        {
+            ERROR,
+            SUCCESS
         }
 
         public enum E010_DELETE_COMMA
@@ -706,6 +765,12 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         {
             FAIL,
             NORMALLY
+        }
+
+        public enum E010_DELETE_SAIYO_GYOSHA_TANKA
+        {
+            ERROR,
+            SUCCESS
         }
 
         public enum E010_DELETE_SHOSU_ZERO
@@ -726,6 +791,12 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
             TASK_SUCCEEDED
         }
 
+        public enum E010_GET_ALL_CHILD_MEISAI_INF
+        {
+            ERROR,
+            SUCCESS
+        }
+
         public enum E010_GET_BESHI_OYA_TREE
         {
             FAILURE,
@@ -736,6 +807,42 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         {
             FAIL,
             NORMALLY
+        }
+
+        public enum E010_GET_DISP_COL_HEADER
+        {
+            FAILURE,
+            SUCCESS
+        }
+
+        public enum E010_GET_DISP_COL_PATTERN
+        {
+            FAILURE,
+            SUCCESS
+        }
+
+        public enum E010_GET_EXCEL_REUPTAKE
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_GET_GAIBU_MEISAI_DATA_DETAIL
+        {
+            NG,
+            OK
+        }
+
+        public enum E010_GET_GAIBU_MEISAI_DATA_TEKIYO
+        {
+            NG,
+            OK
+        }
+
+        public enum E010_GET_GROUP_SIMULATION_DATA
+        {
+            ERROR,
+            SUCCESS
         }
 
         public enum E010_GET_GYOUSHABETSU_MEISAI_LIST
@@ -758,11 +865,29 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
             PROCESS_NORMAL
         }
 
+        public enum E010_GET_HIKAKU_MEISAI_LIST
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_GET_KAKERITSU_HENSHU
+        {
+            ERROR,
+            SUCCESS
+        }
+
         public enum E010_GET_KAMOKUBETSU_MEISAI_DETAIL_LIST
         {
             CAN_NOT_READ_DB,
             ERROR,
             SUCCEEDED,
+            SUCCESS
+        }
+
+        public enum E010_GET_KAMOKUBETSU_MEISAI_LIST
+        {
+            ERROR,
             SUCCESS
         }
 
@@ -783,6 +908,30 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
             ERROR,
             FAIL,
             NORMALLY,
+            SUCCESS
+        }
+
+        public enum E010_GET_KAMOKUBETSU_SHITA_MEISAI_LIST
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_GET_KAMOKUBETSU_SHUKEI_LIST
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_GET_KAMOKUBETSU_SIM_MEISAI_LIST
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_GET_KAMOKU_SHITA_MITSUMORI_GYOSHA
+        {
+            ERROR,
             SUCCESS
         }
 
@@ -879,6 +1028,12 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
             OK
         }
 
+        public enum E010_GET_MITSUMORI_INITIALIZE_DATA
+        {
+            FAIL,
+            NORMALLY
+        }
+
         public enum E010_GET_MITSUMORI_TREE
         {
             OK,
@@ -895,6 +1050,24 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         {
             FAIL,
             NORMALLY
+        }
+
+        public enum E010_GET_SHIBORIKOMI_MEISAI_LIST
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_GET_SHITA_MITSUMORI_GYOSHA
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_GET_TOU_MST_INF_LIST
+        {
+            ERROR,
+            SUCCESS
         }
 
         public enum E010_GET_UCHIWAKE_DATA
@@ -941,6 +1114,12 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
             SUCCESS
         }
 
+        public enum E010_MEISAI_ADD_UP
+        {
+            ERROR,
+            SUCCESS
+        }
+
         public enum E010_MOTOTEI_COPY_CLEAR
         {
             FAIL,
@@ -948,6 +1127,12 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         }
 
         public enum E010_MOTOTEI_COPY_CLEAR_DALRIVO
+        {
+            FAIL,
+            NORMALLY
+        }
+
+        public enum E010_READ_BUKEN_INF_GAIBU
         {
             FAIL,
             NORMALLY
@@ -965,16 +1150,70 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
             PROCESS_NORMAL
         }
 
+        public enum E010_READ_MEISAI_ALL
+        {
+            ERROR,
+            SUCCESS
+        }
+
         public enum E010_REGIST_TANKA
         {
             FAIL,
             NORMALLY
         }
 
+        public enum E010_SORT_IKATSU
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_SURYO_MINUS
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_UNDER_LEVEL_TANKA_RT_HASU_CHOSEI_IKATSU_CHANGE
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_UPDATE_HYOJI_TANKA
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_UPDATE_KAKERITSU_HENSHU
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_UPDATE_NEBIKI_IKATSU_CALC
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_UPDATE_SAIYO_GYOSHA
+        {
+            ERROR,
+            SUCCESS
+        }
+
         public enum E010_UPSERT_BUKEN_SETEI
         {
             FAIL,
             NORMALLY
+        }
+
+        public enum E010_WRITE_GROUP_SIMULATION_DATA
+        {
+            ERROR,
+            SUCCESS
         }
 
         public enum E010_WRITE_KAMOKUBETSU_MEISAI
@@ -995,7 +1234,19 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
             SUCCESS
         }
 
+        public enum E010_WRITE_KAMOKUBETSU_SHITA_MITSUMORI_DATA
+        {
+            ERROR,
+            SUCCESS
+        }
+
         public enum E010_WRITE_LCA
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_WRITE_MEISAI_ALL_DATA
         {
             ERROR,
             SUCCESS
@@ -1005,6 +1256,18 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         {
             EXEC_MITSUMORI_WRITE_ERR,
             NORMAL
+        }
+
+        public enum E010_WRITE_SHITA_MITSUMORI_DATA
+        {
+            ERROR,
+            SUCCESS
+        }
+
+        public enum E010_WRITE_TOU_MST_INF_LIST
+        {
+            ERROR,
+            SUCCESS
         }
 
         public enum E012_GET_BUZAI_LIST

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtBukenHikakuList : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public int? MOTO_TEI_KBN { get; set; }
     }
 }

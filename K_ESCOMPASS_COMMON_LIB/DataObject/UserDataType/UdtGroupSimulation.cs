@@ -12,5 +12,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         public int? BUKEN_NO { get; set; }
         [DataMember]
         public long? MEISAI_NO { get; set; }
+        [DataMember]
+        public long? UCHIWAKE_NO { get; set; }
     }
 }

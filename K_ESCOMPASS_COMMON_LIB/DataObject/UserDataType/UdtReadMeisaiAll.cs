@@ -5,6 +5,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     public class UdtReadMeisaiAll : KUserDataTypeBase
     {
         public int? BUKEN_NO { get; set; }
+        public long? UCHIWAKE_NO { get; set; }
         public long? MEISAI_NO { get; set; }
     }
 }

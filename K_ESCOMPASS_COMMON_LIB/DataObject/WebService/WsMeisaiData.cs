@@ -20,5 +20,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
         public IEnumerable<UdtShitamitsumoriGyoshaInf> ShitaMitsumoriGyoshaList { get; set; }
         public IEnumerable<UdtGroupSimulation> GroupSimulationList { get; set; }
         public IEnumerable<UdtIOMeisaiDALRIVOBiko> MeisaiDALRIVOBikoList { get; set; }
+        public IEnumerable<UdtReadGaibuMeisaiDetailListRet> GaibuMeisaiDetailList { get; set; }
     }
 }

@@ -1,6 +1,10 @@
+using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
+using System.Collections.Generic;
+
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
 {
     public class WsShitaMitumoriGyoshaPrm
     {
+        public IEnumerable<UdtKeyBukenUchiwakePrm> BukenUchiwakeKeyList { get; set; }
     }
 }

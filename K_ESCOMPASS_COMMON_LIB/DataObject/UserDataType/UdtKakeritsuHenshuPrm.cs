@@ -1,0 +1,9 @@
+using SYMETEC_COMMON_LIB.DataObject.Base;
+
+namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
+{
+    public class UdtKakeritsuHenshuPrm : KUserDataTypeBase
+    {
+        public int? BUKEN_NO { get; set; }
+    }
+}
