@@ -219,6 +219,30 @@ namespace Tests
             Assert.Empty(Server.Calls("WriteMitsumori"));
         }
 
+        [Fact]
+        public void GetHikakuMeisaiList_reads_the_lines_of_the_compared_estimate()
+        {
+            Server.Rows("ReadHikakuUchiwakeMeisaiAll", new[] { new { BUKEN_NO = 2, UCHIWAKE_NO = 10, MEISAI_NO = 20 } });
+
+            Reply reply = post("GetHikakuMeisaiList", new { BUKEN_NO = 2, MOTO_TEI_KBN = 1 });
+
+            Assert.Equal("E010_GET_HIKAKU_MEISAI_LIST.SUCCESS", reply.Status);
+            Assert.Equal(new long?[] { 20 }, column(reply.Json, "MEISAI_NO"));
+            Assert.Equal(1, (int)Server.Params("ReadHikakuUchiwakeMeisaiAll")["MOTO_TEI_KBN"]);
+        }
+
+        [Fact]
+        public void WriteShitaMitsumoriData_sends_the_contractors_and_lines_of_the_breakdown_together()
+        {
+            Reply reply = post("WriteShitaMitsumoriData", new { UchiwakeNo = 10, ShitaMitsumoriGyoshaList = new[] { new { MITSUMORIGYOSHA_NM = "A" } }, MeisaiDetailList = new[] { new { MEISAI_NO = 20 } } });
+
+            Assert.Equal("E010_WRITE_SHITA_MITSUMORI_DATA.SUCCESS", reply.Status);
+            JObject prms = Server.Params("WriteMitsumoriTorikomiHikaku");
+            Assert.Equal(10, (long)prms["UCHIWAKE_NO"]);
+            Assert.Equal("A", (string)prms["UdtShitamitsumoriGyoshaInf"].Single()["MITSUMORIGYOSHA_NM"]);
+            Assert.Equal(new long?[] { 20 }, column(prms["UdtIOMeisaiDetail"], "MEISAI_NO"));
+        }
+
         // ---- bulk edits
 
         [Fact]

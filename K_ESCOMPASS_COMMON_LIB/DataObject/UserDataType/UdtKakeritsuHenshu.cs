@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtKakeritsuHenshu : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
     }
 }

@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtKamokubetsuShitaMitsumoriMeisai : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public string KAMOKU_CD { get; set; }
+        public long? MEISAI_NO { get; set; }
     }
 }

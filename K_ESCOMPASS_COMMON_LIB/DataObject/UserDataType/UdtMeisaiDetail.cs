@@ -4,5 +4,9 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMeisaiDetail : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
+        public int? MOTO_TEI_KBN { get; set; }
+        public string MEISAI_NM { get; set; }
     }
 }
