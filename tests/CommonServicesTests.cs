@@ -30,6 +30,15 @@ namespace Tests
         }
 
         [Fact]
+        public void Each_call_sends_its_own_login_id()
+        {
+            Server.Post("X040_UnLock.svc/GetUnLockUser", 1, "a");
+            Server.Post("X040_UnLock.svc/GetUnLockUser", 1, "b");
+
+            Assert.Equal(new[] { "a", "b" }, Server.Calls("ReadHaitaUsersList").Select(c => (string)c["Params"]["LOGIN_ID"]));
+        }
+
+        [Fact]
         public void UnLock_sends_every_user_in_one_table()
         {
             Reply reply = Server.Post("X040_UnLock.svc/UnLock", new[] { new { LOGIN_ID = "u1" }, new { LOGIN_ID = "u2" } });

@@ -51,6 +51,8 @@ namespace K_ESCOMPASS_SERVER
             foreach (Type service in services)
             {
                 WebServiceHost host = new WebServiceHost(service, new Uri(baseAddress, service.Name + ".svc"));
+                // One service object a call: it keeps the caller's login id and the call's status.
+                host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.PerCall;
                 foreach (Type contract in service.GetInterfaces().Where(i => i.IsDefined(typeof(ServiceContractAttribute), false)))
                 {
                     WebHttpBinding binding = new WebHttpBinding
