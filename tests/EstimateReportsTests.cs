@@ -507,6 +507,9 @@ namespace Tests
             Server.Reset();
             Server.Post("H070_ShitaMitsumoriFileTeikyo.svc/UpdateUchiwake", new { UchiwakeTreeList = new[] { new { BUKEN_NO = 1, UCHIWAKE_NO = 10 } } });
             Assert.Empty(Server.Calls("WriteMitsumori"));
+
+            Server.Fails("ReadUchiwakeInfListBukenKey");
+            Assert.Equal("H070_GET_UPDATE_UCHIWAKE.FAILED", Server.Post("H070_ShitaMitsumoriFileTeikyo.svc/UpdateUchiwake", new { UchiwakeTreeList = new[] { new { BUKEN_NO = 1, UCHIWAKE_NO = 10 } } }).Status);
         }
 
         [Fact]

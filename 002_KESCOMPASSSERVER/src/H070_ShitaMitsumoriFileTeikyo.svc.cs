@@ -144,6 +144,7 @@ namespace K_ESCOMPASS_SERVER
     {
      this.setStatus(ServiceStatusConstant.H070_GET_UPDATE_UCHIWAKE.FAILED);
      base.returnResponse();
+     return;
     }
    }
    IList<UdtIOUchiwakeInf> argUcgiwakeInfList = new List<UdtIOUchiwakeInf>();
