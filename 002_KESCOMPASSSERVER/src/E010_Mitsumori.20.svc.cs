@@ -51,17 +51,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readMeisaiDetailListTask(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? mototeiKbn, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadMeisaiDetailList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam(KEY_MEISAI_NO, SqlDbType.BigInt, meisaiNo);
-                dba.SetParam("TAISHO_MOTO_TEI_KBN", SqlDbType.Int, mototeiKbn);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.MeisaiDetailList = dba.ExecProcedure<UdtIOMeisaiDetail>();
-                return dba.ReturnValue;
-            }
+            ws.MeisaiDetailList = readMeisaiDetailList(bukenNo, uchiwakeNo, meisaiNo, mototeiKbn, kaisoKbn);
+            return returnValueOf(ws.MeisaiDetailList);
         }
 
         /// <summary>
@@ -74,16 +65,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readKohiDetailListTask(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadKohiDetailList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam(KEY_MEISAI_NO, SqlDbType.BigInt, meisaiNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.KohiDetailList = dba.ExecProcedure<UdtIOKohiDetail>();
-                return dba.ReturnValue;
-            }
+            ws.KohiDetailList = readKohiDetailList(bukenNo, uchiwakeNo, meisaiNo, kaisoKbn);
+            return returnValueOf(ws.KohiDetailList);
         }
 
         /// <summary>
@@ -96,16 +79,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readIshikiDetailListTask(WsMeisaiData ws, int? bukenNo, long? uchiwakeNo, long? meisaiNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadIshikiDetailList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam(KEY_MEISAI_NO, SqlDbType.BigInt, meisaiNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.IshikiDetailList = dba.ExecProcedure<UdtIOIshikiDetail>();
-                return dba.ReturnValue;
-            }
+            ws.IshikiDetailList = readIshikiDetailList(bukenNo, uchiwakeNo, meisaiNo, kaisoKbn);
+            return returnValueOf(ws.IshikiDetailList);
         }
 
         /// <summary>
@@ -242,15 +217,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readUchiwakeInfListTask(WsUchiwakeData ws, int? bukenNo, long? uchiwakeNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadUchiwakeInfList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.UchiwakeList = dba.ExecProcedure<UdtIOUchiwakeInf>();
-                return dba.ReturnValue;
-            }
+            ws.UchiwakeList = readUchiwakeInfList(bukenNo, uchiwakeNo, kaisoKbn);
+            return returnValueOf(ws.UchiwakeList);
         }
 
         /// <summary>
@@ -262,15 +230,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readUchiwakeDetailListTask(WsUchiwakeData ws, int? bukenNo, long? uchiwakeNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadUchiwakeDetailList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.UchiwakeDetailList = dba.ExecProcedure<UdtIOUchiwakeDetail>();
-                return dba.ReturnValue;
-            }
+            ws.UchiwakeDetailList = readUchiwakeDetailList(bukenNo, uchiwakeNo, kaisoKbn);
+            return returnValueOf(ws.UchiwakeDetailList);
         }
 
         /// <summary>
@@ -282,15 +243,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readUchiwakeTekiyoListTask(WsUchiwakeData ws, int? bukenNo, long? uchiwakeNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadUchiwakeTekiyoList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.UchiwakeTekiyoList = dba.ExecProcedure<UdtIOUchiwakeTekiyo>();
-                return dba.ReturnValue;
-            }
+            ws.UchiwakeTekiyoList = readUchiwakeTekiyoList(bukenNo, uchiwakeNo, kaisoKbn);
+            return returnValueOf(ws.UchiwakeTekiyoList);
         }
 
         /// <summary>
@@ -302,15 +256,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readUchiwakeKeihiListTask(WsUchiwakeData ws, int? bukenNo, long? uchiwakeNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadUchiwakeKeihiList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.UchiwakeKeihiList = dba.ExecProcedure<UdtIOUchiwakeKeihiInf>();
-                return dba.ReturnValue;
-            }
+            ws.UchiwakeKeihiList = readUchiwakeKeihiList(bukenNo, uchiwakeNo, kaisoKbn);
+            return returnValueOf(ws.UchiwakeKeihiList);
         }
 
         /// <summary>
@@ -322,15 +269,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readUchiwakeRomuListTask(WsUchiwakeData ws, int? bukenNo, long? uchiwakeNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadUchiwakeRomuList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.UchiwakeRomuList = dba.ExecProcedure<UdtIOUchiwakeRomuInf>();
-                return dba.ReturnValue;
-            }
+            ws.UchiwakeRomuList = readUchiwakeRomuList(bukenNo, uchiwakeNo, kaisoKbn);
+            return returnValueOf(ws.UchiwakeRomuList);
         }
 
         /// <summary>
@@ -365,15 +305,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readGyoushabetsuUchiwakeInfListTask(WsUchiwakeData ws, int? bukenNo, long? uchiwakeNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadGyoushabetsuUchiwakeInfList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.UchiwakeList = dba.ExecProcedure<UdtIOUchiwakeInf>();
-                return dba.ReturnValue;
-            }
+            ws.UchiwakeList = readGyoushabetsuUchiwakeInfList(bukenNo, uchiwakeNo, kaisoKbn);
+            return returnValueOf(ws.UchiwakeList);
         }
 
         /// <summary>
@@ -405,15 +338,8 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="kaisoKbn">階層区分</param>
         private RETURN_VALUE readGyoushabetsuUchiwakeDetailListTask(WsUchiwakeData ws, int? bukenNo, long? uchiwakeNo, int? kaisoKbn)
         {
-            using (var dba = this.getDataBaseAccess(typeof(Procedure.ReadGyoushabetsuUchiwakeDetailList).Name))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, kaisoKbn);
-
-                ws.UchiwakeDetailList = dba.ExecProcedure<UdtIOUchiwakeDetail>();
-                return dba.ReturnValue;
-            }
+            ws.UchiwakeDetailList = readGyoushabetsuUchiwakeDetailList(bukenNo, uchiwakeNo, kaisoKbn);
+            return returnValueOf(ws.UchiwakeDetailList);
         }
 
         /// <summary>
@@ -501,5 +427,13 @@ namespace K_ESCOMPASS_SERVER
         }
 
         #endregion
+
+        /// <summary>
+        /// The return value of a reader that answers null when its procedure fails
+        /// </summary>
+        private static RETURN_VALUE returnValueOf(object list)
+        {
+            return list != null ? RETURN_VALUE.NORMAL : RETURN_VALUE.NG;
+        }
     }
 }

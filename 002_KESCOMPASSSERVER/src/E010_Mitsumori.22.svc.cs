@@ -259,37 +259,37 @@ namespace K_ESCOMPASS_SERVER
         /// <summary>内訳情報を検索します。</summary>
         private RETURN_VALUE searchUchiwakeInfList(int? bukenNo, long? uchiwakeNo)
         {
-            return search<UdtIOUchiwakeInf>(typeof(Procedure.ReadUchiwakeInfList).Name, bukenNo, uchiwakeNo, false);
+            return returnValueOf(readUchiwakeInfList(bukenNo, uchiwakeNo, 1));
         }
 
         /// <summary>内訳明細情報を検索します。</summary>
         private RETURN_VALUE searchUchiwakeDetailList(int? bukenNo, long? uchiwakeNo)
         {
-            return search<UdtIOUchiwakeDetail>(typeof(Procedure.ReadUchiwakeDetailList).Name, bukenNo, uchiwakeNo, false);
+            return returnValueOf(readUchiwakeDetailList(bukenNo, uchiwakeNo, 1));
         }
 
         /// <summary>明細情報を検索します。</summary>
         private RETURN_VALUE searchMeisaiPbList(int? bukenNo, long? uchiwakeNo)
         {
-            return search<UdtIOMeisaiInf>(typeof(Procedure.ReadMeisaiInfList).Name, bukenNo, uchiwakeNo, true);
+            return returnValueOf(readMeisaiInfList(bukenNo, uchiwakeNo, null, 1));
         }
 
         /// <summary>明細摘要情報を検索します。</summary>
         private RETURN_VALUE searchMeisaiTekiyoList(int? bukenNo, long? uchiwakeNo)
         {
-            return search<UdtIOMeisaiTekiyo>(typeof(Procedure.ReadMeisaiTekiyoList).Name, bukenNo, uchiwakeNo, true);
+            return returnValueOf(readMeisaiTekiyoList(bukenNo, uchiwakeNo, null, null, 1));
         }
 
         /// <summary>工費明細情報を検索します。</summary>
         private RETURN_VALUE searchMeisaiKohiList(int? bukenNo, long? uchiwakeNo)
         {
-            return search<UdtIOKohiDetail>(typeof(Procedure.ReadKohiDetailList).Name, bukenNo, uchiwakeNo, true);
+            return returnValueOf(readKohiDetailList(bukenNo, uchiwakeNo, null, 1));
         }
 
         /// <summary>意匠物明細情報を検索します。</summary>
         private RETURN_VALUE searchMeisaiIshikimonoList(int? bukenNo, long? uchiwakeNo)
         {
-            return search<UdtIOIshikiDetail>(typeof(Procedure.ReadIshikiDetailList).Name, bukenNo, uchiwakeNo, true);
+            return returnValueOf(readIshikiDetailList(bukenNo, uchiwakeNo, null, 1));
         }
 
         /// <summary>内訳の排他場所 (ロック中の利用者) を検索します。</summary>
@@ -301,27 +301,6 @@ namespace K_ESCOMPASS_SERVER
                 dba.SetParam(Procedure.ReadKaisoHaitaLock.PRM_KEY_BUKEN_UCHIWAKE_TYPE, SqlDbType.Structured, key.List2DataTable());
 
                 dba.ExecProcedure<UdtUchiwakeHaitaRet>();
-                return dba.ReturnValue;
-            }
-        }
-
-        /// <summary>
-        /// 内訳 (明細系は当階層) の一覧を検索し、ストアドの戻り値を返します。
-        /// GetMeisaiData reads the lists it returns itself, so the rows found here are not kept.
-        /// </summary>
-        private RETURN_VALUE search<T>(string procedureName, int? bukenNo, long? uchiwakeNo, bool isMeisai, [CallerMemberName] string memberName = "")
-        {
-            using (var dba = this.getDataBaseAccess(procedureName, memberName))
-            {
-                dba.SetParam("BUKEN_NO", SqlDbType.Int, bukenNo);
-                dba.SetParam("UCHIWAKE_NO", SqlDbType.BigInt, uchiwakeNo);
-                if (isMeisai)
-                {
-                    dba.SetParam(KEY_MEISAI_NO, SqlDbType.BigInt, null);
-                }
-                dba.SetParam("KAISO_KBN", SqlDbType.Int, 1);
-
-                dba.ExecProcedure<T>();
                 return dba.ReturnValue;
             }
         }
