@@ -30,6 +30,19 @@ namespace Tests
         }
 
         [Fact]
+        public void An_empty_body_reaches_a_nullable_parameter_as_null_and_an_unreadable_one_answers_400()
+        {
+            Server.Rows("ReadHaitaInfoDetail", new[] { new { LOGIN_ID = "u1" } });
+
+            Reply empty = Server.Post("A001_Login.svc/GetHaitaDetail", "");
+
+            Assert.Equal("u1", (string)Assert.Single(empty.Json)["LOGIN_ID"]);
+            Assert.Equal(JTokenType.Null, Server.Params("ReadHaitaInfoDetail")["OPTION_CD"].Type);
+            Assert.Equal(400, Server.Post("X040_UnLock.svc/GetUnLockUser", "\"abc\"").Code);
+            Assert.Equal("X040_GET_UNLOCK_USER.SUCCESS", Server.Post("X040_UnLock.svc/GetUnLockUser", 1).Status);
+        }
+
+        [Fact]
         public void Each_call_sends_its_own_login_id()
         {
             Server.Post("X040_UnLock.svc/GetUnLockUser", 1, "a");
@@ -213,6 +226,15 @@ namespace Tests
 
             Assert.Equal("B010_GET_SYS_COMMON_DATE.NORMAL", reply.Status);
             Assert.StartsWith("\"\\/Date(", reply.Body);
+        }
+
+        [Fact]
+        public void GetLastUpdateSystemCommon_sends_its_error_status_when_the_read_fails_or_has_no_rows()
+        {
+            Assert.Equal("B010_GET_SYS_COMMON_DATE.ERROR", Server.Post("B010_EscortMenu.svc/GetLastUpdateSystemCommon", "").Status);
+
+            Server.Fails("ReadLastUpdateSystemCommon");
+            Assert.Equal("B010_GET_SYS_COMMON_DATE.ERROR", Server.Post("B010_EscortMenu.svc/GetLastUpdateSystemCommon", "").Status);
         }
     }
 }

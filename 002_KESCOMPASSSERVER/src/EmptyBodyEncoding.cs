@@ -6,8 +6,9 @@ using System.Text;
 namespace K_ESCOMPASS_SERVER
 {
     /// <summary>
-    /// The web message encoding, but an empty POST body (a call of an operation without parameter) is read
-    /// as an empty JSON object: Mono's web encoder fails on it and takes the host down.
+    /// The web message encoding, but an empty POST body (a call of an operation without parameter, or a
+    /// nullable parameter sent without a value) is read as JSON null: Mono's web encoder fails on it and takes
+    /// the host down.
     /// </summary>
     public class EmptyBodyEncodingBindingElement : MessageEncodingBindingElement
     {
@@ -91,7 +92,7 @@ namespace K_ESCOMPASS_SERVER
                 stream.CopyTo(body);
                 if (body.Length == 0)
                 {
-                    return inner.ReadMessage(new MemoryStream(Encoding.UTF8.GetBytes("{}")), maxSizeOfHeaders, JSON);
+                    return inner.ReadMessage(new MemoryStream(Encoding.UTF8.GetBytes("null")), maxSizeOfHeaders, JSON);
                 }
                 body.Position = 0;
                 return inner.ReadMessage(body, maxSizeOfHeaders, contentType ?? JSON);

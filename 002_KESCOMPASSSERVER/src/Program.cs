@@ -40,14 +40,13 @@ namespace K_ESCOMPASS_SERVER
             int threads = 2 * services.Count + 16;
             ThreadPool.SetMaxThreads(1000, 1000);
             ThreadPool.SetMinThreads(threads, threads);
-            using (CountdownEvent started = new CountdownEvent(threads))
+            // Not disposed: a pool thread may still be about to return from its Wait when this one goes on.
+            CountdownEvent started = new CountdownEvent(threads);
+            for (int i = 0; i < threads; i++)
             {
-                for (int i = 0; i < threads; i++)
-                {
-                    ThreadPool.QueueUserWorkItem(_ => { started.Signal(); started.Wait(); });
-                }
-                started.Wait();
+                ThreadPool.QueueUserWorkItem(_ => { started.Signal(); started.Wait(); });
             }
+            started.Wait();
             foreach (Type service in services)
             {
                 WebServiceHost host = new WebServiceHost(service, new Uri(baseAddress, service.Name + ".svc"));
@@ -67,7 +66,7 @@ namespace K_ESCOMPASS_SERVER
                     int encoding = custom.Elements.IndexOf(custom.Elements.Find<WebMessageEncodingBindingElement>());
                     custom.Elements[encoding] = new EmptyBodyEncodingBindingElement((WebMessageEncodingBindingElement)custom.Elements[encoding]);
                     ServiceEndpoint endpoint = host.AddServiceEndpoint(contract, custom, "");
-                    endpoint.Behaviors.Add(new WebHttpBehavior
+                    endpoint.Behaviors.Add(new BadRequestBehavior
                     {
                         DefaultBodyStyle = WebMessageBodyStyle.Bare,
                         DefaultOutgoingRequestFormat = WebMessageFormat.Json,

@@ -55,11 +55,13 @@ namespace K_ESCOMPASS_SERVER.Base
         }
 
         /// <summary>
-        /// Keeps the status that the response will carry
+        /// Puts the status on the response at once where the call has a request context (some methods return
+        /// without returnResponse), and keeps it for returnResponse after worker tasks
         /// </summary>
         protected void setStatus<T>(T status)
         {
             this.status = typeof(T).Name + "." + status;
+            returnResponse();
         }
 
         protected void returnResponse()
