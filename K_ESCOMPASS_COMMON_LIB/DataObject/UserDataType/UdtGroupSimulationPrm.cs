@@ -1,8 +1,10 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
+using System.Runtime.Serialization;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtGroupSimulationPrm : KUserDataTypeBase
+    // The row that ImportProjectBukenII_AppendData declares as UdtGroupSimulation; a data contract like its base
+    [DataContract]
+    public class UdtGroupSimulationPrm : UdtGroupSimulation
     {
     }
 }

@@ -1,8 +1,10 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
+using System.Runtime.Serialization;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtIOMeisaiDALRIVOBiko : KUserDataTypeBase
+    // Sent as JSON (WsMeisaiData): a data contract like its base
+    [DataContract]
+    public class UdtIOMeisaiDALRIVOBiko : UdtMeisaiDALRIVOBiko
     {
     }
 }

@@ -1,8 +1,10 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
+using System.Runtime.Serialization;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtIOUchiwakeDALRIVOBiko : KUserDataTypeBase
+    // Sent as JSON (WsUchiwakeData): a data contract like its base
+    [DataContract]
+    public class UdtIOUchiwakeDALRIVOBiko : UdtUchiwakeDALRIVOBiko
     {
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtLinkMeisaiDetail : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
     }
 }

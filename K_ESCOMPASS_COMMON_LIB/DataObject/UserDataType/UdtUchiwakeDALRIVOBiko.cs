@@ -1,10 +1,11 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
 using System;
+using System.Runtime.Serialization;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    [Serializable]
-    public class UdtUchiwakeDALRIVOBiko : KUserDataTypeBase
+    // Written by BinaryFormatter (H000_DataExport) and sent as JSON (WsProjectBukenImport): a data contract like its base
+    [Serializable, DataContract]
+    public class UdtUchiwakeDALRIVOBiko : UdtDataTorikomiUchiwakeDalrivoBiko
     {
     }
 }

@@ -1,8 +1,6 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtUchiwakeDetail : KUserDataTypeBase
+    public class UdtUchiwakeDetail : UdtIOUchiwakeDetail
     {
         public bool? UCHI_TN_KOTEI_FLG { get; set; }
     }
