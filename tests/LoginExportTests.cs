@@ -89,6 +89,7 @@ namespace Tests
             Server.Rows("ReadProjectInf", new[] { new { PROJECT_NO = 1, PROJECT_NM = "P" } });
             var uchiwake = new[] { new { BUKEN_NO = 5, UCHIWAKE_NO = 11L }, new { BUKEN_NO = 5, UCHIWAKE_NO = 12L } };
             Server.Rows("ExportUchiwakeInf", uchiwake);
+            Server.Rows("ExportUchiwakeDetail", new[] { new { BUKEN_NO = 5, UCHIWAKE_NO = 11L, UCHIWAKE_NM = "u1", TANI_NM = "m", UCHI_TN_KOTEI_FLG = true } });
 
             Reply export = Server.Post("C061_ProjectBukenExport.svc/ExportProjectBuken", new { ExportList = new[] { new { PROJECT_NO = 1, BUKEN_NO = 5 } } });
 
@@ -102,6 +103,9 @@ namespace Tests
             Assert.Equal("P", (string)appends[0]["UdtIOProjectBukenInf"].Single()["PROJECT_NM"]);
             Assert.Equal(uchiwake.Select(r => new { r.BUKEN_NO, r.UCHIWAKE_NO }),
                 appends.SelectMany(a => a["UdtUchiwakeInf"]).Select(r => new { BUKEN_NO = (int)r["BUKEN_NO"], UCHIWAKE_NO = (long)r["UCHIWAKE_NO"] }));
+            var detail = appends.SelectMany(a => a["UdtUchiwakeDetail"]).Single();
+            Assert.Equal(new object[] { 5, 11L, "u1", "m", true },
+                new object[] { (int)detail["BUKEN_NO"], (long)detail["UCHIWAKE_NO"], (string)detail["UCHIWAKE_NM"], (string)detail["TANI_NM"], (bool)detail["UCHI_TN_KOTEI_FLG"] });
         }
 
         [Fact]
