@@ -1,10 +1,9 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
 using System;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     [Serializable]
-    public class UdtDatateikyoIshikiDetailRet : KUserDataTypeBase
+    public class UdtDatateikyoIshikiDetailRet : UdtIOIshikiDetail
     {
     }
 }
