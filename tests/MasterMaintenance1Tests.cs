@@ -109,6 +109,22 @@ namespace Tests
         }
 
         [Fact]
+        public void MstTorikomi_sends_the_columns_of_each_master_row()
+        {
+            var body = new
+            {
+                KamokuMaster = new[] { new { SEDAI_NO = 3, SHUMOKU_CD = "s1", KAMOKU_CD = "k1", KAMOKU_NM = "n1" }, new { SEDAI_NO = 3, SHUMOKU_CD = "s2", KAMOKU_CD = "k2", KAMOKU_NM = "n2" } },
+                GroupMei_8600 = new[] { new { CATEGORY_NO = 8600, HANYO_NO = 1, HANYO_NM = "g1" }, new { CATEGORY_NO = 8600, HANYO_NO = 2, HANYO_NM = "g2" } },
+            };
+
+            Assert.Equal("B010_MST_TORIKOMI.SUCCESS", Server.Post("K0A0_MstTorikomi.svc/writeMstTorikomi", body).Status);
+
+            JObject sent = Server.Params("WriteMstTorikomi");
+            Assert.Equal(new[] { "3 s1 k1 n1", "3 s2 k2 n2" }, sent["UdtMstTorikomi_Kamoku"].Select(r => string.Join(" ", r.Values())));
+            Assert.Equal(new[] { "8600 1 g1", "8600 2 g2" }, sent["UdtMstTorikomi_GroupMei_8600"].Select(r => string.Join(" ", r.Values())));
+        }
+
+        [Fact]
         public void MstTorikomi_exports_the_rows_of_the_chosen_generations()
         {
             Server.Rows("ReadMstShutsuryoku_Buzai", new[] { new { BUZAI_CD = "b1" }, new { BUZAI_CD = "b2" } });

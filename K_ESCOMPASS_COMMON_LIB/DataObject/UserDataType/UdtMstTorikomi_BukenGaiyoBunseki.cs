@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_BukenGaiyoBunseki : KUserDataTypeBase
+    // The outline-analysis master row that K0C0_MstBukenGaiyoBunseki reads and writes
+    public class UdtMstTorikomi_BukenGaiyoBunseki : UdtMstGaiyoBunsekiJoho
     {
     }
 }

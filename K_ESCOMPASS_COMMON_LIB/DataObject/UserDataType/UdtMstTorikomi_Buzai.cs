@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_Buzai : KUserDataTypeBase
+    // The parts master row that K0A0_MstTorikomi.readMstShutsuryokuBuzai exports
+    public class UdtMstTorikomi_Buzai : UdtMstShutsuryoku_Buzai
     {
     }
 }

@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_Gentani : KUserDataTypeBase
+    // The unit-consumption master row that K0C0_MstGentani reads and writes
+    public class UdtMstTorikomi_Gentani : UdtMstGentani
     {
     }
 }

@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_GroupMei_8610 : KUserDataTypeBase
+    // The group-name row (category 8610) that K0A0_MstTeiKakeritsu.ReadGroupNmList reads for a fixed-rate generation
+    public class UdtMstTorikomi_GroupMei_8610 : SYMETEC_COMMON_LIB.DataObject.UserDataType.UdtHanyoNameRet
     {
     }
 }

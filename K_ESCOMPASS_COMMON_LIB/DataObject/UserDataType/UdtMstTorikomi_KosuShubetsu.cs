@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_KosuShubetsu : KUserDataTypeBase
+    // The count-kind master row that K0A0_MstKosuShubetsu reads and writes
+    public class UdtMstTorikomi_KosuShubetsu : UdtMstKosuShubetsu
     {
     }
 }

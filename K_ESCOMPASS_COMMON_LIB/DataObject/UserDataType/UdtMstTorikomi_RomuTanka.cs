@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_RomuTanka : KUserDataTypeBase
+    // The labour unit price master row that K0E0_MstRomuTanka reads and writes
+    public class UdtMstTorikomi_RomuTanka : UdtMstRomuTanka
     {
     }
 }

@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_Saimoku : KUserDataTypeBase
+    // The detail-subject master row that K0E0_MstShumokuKamokuSaimoku reads and writes
+    public class UdtMstTorikomi_Saimoku : UdtMstSaimoku
     {
     }
 }

@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_Seko : KUserDataTypeBase
+    // The construction master row that K0A0_MstSeko reads and writes
+    public class UdtMstTorikomi_Seko : UdtMstSeko
     {
     }
 }

@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_Tani : KUserDataTypeBase
+    // The unit master row that K0A0_MstTani reads and writes
+    public class UdtMstTorikomi_Tani : UdtMstTani
     {
     }
 }

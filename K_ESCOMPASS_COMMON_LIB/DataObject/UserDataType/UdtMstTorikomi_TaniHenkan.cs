@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_TaniHenkan : KUserDataTypeBase
+    // The unit conversion master row that K0A0_MstTaniHenkan reads and writes
+    public class UdtMstTorikomi_TaniHenkan : UdtMstTaniHenkan
     {
     }
 }

@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_TeiKake : KUserDataTypeBase
+    // The fixed-rate master row that K0A0_MstTeiKakeritsu reads and writes (its generation goes apart, as TEIKAKE_SD here)
+    public class UdtMstTorikomi_TeiKake : UdtMstTeiKakeritsu
     {
     }
 }

@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstTorikomi_YotoSekoBugaKari : KUserDataTypeBase
+    // The purpose/construction surcharge row that K0A0_MstTorikomi.readMstShutsuryokuYose exports
+    public class UdtMstTorikomi_YotoSekoBugaKari : UdtMstShutsuryokuYotoSekoBugakari
     {
     }
 }
