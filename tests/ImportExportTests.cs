@@ -147,6 +147,18 @@ namespace Tests
         }
 
         [Fact]
+        public void D000_answers_the_subjects_that_the_search_finds()
+        {
+            Server.Rows("ReadKamokuKensakuList", new[] { new { KAMOKU_CD = "k1", KAMOKU_NM = "n1" }, new { KAMOKU_CD = "k2", KAMOKU_NM = "n2" } });
+
+            Reply reply = Server.Post("D000_DataImport.svc/GetSearchKamokuList", new { bukenNo = 3, systemType = 1, sedaiKanriNo = 2 });
+
+            Assert.Equal("D000_DATA_IMPORT_GET_SEARCH_KAMOKU_LIST.SUCCESS", reply.Status);
+            Assert.Equal(new[] { "k1 n1", "k2 n2" }, reply.Json.Select(r => (string)r["KAMOKU_CD"] + " " + (string)r["KAMOKU_NM"]));
+            Assert.Equal(3, (int)Server.Params("ReadKamokuKensakuList")["BUKEN_NO"]);
+        }
+
+        [Fact]
         public void C100_stores_lists_downloads_and_deletes_a_file_in_FILE_ARCHIVES()
         {
             Server.Rows("WriteTenpuFile", new[] { new { TENPU_FILE_NO = 7 } });

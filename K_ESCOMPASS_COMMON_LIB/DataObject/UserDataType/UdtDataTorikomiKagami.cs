@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtDataTorikomiKagami : KUserDataTypeBase
+    // The cover sheet row of an imported estimate
+    public class UdtDataTorikomiKagami : UdtKagami
     {
     }
 }

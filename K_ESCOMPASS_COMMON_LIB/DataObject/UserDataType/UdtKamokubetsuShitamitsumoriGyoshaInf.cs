@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtKamokubetsuShitamitsumoriGyoshaInf : KUserDataTypeBase
+    // The contractor row of a per-subject quote file: D080.GetKamokubetsuAkiGyoshaKbnTable answers it as UdtShitamitsumoriGyoshaInf
+    public class UdtKamokubetsuShitamitsumoriGyoshaInf : UdtShitamitsumoriGyoshaInf
     {
     }
 }

@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtMstKagami : KUserDataTypeBase
+    // The cover sheet row (C031 reads an estimate's own with ReadKagami, C062 imports it as UdtKagami)
+    public class UdtMstKagami : UdtKagami
     {
         public int? BUKEN_NO { get; set; }
     }

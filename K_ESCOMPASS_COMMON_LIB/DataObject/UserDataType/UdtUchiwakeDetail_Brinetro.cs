@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtUchiwakeDetail_Brinetro : KUserDataTypeBase
+    // The breakdown detail row, as the DALRIVO read gives it
+    public class UdtUchiwakeDetail_Brinetro : UdtUchiwakeDetail
     {
     }
 }
