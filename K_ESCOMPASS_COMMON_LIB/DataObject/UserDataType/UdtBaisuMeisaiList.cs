@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtBaisuMeisaiList : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public int? MOTO_TEI_KBN { get; set; }
+        public long? MEISAI_NO { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtHyoshiCreatePrm : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public string HYOSHI_NM { get; set; }
     }
 }

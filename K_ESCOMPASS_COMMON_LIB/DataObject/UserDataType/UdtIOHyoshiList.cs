@@ -6,5 +6,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
     {
         public int? BUKEN_NO { get; set; }
         public int? HYOSHI_NO { get; set; }
+        public string HYOSHI_NM { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtIshikimonoSettingPrm : KUserDataTypeBase
     {
+        public string ISHIKI_CD { get; set; }
     }
 }

@@ -1,9 +1,6 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtKeyLcaHaitaPrm : KUserDataTypeBase
+    public class UdtKeyLcaHaitaPrm : UdtKamokubetsuMeisaiListRet
     {
-        public string KAMOKU_CD { get; set; }
     }
 }

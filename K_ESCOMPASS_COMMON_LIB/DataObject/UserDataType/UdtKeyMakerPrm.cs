@@ -4,5 +4,6 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtKeyMakerPrm : KUserDataTypeBase
     {
+        public string MAKER_CD { get; set; }
     }
 }

@@ -4,5 +4,10 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMeisaiInfInitialPrm : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
+        public long? KARI_MEISAI_NO { get; set; }
+        public string MEISHO_CD { get; set; }
+        public string TEKIYO_CD { get; set; }
     }
 }

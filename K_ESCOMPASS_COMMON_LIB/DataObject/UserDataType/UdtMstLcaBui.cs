@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtMstLcaBui : KUserDataTypeBase
     {
+        public int? VERSION_ID { get; set; }
+        public int? BUI_BUNRUI_ID { get; set; }
+        public string LCA_BUI { get; set; }
     }
 }

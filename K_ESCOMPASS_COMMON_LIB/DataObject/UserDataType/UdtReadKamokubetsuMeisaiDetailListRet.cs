@@ -1,9 +1,6 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtReadKamokubetsuMeisaiDetailListRet : KUserDataTypeBase
+    public class UdtReadKamokubetsuMeisaiDetailListRet : UdtIOMeisaiDetail
     {
-        public int? MOTO_TEI_KBN { get; set; }
     }
 }

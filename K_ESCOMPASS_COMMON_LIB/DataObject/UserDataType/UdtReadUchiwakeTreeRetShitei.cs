@@ -1,8 +1,6 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtReadUchiwakeTreeRetShitei : KUserDataTypeBase
+    public class UdtReadUchiwakeTreeRetShitei : UdtReadUchiwakeTreeRet
     {
     }
 }

@@ -4,5 +4,8 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
     public class UdtUchiwakeMeisaiHikakuJoken : KUserDataTypeBase
     {
+        public int? BUKEN_NO { get; set; }
+        public long? UCHIWAKE_NO { get; set; }
+        public long? MEISAI_NO { get; set; }
     }
 }

@@ -1,9 +1,6 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtUpdateTeiKakeritsu : KUserDataTypeBase
+    public class UdtUpdateTeiKakeritsu : UdtMstTeiKakeritsuB
     {
-        public int? BUKEN_NO { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.ViewModel
     /// <summary>
     /// ワンクリックLCA設定: LCA設定キー (明細名称・単位) の照合
     /// </summary>
-    public class VmOneClickLCASetting
+    public class VmOneClickLCASetting : UdtOneClickLCASetting
     {
         /// <summary>
         /// LCA設定キーが一致するか (単価を含まない厳密な照合: 名称・単位が同じ)
