@@ -281,6 +281,18 @@ namespace Tests
         }
 
         [Fact]
+        public void E100_Create_HyoshiData_sends_the_new_sheet_and_returns_its_key()
+        {
+            JToken json = Read("CreateHyoshiData", Rows("SERCHKEY_NO", 7L), "E100_Hyoshi.svc/Create_HyoshiData",
+                new { BUKEN_NO = 3, HYOSHI_NM = "cover" }, "E100_HYOSHI_INSATSU.RET_OK");
+
+            Assert.Equal(new[] { "7" }, Values(json, "SERCHKEY_NO"));
+            JToken row = Server.Params("CreateHyoshiData")["UdtHyoshiCreatePrm"].Single();
+            Assert.Equal(3, (int)row["BUKEN_NO"]);
+            Assert.Equal("cover", (string)row["HYOSHI_NM"]);
+        }
+
+        [Fact]
         public void F010_GetSimulationTree_sends_the_two_level_keys()
         {
             JToken json = Read("ReadSimulationTree", Rows("UCHIWAKE_NO", 9L), "F010_Simulation.svc/GetSimulationTree",
@@ -305,6 +317,17 @@ namespace Tests
             Assert.Empty(Server.Calls("ReadMstMaintePrintSetei"));
         }
 
+
+        [Fact]
+        public void G010_GetShiteiUchiwakeTree_answers_the_breakdowns_of_the_project()
+        {
+            JToken json = Read("ReadUchiwakeTreeShitei", new[] { new { BUKEN_NO = 5, UCHIWAKE_NO = 10L, UCHIWAKE_NM = "roof" }, new { BUKEN_NO = 5, UCHIWAKE_NO = 11L, UCHIWAKE_NM = "wall" } },
+                "G010_MitsumoriShoshiki.svc/GetShiteiUchiwakeTree", new { BukenNo = 5 }, "G010_GET_BUKKEN_UCHIWAKE_TREE.OK");
+
+            Assert.Equal(new[] { "10", "11" }, Values(json, "UCHIWAKE_NO"));
+            Assert.Equal(new[] { "roof", "wall" }, Values(json, "UCHIWAKE_NM"));
+            Assert.Equal(5, (int)Server.Params("ReadUchiwakeTreeShitei")["BUKEN_NO"]);
+        }
         [Fact]
         public void H070_ReadShitaMitsumori_sends_the_tree_and_the_kind()
         {

@@ -144,6 +144,29 @@ namespace Tests
             Assert.Equal(new long?[] { 5 }, column(Server.Params("ReadKamokubetsuMeisaiDetailList")["UdtKamokubetsuMeisaiListRet"], "MEISAI_NO"));
         }
 
+
+        [Fact]
+        public void GetKamokubetsuMeisaiDetailList_and_WriteKamokubetsuMeisaiDetail_carry_the_line_values()
+        {
+            Server.Rows("ReadKamokubetsuMeisaiDetailList", new[] { new { BUKEN_NO = 1, MEISAI_NO = 5, MOTO_TEI_KBN = 0, MEISAI_NM = "pipe", TANI_NM = "m", MEISAI_SU = 2.5, MEISAI_KG = 1000 } });
+
+            Reply read = post("GetKamokubetsuMeisaiDetailList", new[] { new { BUKEN_NO = 1, KAMOKU_CD = "K1", MEISAI_NO = 5 } });
+
+            Assert.Equal("E010_GET_KAMOKUBETSU_MEISAI_DETAIL_LIST.SUCCESS", read.Status);
+            JToken line = read.Json.Single();
+            Assert.Equal(5, (long)line["MEISAI_NO"]);
+            Assert.Equal("pipe", (string)line["MEISAI_NM"]);
+            Assert.Equal(2.5m, (decimal)line["MEISAI_SU"]);
+            Assert.Equal(5, (long)Server.Params("ReadKamokubetsuMeisaiDetailList")["UdtKamokubetsuMeisaiListRet"].Single()["MEISAI_NO"]);
+
+            Reply write = post("WriteKamokubetsuMeisaiDetail", read.Json);
+
+            Assert.Equal("E010_WRITE_KAMOKUBETSU_MEISAI_DETAIL.SUCCESS", write.Status);
+            JToken sent = Server.Params("WriteKamokubetsuMeisaiDetailList")["UdtReadKamokubetsuMeisaiDetailListRet"].Single();
+            Assert.Equal(5, (long)sent["MEISAI_NO"]);
+            Assert.Equal("m", (string)sent["TANI_NM"]);
+            Assert.Equal(1000m, (decimal)sent["MEISAI_KG"]);
+        }
         [Fact]
         public void GetShitaMitsumoriGyosha_returns_the_contractors_of_the_breakdowns()
         {
