@@ -1,7 +1,7 @@
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    // The group-name row (category 8610) that K0A0_MstTeiKakeritsu.ReadGroupNmList reads for a fixed-rate generation
-    public class UdtMstTorikomi_GroupMei_8610 : SYMETEC_COMMON_LIB.DataObject.UserDataType.UdtHanyoNameRet
+    // The group-name row of category 8610: the same row as UdtMstTorikomi_GroupMei_8600
+    public class UdtMstTorikomi_GroupMei_8610 : UdtMstTorikomi_GroupMei_8600
     {
     }
 }

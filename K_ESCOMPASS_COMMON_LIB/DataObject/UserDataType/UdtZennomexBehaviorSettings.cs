@@ -1,8 +1,7 @@
-using SYMETEC_COMMON_LIB.DataObject.Base;
-
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    public class UdtZennomexBehaviorSettings : KUserDataTypeBase
+    // The individual behaviour settings (個別動作設定): the same row as UdtBehaviorSettings
+    public class UdtZennomexBehaviorSettings : UdtBehaviorSettings
     {
     }
 }
