@@ -502,6 +502,14 @@ namespace Tests
         }
 
         [Fact]
+        public void G010_GetUchiwakeKigoSeteiData_answers_its_error_when_the_level_master_read_fails()
+        {
+            Server.Fails("ReadMstMaintePrintKaisoSetei");
+
+            Assert.Equal("G010_GET_PRINT_SETTEI_DATA.E", Server.Post("G010_MitsumoriShoshiki.svc/GetUchiwakeKigoSeteiData", 5).Status);
+        }
+
+        [Fact]
         public void H070_MergeKaiHantei_marks_each_breakdown_from_its_first_judgement_and_clears_the_path()
         {
             Server.Rows("CheckUchiwakeMeisaiKaiHantei", new[] { new { KAIHANTEI_FLG = true }, new { KAIHANTEI_FLG = false } });

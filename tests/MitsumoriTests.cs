@@ -179,6 +179,30 @@ namespace Tests
             Assert.Equal(2, (long)Server.Params("ReadShitamitsumoriGyosha")["UdtKeyBukenUchiwakePrm"].Single()["UCHIWAKE_NO"]);
         }
 
+        [Fact]
+        public void WriteMitsumoriData_sends_each_table_that_it_is_given()
+        {
+            var rows = new[] { new { BUKEN_NO = 1, UCHIWAKE_NO = 2L, MEISAI_NO = 3L } };
+
+            Reply reply = post("WriteMitsumoriData", new
+            {
+                BukenNo = 1, UchiwakeKeihiInf = rows, UchiwakeRomuInf = rows, MeisaiFuzokuDetail = new[] { new { KG_NM = "kg" } },
+                KohiDetail = rows, IshikiDetail = rows, UchiwakeDALRIVOBiko = rows, MeisaiDALRIVOBiko = rows,
+            });
+
+            Assert.Equal(200, reply.Code);
+            JObject prms = Server.Params("WriteMitsumori");
+            foreach (string table in new[] { "UdtIOUchiwakeKeihiInf", "UdtIOUchiwakeRomuInf", "UdtIOUchiwakeDALRIVOBiko" })
+            {
+                Assert.Equal(2, (long)prms[table].Single()["UCHIWAKE_NO"]);
+            }
+            foreach (string table in new[] { "UdtIOKohiDetail", "UdtIOIshikiDetail", "UdtIOMeisaiDALRIVOBiko" })
+            {
+                Assert.Equal(3, (long)prms[table].Single()["MEISAI_NO"]);
+            }
+            Assert.Equal("kg", (string)prms["UdtMeisaiFuzokuDetail"].Single()["KG_NM"]);
+        }
+
         // ---- text tools: what they send WriteMitsumori for rows chosen here (lines break at Environment.NewLine)
 
         private static JToken written(string table)

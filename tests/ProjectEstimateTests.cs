@@ -44,7 +44,7 @@ namespace Tests
         {
             Server.Rows("SearchProjectBukenListLite", new object[]
             {
-                new { PROJECT_NO = 1, PROJECT_NM = "P1" },
+                new { PROJECT_NO = 1, PROJECT_NM = "P1", COLOR = 5 },
                 new { PROJECT_NO = 2, OYA_PROJECT_NO = 1 },
                 new { PROJECT_NO = 1, BUKEN_NO = 10 },
             });
@@ -55,6 +55,7 @@ namespace Tests
             Assert.Equal("C010_GET_PROJECT_BUKEN_DATA_LIST.NOR", reply.Status);
             Assert.Equal(new int?[] { 1, 2 }, Ints(reply.Json["ProjectInf"], "PROJECT_NO"));
             Assert.Equal("P1", (string)reply.Json["ProjectInf"][0]["PROJECT_NM"]);
+            Assert.Equal(5, (int)reply.Json["ProjectInf"][0]["PROJECT_COLOR"]);
             Assert.Equal(new int?[] { null, 10 }, Ints(reply.Json["ProjectBukenInfo_List"], "BUKEN_NO"));
             JObject prms = Server.Params("SearchProjectBukenListLite");
             Assert.Equal(3, (int)prms["OPTION_CD"]);

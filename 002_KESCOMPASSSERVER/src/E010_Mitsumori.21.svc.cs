@@ -167,15 +167,22 @@ namespace K_ESCOMPASS_SERVER
                 dba.SetParam(Procedure.WriteMitsumori.PRM_UCHIWAKE_INF_TYPE, SqlDbType.Structured, info.UchiwakeInf.List2DataTable());
                 dba.SetParam(Procedure.WriteMitsumori.PRM_UCHIWAKE_DETAIL_TYPE, SqlDbType.Structured, info.UchiwakeDetail.List2DataTable());
                 dba.SetParam(Procedure.WriteMitsumori.PRM_UCHIWAKE_TEKIYO_TYPE, SqlDbType.Structured, info.UchiwakeTekiyo.List2DataTable());
+                dba.SetParam(Procedure.WriteMitsumori.PRM_UCHIWAKE_KEIHI_INF_TYPE, SqlDbType.Structured, info.UchiwakeKeihiInf.List2DataTable());
+                dba.SetParam(Procedure.WriteMitsumori.PRM_UCHIWAKE_ROMU_INF_TYPE, SqlDbType.Structured, info.UchiwakeRomuInf.List2DataTable());
                 dba.SetParam(Procedure.WriteMitsumori.PRM_MEISAI_INF_TYPE, SqlDbType.Structured, info.MeisaiInf.List2DataTable());
                 dba.SetParam(Procedure.WriteMitsumori.PRM_MEISAI_DETAIL_TYPE, SqlDbType.Structured, info.MeisaiDetail.List2DataTable());
                 dba.SetParam(Procedure.WriteMitsumori.PRM_MEISAI_TEKIYO_TYPE, SqlDbType.Structured, info.MeisaiTekiyo.List2DataTable());
+                dba.SetParam(Procedure.WriteMitsumori.PRM_MEISAI_FUZOKU_DETAIL_TYPE, SqlDbType.Structured, info.MeisaiFuzokuDetail.List2DataTable());
+                dba.SetParam(Procedure.WriteMitsumori.PRM_KOHI_DETAIL_TYPE, SqlDbType.Structured, info.KohiDetail.List2DataTable());
+                dba.SetParam(Procedure.WriteMitsumori.PRM_ISHIKI_DETAIL_TYPE, SqlDbType.Structured, info.IshikiDetail.List2DataTable());
                 dba.SetParam(Procedure.WriteMitsumori.PRM_UCHIWAKE_DISP_NO_TYPE, SqlDbType.Structured, info.UchiwakeDispNo.List2DataTable());
                 dba.SetParam(Procedure.WriteMitsumori.PRM_MEISAI_DISP_NO_TYPE, SqlDbType.Structured, info.MeisaiDispNo.List2DataTable());
                 // A null BukenInf is sent as an empty table.
                 dba.SetParam(Procedure.WriteMitsumori.PRM_BUKEN_INF, SqlDbType.Structured,
                     (info.BukenInf == null ? new UdtBukenInf[0] : new[] { info.BukenInf }).List2DataTable());
                 dba.SetParam(Procedure.WriteMitsumori.PRM_OPTION_CD, SqlDbType.Int, info.Option_Cd);
+                dba.SetParam(Procedure.WriteMitsumori.PRM_IO_UCHIWAKE_DALRIVO_BIKO_TYPE, SqlDbType.Structured, info.UchiwakeDALRIVOBiko.List2DataTable());
+                dba.SetParam(Procedure.WriteMitsumori.PRM_IO_MEISAI_DALRIVO_BIKO_TYPE, SqlDbType.Structured, info.MeisaiDALRIVOBiko.List2DataTable());
 
                 var ret = dba.ExecProcedure<UdtWriteMitsumoriRet>();
                 return dba.ReturnValue == RETURN_VALUE.NORMAL ? ret : null;

@@ -256,6 +256,9 @@ namespace K_ESCOMPASS_SERVER
             }
         }
 
+        /// <summary>GetMeisaiData の回答: 検索処理が読込んだ明細を格納します (1 呼出し 1 オブジェクト)。</summary>
+        private WsMeisaiData meisaiData;
+
         /// <summary>内訳情報を検索します。</summary>
         private RETURN_VALUE searchUchiwakeInfList(int? bukenNo, long? uchiwakeNo)
         {
@@ -271,25 +274,25 @@ namespace K_ESCOMPASS_SERVER
         /// <summary>明細情報を検索します。</summary>
         private RETURN_VALUE searchMeisaiPbList(int? bukenNo, long? uchiwakeNo)
         {
-            return returnValueOf(readMeisaiInfList(bukenNo, uchiwakeNo, null, 1));
+            return returnValueOf(meisaiData.MeisaiList = readMeisaiInfList(bukenNo, uchiwakeNo, null, 1));
         }
 
         /// <summary>明細摘要情報を検索します。</summary>
         private RETURN_VALUE searchMeisaiTekiyoList(int? bukenNo, long? uchiwakeNo)
         {
-            return returnValueOf(readMeisaiTekiyoList(bukenNo, uchiwakeNo, null, null, 1));
+            return returnValueOf(meisaiData.MeisaiTekiyoList = readMeisaiTekiyoList(bukenNo, uchiwakeNo, null, null, 1));
         }
 
         /// <summary>工費明細情報を検索します。</summary>
         private RETURN_VALUE searchMeisaiKohiList(int? bukenNo, long? uchiwakeNo)
         {
-            return returnValueOf(readKohiDetailList(bukenNo, uchiwakeNo, null, 1));
+            return returnValueOf(meisaiData.KohiDetailList = readKohiDetailList(bukenNo, uchiwakeNo, null, 1));
         }
 
         /// <summary>意匠物明細情報を検索します。</summary>
         private RETURN_VALUE searchMeisaiIshikimonoList(int? bukenNo, long? uchiwakeNo)
         {
-            return returnValueOf(readIshikiDetailList(bukenNo, uchiwakeNo, null, 1));
+            return returnValueOf(meisaiData.IshikiDetailList = readIshikiDetailList(bukenNo, uchiwakeNo, null, 1));
         }
 
         /// <summary>内訳の排他場所 (ロック中の利用者) を検索します。</summary>

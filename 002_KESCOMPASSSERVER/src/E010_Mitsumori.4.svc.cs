@@ -24,7 +24,7 @@ namespace K_ESCOMPASS_SERVER
     {
       // Every failure path sets the NG status and returns a null payload, so callers never see
       // partially filled data.
-      WsMeisaiData wsMeisai = new WsMeisaiData();
+      WsMeisaiData wsMeisai = meisaiData = new WsMeisaiData();
       int? taishoMototei = 1;  // 対象:ｺｰﾄﾞ歩下情報
       if (info.IsShtaMitsumoriGyosha == true)
         taishoMototei = 0;  // 対象:下見積業者情報

@@ -743,7 +743,7 @@ namespace K_ESCOMPASS_SERVER {
                     if (!printconfig.Any()) {
                         using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintKaisoSetei).Name, "GetUchiwakeKigoSeteiData")) {
                             printconfig = dba.ExecProcedure<UdtMstPrintKaisoSetei>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dba.ReturnValue == 0) {
                                 //印刷設定取得
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;

@@ -10,11 +10,12 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
         }
 
         /// <summary>
-        /// Starts from a project row of the project/estimate list
+        /// Starts from a project row of the project/estimate list (which carries the colour as COLOR)
         /// </summary>
         public UdtProjectInf(UdtIOProjectBukenInf projectBukenInf)
         {
             DataObjectCopy.CopyProperties(projectBukenInf, this);
+            PROJECT_COLOR = projectBukenInf.COLOR;
         }
 
         public int? PROJECT_NO { get; set; }

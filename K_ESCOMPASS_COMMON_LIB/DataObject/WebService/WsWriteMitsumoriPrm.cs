@@ -13,6 +13,13 @@ namespace K_ESCOMPASS_COMMON_LIB.DataObject.WebService
         public IEnumerable<UdtIOUchiwakeTekiyo> UchiwakeTekiyo { get; set; }
         public IEnumerable<UdtUchiwakeDispNo> UchiwakeDispNo { get; set; }
         public IEnumerable<UdtMeisaiDispNo> MeisaiDispNo { get; set; }
+        public IEnumerable<UdtIOUchiwakeKeihiInf> UchiwakeKeihiInf { get; set; }
+        public IEnumerable<UdtIOUchiwakeRomuInf> UchiwakeRomuInf { get; set; }
+        public IEnumerable<UdtMeisaiFuzokuDetail> MeisaiFuzokuDetail { get; set; }
+        public IEnumerable<UdtIOKohiDetail> KohiDetail { get; set; }
+        public IEnumerable<UdtIOIshikiDetail> IshikiDetail { get; set; }
+        public IEnumerable<UdtIOUchiwakeDALRIVOBiko> UchiwakeDALRIVOBiko { get; set; }
+        public IEnumerable<UdtIOMeisaiDALRIVOBiko> MeisaiDALRIVOBiko { get; set; }
         public int? BukenNo { get; set; }
         public int? Option_Cd { get; set; }
         public IEnumerable<UdtIOBukenSeteiDetail> BukenSeteiDetail { get; set; }
