@@ -2,11 +2,10 @@ using SYMETEC_COMMON_LIB.DataObject.Base;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    // A monthly report, keyed by branch, year and month as its procedures are
+    // A monthly report file (月報): nothing names its columns, so the number and name that its name states
     public class UdtIOGeppo : KUserDataTypeBase
     {
-        public string SHITEN_CD { get; set; }
-        public int? YEAR { get; set; }
-        public int? MONTH { get; set; }
+        public int? GEPPO_NO { get; set; }
+        public string GEPPO_NM { get; set; }
     }
 }

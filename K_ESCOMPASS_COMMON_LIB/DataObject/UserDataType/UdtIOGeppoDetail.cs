@@ -2,11 +2,9 @@ using SYMETEC_COMMON_LIB.DataObject.Base;
 
 namespace K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType
 {
-    // A monthly report's totals, keyed by branch, year and month as its procedures are
+    // A line of a monthly report: nothing names its columns, so the number of the report that its name states
     public class UdtIOGeppoDetail : KUserDataTypeBase
     {
-        public string SHITEN_CD { get; set; }
-        public int? YEAR { get; set; }
-        public int? MONTH { get; set; }
+        public int? GEPPO_NO { get; set; }
     }
 }
