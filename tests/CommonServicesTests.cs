@@ -39,6 +39,7 @@ namespace Tests
             Assert.Equal("u1", (string)Assert.Single(empty.Json)["LOGIN_ID"]);
             Assert.Equal(JTokenType.Null, Server.Params("ReadHaitaInfoDetail")["OPTION_CD"].Type);
             Assert.Equal(400, Server.Post("X040_UnLock.svc/GetUnLockUser", "\"abc\"").Code);
+            Assert.Equal(400, Server.Post("X040_UnLock.svc/GetUnLockUser", "{").Code);
             Assert.Equal("X040_GET_UNLOCK_USER.SUCCESS", Server.Post("X040_UnLock.svc/GetUnLockUser", 1).Status);
         }
 

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Json;
 using System.ServiceModel.Channels;
 using System.Text;
+using System.Xml;
 
 namespace K_ESCOMPASS_SERVER
 {
@@ -94,8 +97,37 @@ namespace K_ESCOMPASS_SERVER
                 {
                     return inner.ReadMessage(new MemoryStream(Encoding.UTF8.GetBytes("null")), maxSizeOfHeaders, JSON);
                 }
+                XmlException error = jsonError(body, contentType ?? JSON);
+                if (error != null)
+                {
+                    // Not JSON: Mono drops such a request unanswered, or answers it empty. The operation's read of
+                    // the body fails instead, as for a value of the wrong type, which BadRequestBehavior answers 400.
+                    return Message.CreateMessage(MessageVersion, null, new UnreadableBody(error));
+                }
                 body.Position = 0;
                 return inner.ReadMessage(body, maxSizeOfHeaders, contentType ?? JSON);
+            }
+
+            /// <summary>What is wrong with a JSON body, read to its end (null where it is JSON, or not sent as JSON)</summary>
+            private static XmlException jsonError(MemoryStream body, string contentType)
+            {
+                try
+                {
+                    if (contentType.IndexOf("json", StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        using (XmlDictionaryReader reader = JsonReaderWriterFactory.CreateJsonReader(body.ToArray(), XmlDictionaryReaderQuotas.Max))
+                        {
+                            while (reader.Read())
+                            {
+                            }
+                        }
+                    }
+                    return null;
+                }
+                catch (XmlException error)
+                {
+                    return error;
+                }
             }
 
             public override Message ReadMessage(ArraySegment<byte> buffer, BufferManager bufferManager, string contentType)
@@ -111,6 +143,21 @@ namespace K_ESCOMPASS_SERVER
             public override ArraySegment<byte> WriteMessage(Message message, int maxMessageSize, BufferManager bufferManager, int messageOffset)
             {
                 return inner.WriteMessage(message, maxMessageSize, bufferManager, messageOffset);
+            }
+        }
+
+        private class UnreadableBody : BodyWriter
+        {
+            private readonly XmlException error;
+
+            public UnreadableBody(XmlException error) : base(true)
+            {
+                this.error = error;
+            }
+
+            protected override void OnWriteBodyContents(XmlDictionaryWriter writer)
+            {
+                throw new SerializationException(error.Message, error);
             }
         }
     }
