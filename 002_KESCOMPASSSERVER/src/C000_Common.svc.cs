@@ -131,7 +131,7 @@ namespace K_ESCOMPASS_SERVER
 
     /// <summary>
     /// Runs any procedure named by proName with the company ID and case number. Any exception is
-    /// caught here and null is returned in place of rows.
+    /// passed on to the caller.
     /// </summary>
     private IEnumerable<Type> execProc<Type>(int? bukenNo, string proName)where Type : SYMETEC_COMMON_LIB.DataObject.Base.KUserDataTypeBase, new()
     {
@@ -154,7 +154,7 @@ namespace K_ESCOMPASS_SERVER
       }
       catch (Exception)
       {
-
+        throw;
       }
 
       return collisionInfList;
@@ -167,8 +167,8 @@ namespace K_ESCOMPASS_SERVER
 
       try
       {
-        // execProc returns null instead of throwing, so BukenInf can be null while the status
-        // below is still NORMAL. The procedure's return value is not checked here.
+        // An exception from execProc reaches the catch below and sets ERROR. The procedure's
+        // return value is not checked here.
         condRet.BukenInf = execProc<K_COLLECTION_COMMON_LIB.DataObject.UserDataType.COMPASS.Revision2_0_1.UdtBukenInf>(bukenNo, typeof(CollectionReadBukenInf).Name);
 
         //正常終了
