@@ -492,7 +492,7 @@ namespace K_ESCOMPASS_SERVER {
 						// A row is kept when its PROJECT_NO_PATH begins with the target's path and
 						// SHIBORIKOMI_FLG is set. Rows with a null path are skipped before
 						// StartsWith is called.
-						tmp = pjBukenList.Where( projectInfo => projectInfo.PROJECT_NO_PATH != null && projectInfo.PROJECT_NO_PATH.StartsWith( projectNoPath ) && projectInfo.SHIBORIKOMI_FLG == true ).ToArray();
+						tmp = pjBukenList.Where( projectInfo => projectNoPath != null && projectInfo.PROJECT_NO_PATH != null && projectInfo.PROJECT_NO_PATH.StartsWith( projectNoPath ) && projectInfo.SHIBORIKOMI_FLG == true ).ToArray();
 					}
 					break;
 			}
