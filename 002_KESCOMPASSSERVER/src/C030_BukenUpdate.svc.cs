@@ -810,7 +810,7 @@ namespace K_ESCOMPASS_SERVER
                         return returnResponse<UdtTotalShokeihi>(null);
                 }
             }
-            return returnResponse<UdtTotalShokeihi>(result.First());
+            return returnResponse<UdtTotalShokeihi>(result.FirstOrDefault());
         }
 
         /// <summary>
