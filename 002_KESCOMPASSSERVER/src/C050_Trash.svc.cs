@@ -83,6 +83,9 @@ namespace K_ESCOMPASS_SERVER
                     case SqlServerConstant.RETURN_VALUE.NOMAL_NODATA:
                         this.setStatus(ServiceStatusConstant.C050_GET_PROJECT_BUKEN_DEL_FLG_LIST.NODATA);
                         break;
+                    default:
+                        this.setStatus(ServiceStatusConstant.C050_GET_PROJECT_BUKEN_DEL_FLG_LIST.DB_ERROR);
+                        break;
                 }
             }
             return this.returnResponse(ret);

@@ -440,7 +440,8 @@ namespace K_ESCOMPASS_COMMON_LIB.Constant
         public enum C050_GET_PROJECT_BUKEN_DEL_FLG_LIST
         {
             NODATA,
-            NORMAL_END
+            NORMAL_END,
+            DB_ERROR
         }
 
         public enum C050_WRITE_PROJECT_BUKEN_DEL_FLG_REST
