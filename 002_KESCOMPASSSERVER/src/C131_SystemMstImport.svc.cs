@@ -33,6 +33,9 @@ namespace K_ESCOMPASS_SERVER
             //ステータス初期化
             this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
 
+            // Set once any procedure call fails, so that later successful calls keep the error status.
+            bool procError = false;
+
             // Only an explicit true runs this block. Each section is controlled by its own flag
             // and uses its own DataBaseAccess.
             if (sysMstImport.kanriInfFlg == true)
@@ -89,14 +92,15 @@ namespace K_ESCOMPASS_SERVER
 
                     db.ExecProcedure();
 
-                    // Each procedure call sets the status from its own return value. A failed call
-                    // does not stop the sections that follow.
+                    // A failed procedure call sets the error status, which later successful calls
+                    // keep. A failed call does not stop the sections that follow.
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -132,10 +136,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -150,10 +155,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -172,10 +178,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -191,10 +198,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -219,10 +227,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -245,10 +254,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -267,10 +277,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -285,10 +296,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -307,10 +319,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -494,7 +507,7 @@ namespace K_ESCOMPASS_SERVER
 
                         if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                         {
-                            this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                            if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                         }
                         else
                         {
