@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using SqlServerConstant = SYMETEC_SERVER_LIB.Constant.SqlServerConstant;
 using SYMETEC_COMMON_LIB.Utility;
@@ -125,7 +126,7 @@ namespace K_ESCOMPASS_SERVER
 
             using (Stream stream = File.OpenRead(Path.Combine(this.dataDirectory.FullName, "UdtDataTorikomiUchiwakeDetail.bin")))
             {
-                importData2nd.TorikomiUchiwakeDetail = this.formatter.Deserialize(stream) as IEnumerable<UdtDataTorikomiUchiwakeDetail>;
+                importData2nd.TorikomiUchiwakeDetail = this.deserializeImportData(stream) as IEnumerable<UdtDataTorikomiUchiwakeDetail>;
             }
 
             if (!this.writeImportData(importData2nd))
@@ -145,7 +146,7 @@ namespace K_ESCOMPASS_SERVER
 
             using (Stream stream = File.OpenRead(Path.Combine(this.dataDirectory.FullName, "UdtDataTorikomiUchiwakeTekiyo.bin")))
             {
-                importData3rd.TorikomiUchiwakeTekiyo = this.formatter.Deserialize(stream) as IEnumerable<UdtDataTorikomiUchiwakeTekiyo>;
+                importData3rd.TorikomiUchiwakeTekiyo = this.deserializeImportData(stream) as IEnumerable<UdtDataTorikomiUchiwakeTekiyo>;
             }
 
             if (!this.writeImportData(importData3rd))
@@ -169,7 +170,7 @@ namespace K_ESCOMPASS_SERVER
             {
                 using (Stream stream = File.OpenRead(torikomiUchiwakeDalrivoBikoPath))
                 {
-                    importData4th.TorikomiUchiwakeDalrivoBiko = this.formatter.Deserialize(stream) as IEnumerable<UdtDataTorikomiUchiwakeDalrivoBiko>;
+                    importData4th.TorikomiUchiwakeDalrivoBiko = this.deserializeImportData(stream) as IEnumerable<UdtDataTorikomiUchiwakeDalrivoBiko>;
                 }
 
                 if (!this.writeImportData(importData4th))
@@ -179,6 +180,50 @@ namespace K_ESCOMPASS_SERVER
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// 取込データファイルを、許可された型のみで復元します。
+        /// </summary>
+        /// <param name="stream">ストリーム</param>
+        /// <returns>復元結果</returns>
+        private object deserializeImportData(Stream stream)
+        {
+            BinaryFormatter importFormatter = new BinaryFormatter();
+            importFormatter.Binder = new ImportDataBinder();
+            return importFormatter.Deserialize(stream);
+        }
+
+        /// <summary>
+        /// 取込データで使用する型のみを許可するバインダー。
+        /// </summary>
+        private sealed class ImportDataBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !isAllowedType(type))
+                {
+                    throw new SerializationException(typeName);
+                }
+                return type;
+            }
+
+            private static bool isAllowedType(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return isAllowedType(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    Type definition = type.GetGenericTypeDefinition();
+                    return (definition == typeof(List<>) || definition == typeof(Nullable<>))
+                        && type.GetGenericArguments().All(t => isAllowedType(t));
+                }
+                return type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
+                    || type.Assembly == typeof(UdtDataTorikomiUchiwakeDetail).Assembly;
+            }
         }
 
         /// <summary>
