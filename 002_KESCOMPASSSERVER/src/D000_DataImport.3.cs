@@ -120,9 +120,9 @@ namespace K_ESCOMPASS_SERVER
                             TEIKA_RT = (isTanka || isSuryo)
                                 ? meisaiItem.TankaTeika == null || meisaiItem.TankaTeika == 0
                                     ? 1
-                                    : meisaiItem.Tanka1Tanka == null || meisaiItem.Tanka1Tanka == 0
+                                    : (isSuryo ? meisaiItem.Tanka1Tanka : meisaiItem.Tanka2Tanka) == null || (isSuryo ? meisaiItem.Tanka1Tanka : meisaiItem.Tanka2Tanka) == 0
                                         ? 0
-                                        : Math.Round((decimal)(meisaiItem.Tanka1Tanka / meisaiItem.TankaTeika), 4)
+                                        : Math.Round((decimal)((isSuryo ? meisaiItem.Tanka1Tanka : meisaiItem.Tanka2Tanka) / meisaiItem.TankaTeika), 4)
                                 : isOverall
                                     ? meisaiItem.Teika == null || meisaiItem.Teika == 0
                                         ? 1
