@@ -584,7 +584,7 @@ namespace K_ESCOMPASS_SERVER
                     {
                         // 20150401 MOD START
                         int dispNoTorikomi = 0;
-                        foreach (var data1 in detailSetubiExcel.Kikaku.Replace(STR_CRLF, "\n").Split('\n'))
+                        foreach (var data1 in (detailSetubiExcel.Kikaku ?? string.Empty).Replace(STR_CRLF, "\n").Split('\n'))
                         {
                             IList<string> splitList = CommonUtility.SplitString(data1, LINE_BYTE_LENGTH_32);
                             // 改行しない場合は、施要が存在する場合のみ施要を表示する
