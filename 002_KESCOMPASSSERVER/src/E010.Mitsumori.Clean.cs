@@ -123,7 +123,7 @@ namespace K_ESCOMPASS_SERVER
                             saveBuilder.Append(upperNM);
                             saveBuilder.Append(lowerNM);
                         }
-                        else if(upperNM == null)
+                        else if(string.IsNullOrEmpty(upperNM))
                         {
                             saveBuilder.Append(lowerNM);
                         }
@@ -334,7 +334,7 @@ namespace K_ESCOMPASS_SERVER
                             saveBuilder.Append(upperNM);
                             saveBuilder.Append(lowerNM);
                         }
-                        else if (upperNM == null)
+                        else if (string.IsNullOrEmpty(upperNM))
                         {
                             saveBuilder.Append(lowerNM);
                         }
