@@ -135,7 +135,10 @@ namespace K_ESCOMPASS_SERVER
                 .OrderBy(A => A.DISP_NO)
                 .ToList())
             {
-                h.UPDATE_CD = "U";
+                if (h.UPDATE_CD != "I" && h.UPDATE_CD != "D")
+                {
+                    h.UPDATE_CD = "U";
+                }
                 // Later siblings are renumbered consecutively from the comment's DISP_NO + 2, in
                 // ascending order, which also closes any gaps. For example, with the comment at 3
                 // and siblings at 4, 5 and 7, the siblings become 5, 6 and 7 and the new row takes
@@ -237,7 +240,10 @@ namespace K_ESCOMPASS_SERVER
                 .Where(A => A.BUKEN_NO == rec.MeisaiInf.BUKEN_NO && A.UCHIWAKE_NO == rec.MeisaiInf.UCHIWAKE_NO && A.OYA_MEISAI_NO == rec.MeisaiInf.OYA_MEISAI_NO && A.DISP_NO > rec.MeisaiInf.DISP_NO)
                 .OrderBy(A => A.DISP_NO).ToArray())
             {
-                m.UPDATE_CD = "U";
+                if (m.UPDATE_CD != "I" && m.UPDATE_CD != "D")
+                {
+                    m.UPDATE_CD = "U";
+                }
                 m.DISP_NO = rec.MeisaiInf.DISP_NO + cnt + 1;
                 cnt++;
             }
