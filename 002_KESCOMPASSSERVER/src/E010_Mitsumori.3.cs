@@ -68,7 +68,7 @@ namespace K_ESCOMPASS_SERVER
 
 						// 階明細を取得
 						if (info.IsKaiMeisai == true && info.IsKaiMeisai == true && meisaiNo != null)
-							tasks.Add(new Task<RETURN_VALUE>(() => selectKaiMeisai(ref wsMeisai, meisaiNo, cnt)));
+							tasks.Add(new Task<RETURN_VALUE>(() => selectKaiMeisai(ref wsKai, meisaiNo, cnt)));
 
 						break;
 					case CONSTANCE.T3_BUKKEN.MEISAI_SHORI.TEIDAN:
@@ -77,7 +77,7 @@ namespace K_ESCOMPASS_SERVER
 
 						// 階明細を取得
 						if (info.IsKaiMeisai == true && info.IsKaiMeisai == true && meisaiNo != null)
-							tasks.Add(new Task<RETURN_VALUE>(() => selectKaiMeisai(ref wsMeisai, meisaiNo, cnt)));
+							tasks.Add(new Task<RETURN_VALUE>(() => selectKaiMeisai(ref wsKai, meisaiNo, cnt)));
 						break;
 				}
 			}
