@@ -84,7 +84,8 @@ namespace K_ESCOMPASS_SERVER
                         else
                         {
                             result1 = null;
-                            list.AddRange(result1);
+                            setStatus(ServiceStatusConstant.E010_GET_KAMOKUBETSU_SELECTED_MEISAI_LIST.ERROR);
+                            return null;
                         }
                     }
                 }
@@ -157,7 +158,8 @@ namespace K_ESCOMPASS_SERVER
                         else
                         {
                             meisaiResults = null;
-                            list.AddRange(meisaiResults);
+                            setStatus(ServiceStatusConstant.E010_GET_KAMOKUBETSU_SELECTED_MEISAI_LIST.ERROR);
+                            return null;
                         }
                     }
                 }
