@@ -59,7 +59,7 @@ namespace K_ESCOMPASS_SERVER
                 // 貝殻明細テーブル、貝殻明細摘要テーブル
                 tskList.Add(new Task<RETURN_VALUE>(() =>
                     {
-                        return SetGyoushabetsuKaiMeisaiTekiyoData(bukenNo, uchiwakeNo, ref wsKai);
+                        return SetGyoushabetsuKaiMeisaiTekiyoData(bukenNo, uchiwakeNo, ref wsMeisai);
                     }
                 ));
             }
@@ -73,9 +73,8 @@ namespace K_ESCOMPASS_SERVER
                         // 要算明細テーブル、要算明細摘要テーブル
                         tskList.Add(new Task<RETURN_VALUE>(() =>
                         {
-                            // Results of this case go to wsKai, so the returned wsMeisai receives
-                            // them only through the merge below.
-                            return SetGyoushabetsuYousanMeisaiTekiyoData(bukenNo, uchiwakeNo, meisaiNo, ref wsKai);
+                            // Results of this case go to wsMeisai, which is returned.
+                            return SetGyoushabetsuYousanMeisaiTekiyoData(bukenNo, uchiwakeNo, meisaiNo, ref wsMeisai);
                         }));
                         break;
 
@@ -83,10 +82,10 @@ namespace K_ESCOMPASS_SERVER
                         // 経過摘要テーブル
                         tskList.Add(new Task<RETURN_VALUE>(() =>
                             {
-                                return SetGyoushabetsuKeikaTekiyoData(-1, bukenNo, uchiwakeNo, ref wsKai);
+                                return SetGyoushabetsuKeikaTekiyoData(-1, bukenNo, uchiwakeNo, ref wsMeisai);
                             }));
 
-                        // Both this task and the first one in this case write wsKai.
+                        // This task writes wsKai; the first one in this case writes wsMeisai.
                         if ((info.IsKaiMeisai == true) && (info.MeisaiNo != null))
                         {
                             // 貝殻明細テーブル、貝殻明細摘要テーブル
