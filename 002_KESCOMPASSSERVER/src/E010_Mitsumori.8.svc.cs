@@ -72,7 +72,8 @@ namespace K_ESCOMPASS_SERVER
                         else
                         {
                             data = null;
-                            meisaiList.AddRange(data);
+                            this.setStatus(ServiceStatusConstant.E010_GET_KAMOKUBETSU_SELECTED_MEISAI_LIST.FAIL);
+                            return null;
                         }
                     }
                 }
