@@ -169,7 +169,7 @@ namespace K_ESCOMPASS_SERVER
             }
             #endregion
             #region 回・経費明細情報の取得
-            if (info.IsKaiMeisai != null && info.IsKaiMeisai == true && info.MeisaiNo != null)
+            if (info.IsKaiMeisai != null && info.IsKaiMeisai == true && info.MeisaiNo != null && info.IsKaiMeisaiAll != true)
             {
                 if (info.IsGetMeisaiKohi != null && info.IsGetMeisaiKohi == true)
                 {
