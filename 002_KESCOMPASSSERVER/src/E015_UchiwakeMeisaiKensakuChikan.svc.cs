@@ -921,9 +921,13 @@ namespace K_ESCOMPASS_SERVER
 
             var readArray = new ArrayList();
             // This read runs synchronously, before any task is created, because both tasks loop
-            // over the uchiwakeSearchRet it fills. Its bool result is not checked here. On failure
-            // it sets uchiwakeSearchRet to null.
-            getUchiwakeInfList(keyInfo);
+            // over the uchiwakeSearchRet it fills. If it returns false, the call ends here with
+            // ABNORMAL. On failure it sets uchiwakeSearchRet to null.
+            if (!getUchiwakeInfList(keyInfo))
+            {
+                setStatus(ServiceStatusConstant.E015_GET_UCHIWAKE_MEISAI_SEARCH_LIST.ABNORMAL);
+                return returnResponse<IEnumerable<VmUchiwakeSearchRet>>(null);
+            }
             readArray.Add(new Task<bool>(() => getUchiwakeDetailList(keyInfo)));
             readArray.Add(new Task<bool>(() => getUchiwakeTekiyoList(keyInfo)));
             
@@ -1060,9 +1064,13 @@ namespace K_ESCOMPASS_SERVER
 
             var readArray = new ArrayList();
             // This read runs synchronously, before the tasks start, because both tasks loop over
-            // the meisaiSearchRet it fills. Its bool result is not checked here. On failure it
-            // sets meisaiSearchRet to null.
-            getMeisaiInfList(keyInfo);
+            // the meisaiSearchRet it fills. If it returns false, the call ends here with ABNORMAL.
+            // On failure it sets meisaiSearchRet to null.
+            if (!getMeisaiInfList(keyInfo))
+            {
+                setStatus(ServiceStatusConstant.E015_GET_UCHIWAKE_MEISAI_SEARCH_LIST.ABNORMAL);
+                return returnResponse<IEnumerable<VmMeisaiSearchRet>>(null);
+            }
             readArray.Add(new Task<bool>(() => getMeisaiDetailList(keyInfo)));
             readArray.Add(new Task<bool>(() => getMeisaiTekiyoList(keyInfo)));
             
