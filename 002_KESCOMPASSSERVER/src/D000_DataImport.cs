@@ -425,7 +425,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisakiList = data.TorikomiCheckList;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -492,7 +492,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisakiList = data.TorikomiCheckList;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -559,7 +559,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisakiList = data.TorikomiCheckList;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -627,7 +627,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomisakiList = data.TorikomiCheckList;
             this.flgKamokuSet = data.FlgBcsKamokuSet;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -694,7 +694,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisakiList = data.TorikomiCheckList;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -757,7 +757,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisaki = data.CompassTorikomisaki;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -820,7 +820,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisakiList = data.TorikomiCheckList;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -888,7 +888,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomisakiList = data.TorikomiCheckList;
             this.isExcelTorikomiKaiso = data.FlgExcelTorikomiKaiso;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -952,7 +952,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomisakiList = data.TorikomiCheckList;
             this.isExcelTorikomiKaiso = data.FlgExcelTorikomiKaiso;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -1019,7 +1019,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisakiList = data.TorikomiCheckList;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {
@@ -1082,7 +1082,7 @@ namespace K_ESCOMPASS_SERVER
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisaki = data.CompassTorikomisaki;
 
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
 
             try
             {

@@ -32,7 +32,7 @@ namespace K_ESCOMPASS_SERVER
         {
             this.torikomiSetei = data.TorikomiSeteiPrm;
             this.torikomisakiList = data.TorikomiCheckList;
-            this.formatter = new BinaryFormatter();
+            this.formatter = new BinaryFormatter { Binder = new ImportDataBinder() };
             try
             {
                 if (!doImportCommon(data))
