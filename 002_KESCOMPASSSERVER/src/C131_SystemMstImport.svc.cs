@@ -532,6 +532,9 @@ namespace K_ESCOMPASS_SERVER
             //ステータス初期化
             this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
 
+            // Set once any procedure call fails, so that later successful calls keep the error status.
+            bool procError = false;
+
             // This single flag covers three procedure calls: buken settings, hasu kbn and tani.
             if (sysMstImport.nishiBukenSettingFlg == true)
             {
@@ -549,10 +552,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -572,10 +576,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -592,10 +597,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -633,10 +639,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -651,10 +658,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -680,10 +688,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -702,10 +711,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -720,10 +730,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -744,10 +755,11 @@ namespace K_ESCOMPASS_SERVER
                     var returnValue = db.ReturnValue;
                     if (returnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -766,10 +778,11 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
+                        procError = true;
                         this.setStatus(C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE);
                     }
                 }
@@ -803,7 +816,7 @@ namespace K_ESCOMPASS_SERVER
 
                     if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
-                        this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
+                        if (!procError) this.setStatus(C131_SYSTEM_MST_IMPORT.NONE);
                     }
                     else
                     {
