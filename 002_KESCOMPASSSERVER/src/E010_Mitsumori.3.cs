@@ -43,7 +43,7 @@ namespace K_ESCOMPASS_SERVER
 			if (isKaiMeisaiAll == true && isKaiMeisaiAll.HasValue)
 			{
 				// 階明細を取得
-				tasks.Add(new Task<RETURN_VALUE>(() => selectKaiMeisai(ref wsKai, meisaiNo, cnt)));
+				tasks.Add(new Task<RETURN_VALUE>(() => selectKaiMeisai(ref wsMeisai, meisaiNo, cnt)));
 			}
 			else
 			{
@@ -107,7 +107,7 @@ namespace K_ESCOMPASS_SERVER
 
 			// 階明細を削除する
 			var isKaiMeisai = info.IsKaiMeisai;
-			if (isKaiMeisai == true && isKaiMeisai == true && meisaiNo != null)
+			if (isKaiMeisai == true && isKaiMeisai == true && meisaiNo != null && isKaiMeisaiAll != true)
 			{
 
 				var isOyaMeisaiRemove = info.IsOyaMeisaiRemove;

@@ -166,7 +166,7 @@ namespace K_ESCOMPASS_SERVER
             #region 貝殻、明細情報の編集処理
             // Same condition that queued the wsKai detail task in cases 1 to 3, so the merge runs
             // on the data that task loaded.
-            if ((info.IsKaiMeisai == true) && (meisaiNo != null))
+            if ((info.IsKaiMeisai == true) && (meisaiNo != null) && (info.IsKaiMeisaiAll != true))
             {
                 // 親明細を削除（要算明細情報のみ）
                 if ((info.IsOyaMeisaiRemove == true))
