@@ -696,7 +696,7 @@ namespace K_ESCOMPASS_SERVER {
 
 				// Only the first row is returned. If the procedure returns no rows, First throws
 				// InvalidOperationException.
-				return this.returnResponse( data.First() );
+				return this.returnResponse( data.FirstOrDefault() );
 			}
 		}
 

@@ -56,10 +56,9 @@ namespace K_ESCOMPASS_SERVER
                 if ((SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE)dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
                 {
                     setStatus(ServiceStatusConstant.D080_WRITE_SHITA_MITSUMORI_TORIKOMI.GETE_SIZE_NORMAL);
-                    // First() throws if the procedure reports success but returns no rows, so a
-                    // successful run must yield at least one result row. Only that first row is
-                    // sent back.
-                    return returnResponse(ioUdtShitamitsumoriFileTorikomiRet.First());
+                    // Only the first result row is sent back, or null when the procedure returns
+                    // no rows.
+                    return returnResponse(ioUdtShitamitsumoriFileTorikomiRet.FirstOrDefault());
                 }
                 else
                 {

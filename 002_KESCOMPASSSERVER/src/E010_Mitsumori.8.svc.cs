@@ -309,7 +309,7 @@ namespace K_ESCOMPASS_SERVER
             }
 
             // 処理件数を返す
-            return this.returnResponse(res.First());
+            return this.returnResponse(res.FirstOrDefault());
         }
 
         /// <summary>
@@ -384,7 +384,7 @@ namespace K_ESCOMPASS_SERVER
                 }
             }
 
-            return this.returnResponse(res.First());
+            return this.returnResponse(res.FirstOrDefault());
         }
 
         /// <summary>
