@@ -372,9 +372,7 @@ namespace K_ESCOMPASS_SERVER
                     else
                     {
                         // Takes the path of the first row whose PROJECT_NO matches. If no row
-                        // matches, the path is null and StartsWith(null) throws
-                        // ArgumentNullException, so the requested project must be present in
-                        // pjBukenList.
+                        // matches, the path is null and no row is kept.
                         var projectNoPath = pjBukenList.Where(projectInfo => projectInfo.PROJECT_NO == searchJoken.ProjectNo)
                                                        .Select(pjBkInfo => pjBkInfo.PROJECT_NO_PATH).FirstOrDefault();
 
@@ -383,7 +381,8 @@ namespace K_ESCOMPASS_SERVER
                         // single level of ZEN_BUKEN. Rows with a null path are excluded before
                         // StartsWith is called.
                         pjBukenInf = pjBukenList.Where(projectInfo =>
-                            projectInfo.PROJECT_NO_PATH != null
+                            projectNoPath != null
+                            && projectInfo.PROJECT_NO_PATH != null
                             && projectInfo.PROJECT_NO_PATH.StartsWith(projectNoPath)
                             && projectInfo.SHIBORIKOMI_FLG.GetValueOrDefault()
                             && projectInfo.SHIBORIKOMI_FLG.HasValue).ToArray();
