@@ -222,6 +222,11 @@ namespace Tests
 
             Assert.Equal("C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE", import.Status);
             Assert.Empty(Server.Calls("ImportColumnPattern"));
+
+            Server.Fails("WriteMstBukenSetei");
+            import = Server.Post("C131_SystemMstImport.svc/writeSystemMst", new { kanriInfFlg = true, printSetei = new object[0] });
+            Assert.Equal("C131_SYSTEM_MST_IMPORT.ERROR_PROCEDURE", import.Status);
+            Assert.NotEmpty(Server.Calls("WriteMstMaintePrintTemplate"));
         }
 
         [Fact]

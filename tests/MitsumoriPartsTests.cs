@@ -44,6 +44,11 @@ namespace Tests
             Reply gyosha = Server.Post("E010_Mitsumori.svc/GetGyoushabetsuMeisaiDataTekiyo", select);
             Assert.Equal(200, gyosha.Code);
             Assert.NotNull(gyosha.Status);
+
+            Server.Rows("ReadGyoushabetsuMeisaiTekiyoList", new[] { new { MEISAI_NO = 5 } });
+            Reply yousan = Server.Post("E010_Mitsumori.svc/GetGyoushabetsuMeisaiDataTekiyo", new { BukenNo = 1, UchiwakeNo = 2, MeisaiShoriKbn = 0 });
+            Assert.Equal("E010_GET_MEISAI_DATA_TEKIYO.NORMAL_END", yousan.Status);
+            Assert.NotEmpty(yousan.Json["MeisaiTekiyoList"]);
         }
     }
 }

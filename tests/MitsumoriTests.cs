@@ -142,6 +142,10 @@ namespace Tests
             Assert.Equal("E010_GET_KAMOKUBETSU_SELECTED_MEISAI_LIST.NORMALLY", reply.Status);
             Assert.Equal(new long?[] { 0 }, column(reply.Json, "MOTO_TEI_KBN"));
             Assert.Equal(new long?[] { 5 }, column(Server.Params("ReadKamokubetsuMeisaiDetailList")["UdtKamokubetsuMeisaiListRet"], "MEISAI_NO"));
+
+            Server.Fails("ReadKamokubetsuMeisaiList");
+            reply = post("GetKamokubetsuSelectedMeisaiList", new { selectShukeiIndexs = new[] { new { BUKEN_NO = 1, SHUMOKU_CD = "S1", KAMOKU_CD = "K1" } }, selectMeisaiIndexs = new object[0] });
+            Assert.Equal("E010_GET_KAMOKUBETSU_SELECTED_MEISAI_LIST.FAIL", reply.Status);
         }
 
 

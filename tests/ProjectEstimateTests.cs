@@ -192,6 +192,19 @@ namespace Tests
             Assert.Equal("C050_GET_PROJECT_BUKEN_DEL_FLG_LIST.NODATA", reply.Status);
             Assert.Empty(reply.Json);
             Assert.Equal(3, (int)Server.Params("ReadProjectBukenDelflgList")["OPTION_CD"]);
+
+            Server.Fails("ReadProjectBukenDelflgList");
+            Assert.Equal("C050_GET_PROJECT_BUKEN_DEL_FLG_LIST.DB_ERROR", Server.Post("C050_Trash.svc/GetProjectBukenDelFlgList", 3).Status);
+        }
+
+        [Fact]
+        public void ReadTotalShokeihi_answers_no_row_when_the_project_has_no_totals()
+        {
+            Reply reply = Server.Post("C030_BukenUpdate.svc/ReadTotalShokeihi", 5);
+
+            Assert.Equal(200, reply.Code);
+            Assert.Equal("C030_READ_TOTAL_SHOKEIHI.SUCCESS", reply.Status);
+            Assert.Equal(5, (int)Server.Params("ReadTotalShokeihi")["PROJECT_NO"]);
         }
 
         [Fact]
