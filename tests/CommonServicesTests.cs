@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 3: X040, X020, Z010, Z020, C000, B010 through the running host
+    /// X040, X020, Z010, Z020, C000, B010 through the running host
     /// </summary>
     public class CommonServicesTests
     {

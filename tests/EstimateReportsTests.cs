@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 7: estimate sub-screens, reports, summaries and simulations through the running host
+    /// Estimate sub-screens, reports, summaries and simulations through the running host
     /// </summary>
     public class EstimateReportsTests
     {

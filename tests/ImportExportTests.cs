@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 10: imports, exports and files (C062, C100, C130, C131, D000, D040, D080, D090, H000) through the running host
+    /// Imports, exports and files (C062, C100, C130, C131, D000, D040, D080, D090, H000) through the running host
     /// </summary>
     public class ImportExportTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 11: A001, A002, E012, E013, C061 through the running host
+    /// A001, A002, E012, E013, C061 through the running host
     /// </summary>
     public class LoginExportTests
     {

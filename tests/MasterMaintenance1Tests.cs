@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 4: the master-maintenance services of IService1.cs (K0A0, K0B0, K0C0) through the running host
+    /// The master-maintenance services of IService1.cs (K0A0, K0B0, K0C0) through the running host
     /// </summary>
     public class MasterMaintenance1Tests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 5: K0D0, K0E0_*, K0N0 (master maintenance, part 2) through the running host
+    /// K0D0, K0E0_*, K0N0 (master maintenance, part 2) through the running host
     /// </summary>
     public class MasterMaintenance2Tests
     {

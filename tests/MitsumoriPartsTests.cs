@@ -4,7 +4,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 8: the E010 operations whose bodies come from the older parts, through the running host
+    /// The E010 detail reads, through the running host
     /// </summary>
     public class MitsumoriPartsTests
     {

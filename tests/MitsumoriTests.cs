@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 9: the estimate screen (E010_Mitsumori) through the running host
+    /// The estimate screen (E010_Mitsumori) through the running host
     /// </summary>
     public class MitsumoriTests
     {

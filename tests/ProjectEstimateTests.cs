@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 6: projects and estimates (B010, C010, C020, C030, C031, C040, C050, C120, C150, J010, J020, J030, X030)
+    /// Projects and estimates (B010, C010, C020, C030, C031, C040, C050, C120, C150, J010, J020, J030, X030)
     /// through the running host
     /// </summary>
     public class ProjectEstimateTests
