@@ -643,12 +643,12 @@ namespace K_ESCOMPASS_SERVER
                         else
                         {
                             setStatus(ServiceStatusConstant.C030_READ_MST_HACHUSAKI.FAIL);
-                            return returnResponse<UdtHachusaki>(null); ;
+                            return returnResponse<UdtHachusaki>(null);
                         }
                         break;
                     default:
                         setStatus(ServiceStatusConstant.C030_READ_MST_HACHUSAKI.FAIL);
-                        return returnResponse<UdtHachusaki>(null); ;
+                        return returnResponse<UdtHachusaki>(null);
                 }
             }
             // Reached only with exactly one row, so First() has an element.
@@ -683,12 +683,12 @@ namespace K_ESCOMPASS_SERVER
                         else
                         {
                             setStatus(ServiceStatusConstant.C030_READ_HACHUSAKI_HYOKA.FAIL);
-                            return returnResponse<UdtHachusakiHyoka>(null); ;
+                            return returnResponse<UdtHachusakiHyoka>(null);
                         }
                         break;
                     default:
                         setStatus(ServiceStatusConstant.C030_READ_MST_HACHUSAKI.FAIL);
-                        return returnResponse<UdtHachusakiHyoka>(null); ;
+                        return returnResponse<UdtHachusakiHyoka>(null);
                 }
             }
             // Reached only when exactly one row came back.

@@ -114,7 +114,7 @@ namespace K_ESCOMPASS_SERVER
                 this.projectBukenInf = db.ExecProcedure<UdtIOProjectBukenInf_List>();
               
                 // Any return value other than OK, not only NG, sets the NG status.
-                switch ((SqlServerConstant.RETURN_VALUE)db.ReturnValue)
+                switch (db.ReturnValue)
                 {
                     //OK
 
@@ -1932,7 +1932,7 @@ namespace K_ESCOMPASS_SERVER
             {
                 var param = db.ExecProcedure<UdtKeyNoPrm>();
 
-                if ((SqlServerConstant.RETURN_VALUE)db.ReturnValue == SqlServerConstant.RETURN_VALUE.NG)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NG)
                 {
                     return false;
                 }
@@ -2040,7 +2040,7 @@ namespace K_ESCOMPASS_SERVER
                 db.SetParam("UdtOneClickLCASetting", SqlDbType.Structured, importTarget.OneCickLCASetting.List2DataTable());
                 db.ExecProcedure();
 
-                if ((SqlServerConstant.RETURN_VALUE)db.ReturnValue == SqlServerConstant.RETURN_VALUE.OK)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.OK)
                 {
                     return true;
                 }
@@ -2067,7 +2067,7 @@ namespace K_ESCOMPASS_SERVER
                 db.SetParam("ExistsFuzokuTankaKg", SqlDbType.Bit, this.existsFuzokuTankaNm);
                 db.ExecProcedure();
 
-                if ((SqlServerConstant.RETURN_VALUE)db.ReturnValue == SqlServerConstant.RETURN_VALUE.OK)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.OK)
                 {
                     return true;
                 }
@@ -2094,7 +2094,7 @@ namespace K_ESCOMPASS_SERVER
                     db.SetParam("SeiriNo", SqlDbType.BigInt, this.seiriNo);
                     db.ExecProcedure();
 
-                    if ((SqlServerConstant.RETURN_VALUE)db.ReturnValue == SqlServerConstant.RETURN_VALUE.OK)
+                    if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.OK)
                     {
                         return true;
                     }
@@ -2124,7 +2124,7 @@ namespace K_ESCOMPASS_SERVER
             {
                 IEnumerable<UdtMstTani> param = null;
                 param = db.ExecProcedure<UdtMstTani>();
-                if ((SqlServerConstant.RETURN_VALUE)db.ReturnValue != SqlServerConstant.RETURN_VALUE.OK)
+                if (db.ReturnValue != SqlServerConstant.RETURN_VALUE.OK)
                 {
                     return null;
                 }

@@ -106,7 +106,7 @@ namespace K_ESCOMPASS_SERVER
                 {
                     setStatus(ServiceStatusConstant.C130_SYSTEM_MST_EXPORT.ERROR);
                     // The cast selects the Stream overload of returnResponse for a null result.
-                    return returnResponse((Stream)null);;
+                    return returnResponse((Stream)null);
                 }
 
                 //ZIP圧縮
@@ -133,7 +133,7 @@ namespace K_ESCOMPASS_SERVER
                 // Any exception, whether from a database call, file writing or compression, ends
                 // in the ERROR status and a null stream rather than propagating to the caller.
                 setStatus(ServiceStatusConstant.C130_SYSTEM_MST_EXPORT.ERROR);
-                return returnResponse((Stream)null);;
+                return returnResponse((Stream)null);
             }
             finally
             {

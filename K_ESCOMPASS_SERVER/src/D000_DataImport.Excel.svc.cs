@@ -232,7 +232,7 @@ namespace K_ESCOMPASS_SERVER
                         {
                             UdtDataTorikomiMeisaiTekiyo wTekiyo = new UdtDataTorikomiMeisaiTekiyo();
                             wTekiyo.MEISAI_NO = tekiyoMeisaiNo;
-                            wTekiyo.MOTO_TEI_KBN = mototeiKbn; ;
+                            wTekiyo.MOTO_TEI_KBN = mototeiKbn;
                             // v6c明細備考取込機能 #583822 変更
                             wTekiyo.DISP_NO = tekiyoGyoIndex + tekiyoGyoIndexGroupBy + tekiyo.index;
                             // #590907

@@ -53,7 +53,7 @@ namespace K_ESCOMPASS_SERVER
                 var ioUdtShitamitsumoriFileTorikomiRet = dbAccess.ExecProcedure<UdtShitamitsumoriFileTorikomiRet>();
 
                 //処理結果取得
-                if ((SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE)dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
+                if (dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
                 {
                     setStatus(ServiceStatusConstant.D080_WRITE_SHITA_MITSUMORI_TORIKOMI.GETE_SIZE_NORMAL);
                     // Only the first result row is sent back, or null when the procedure returns
@@ -87,7 +87,7 @@ namespace K_ESCOMPASS_SERVER
                 ioUdtShitamitsumoriGyoshaInf = dbAccess.ExecProcedure<UdtShitamitsumoriGyoshaInf>();
 
                 //処理結果取得
-                if ((SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE)dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
+                if (dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
                 {
                     //取得件数0件もありうるので、ステータスは正常扱い
                     setStatus(ServiceStatusConstant.D080_READ_SHITA_MITSUMORI_TOROKU_INF.GETE_SIZE_NORMAL);
@@ -123,7 +123,7 @@ namespace K_ESCOMPASS_SERVER
                 ioUdtShitamitsumoriGyoshaInf = dbAccess.ExecProcedure<UdtShitamitsumoriGyoshaInf>();
 
                 //処理結果取得
-                if ((SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE)dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
+                if (dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
                 {
                     //取得件数0件もありうるので、ステータスは正常扱い
                     setStatus(ServiceStatusConstant.D080_READ_SHITA_MITSUMORI_TOROKU_INF.GETE_SIZE_NORMAL);
@@ -152,7 +152,7 @@ namespace K_ESCOMPASS_SERVER
                 IEnumerable<UdtTorikomiUchiwakeInf> ioUdtTorikomiUchiwakeInf = dbAccess.ExecProcedure<UdtTorikomiUchiwakeInf>();
 
                 //処理結果取得
-                if ((SYMETEC_SERVER_LIB.Constant.SqlServerConstant.RETURN_VALUE)dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
+                if (dbAccess.ReturnValue == ProcedureCommon.GETE_SIZE_NORMAL)
                 {
                     //取得件数0件もありうるので、ステータスは正常扱い
                     setStatus(ServiceStatusConstant.D080_READ_TORIKOMISAKI_UCHIWAKE_NO.GETE_SIZE_NORMAL);
