@@ -34,7 +34,7 @@ namespace K_ESCOMPASS_SERVER
             long? uchiwakeNo = info.UchiwakeNo;
             var meisaiNo = info.MeisaiNo;
             var cnt = info.MeisaiCount;
-            int? taishoMototei = 3; // 対象元底区分
+            int? taishoMototei = (int)MTM03_BUKEN.TAISHO_MOTOTEI.CENTER; // 対象元底区分
             #endregion
 
             // Both objects are captured by the lambdas and passed by ref, so a reassignment inside
@@ -45,7 +45,7 @@ namespace K_ESCOMPASS_SERVER
             // 見積行者の場合、対象元底区分を切り替える。
             if (info.IsShtaMitsumoriGyosha == true)
             {
-                taishoMototei = 0;
+                taishoMototei = (int)MTM03_BUKEN.TAISHO_MOTOTEI.SHITADORI;
             }
 
             #region 非同期実行
