@@ -8,6 +8,7 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 
 using K_ESCOMPASS_SERVER.Base;
+using SYMETEC_SERVER_LIB.Constant;
 
 namespace K_ESCOMPASS_SERVER
 {
@@ -49,7 +50,7 @@ namespace K_ESCOMPASS_SERVER
 				// nonzero, the result is dropped and null is returned instead.
 				ret = dba.ExecProcedure<UdtIOKohiDetail>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					// Returning from inside the using block still disposes dba before the caller
 					// gets the result.
@@ -95,7 +96,7 @@ namespace K_ESCOMPASS_SERVER
 
                 ret = dba.ExecProcedure<UdtMeisaiFuzokuDetail>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -115,7 +116,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtReadUchiwakeTreeRet>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -144,7 +145,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtReadBeshiOyaTreeRet>();
 				
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					setStatus(ServiceStatusConstant.E010_GET_BESHI_OYA_TREE.SUCCESS);
 				}
@@ -175,7 +176,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtReadBeshiOyaTreeRet>();
 				
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					setStatus(ServiceStatusConstant.E010_GET_BESHI_OYA_TREE.SUCCESS);
 				}
@@ -200,7 +201,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtUchiwakemeisaiKaiJugde>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -222,7 +223,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtUchiwakemeisaiKaiJugde>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -244,7 +245,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtIOColumnPattern>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -274,7 +275,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtIOColumnPatternDetail>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -296,7 +297,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtIOColumnPatternHeader>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -318,7 +319,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtIOUchiwakeInf>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -338,7 +339,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtIOUchiwakeDetail>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -358,7 +359,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtIOUchiwakeKeihiInf>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -378,7 +379,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtIOUchiwakeRomuInf>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}
@@ -400,7 +401,7 @@ namespace K_ESCOMPASS_SERVER
 
 				ret = dba.ExecProcedure<UdtIOMeisaiInf>();
 
-				if(dba.ReturnValue == 0)
+				if(dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
 				{
 					return ret ;
 				}

@@ -9,6 +9,7 @@ using K_ESCOMPASS_SERVER.Base;
 using K_ESCOMPASS_SERVER_LIB.Constant;
 using Procedure = K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
 using SYMETEC_COMMON_LIB.Utility;
+using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;
 
 namespace K_ESCOMPASS_SERVER {
@@ -29,7 +30,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintTemplate).Name, "GetPrintSeteiData")) {
                 // Templates come from the master table for every project; no BUKEN_NO is passed.
                 var printconfig = dba.ExecProcedure<UdtMstPrintTemplate>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.templateInf = printconfig;
                 } else {
                     // The first failing step returns a null response at once. Fields filled by
@@ -43,11 +44,11 @@ namespace K_ESCOMPASS_SERVER {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 IEnumerable<UdtUchiwakeKigoListRet> printconfig = null;
                 printconfig = dba.ExecProcedure<UdtUchiwakeKigoListRet>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     if (printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstUchiwakeKigoList).Name, "GetPrintSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtUchiwakeKigoListRet>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 foreach(var mstConfig in printconfig) {
                                     // The symbol fallback stamps only BUKEN_NO on the master rows;
                                     // unlike the print settings, no UPDATE_CD is set.
@@ -71,12 +72,12 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadPrintSetei).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var printconfig = dba.ExecProcedure<UdtMstPrintSetei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     //値が無い場合、メンテンナンスマスタの設定を表示する
                     if (printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintSetei).Name, "GetPrintSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtMstPrintSetei>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;
                                     // Only rows copied from the master get UPDATE_CD "I" and this
@@ -156,12 +157,12 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadPrintSeteiDetail).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var printconfig = dba.ExecProcedure<UdtMstPrintSeteiDetail>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     //値が無い場合、メンテンナンスマスタの設定を表示する
                     if(printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintSeteiDetail).Name, "GetPrintSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtMstPrintSeteiDetail>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 //印刷設定取得
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;
@@ -183,13 +184,13 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadPrintKaisoSetei).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var printconfig = dba.ExecProcedure<UdtMstPrintKaisoSetei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     //帳表種別回号レベルが存在しない場合作成
 
                     if (!printconfig.Any()) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintKaisoSetei).Name, "GetPrintSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtMstPrintKaisoSetei>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 //印刷設定取得
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;
@@ -212,7 +213,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadPrintBikoSetei).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var printconfig = dba.ExecProcedure<UdtMstPrintBikoSetei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.printBikoSetei = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -224,7 +225,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadPrintIshikiSetei).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var printconfig = dba.ExecProcedure<UdtMstPrintIshikiSetei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.printIshikiSetei = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -236,7 +237,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadKagami).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var settingInfo = dba.ExecProcedure<UdtMstKagami>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.kagamiInf = settingInfo;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -247,7 +248,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadYokosho).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var settingInfo = dba.ExecProcedure<UdtMstYoko>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.yokoshoInf = settingInfo;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -259,7 +260,7 @@ namespace K_ESCOMPASS_SERVER {
                 // The flag is fixed to true and the list is not filtered by project.
                 dba.SetParam("MITSUMORISHO_FLG", System.Data.SqlDbType.Bit, true);
                 var printconfig = dba.ExecProcedure<UdtExcelTeikyo>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.excelTeikyo = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -270,7 +271,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadShumokuList).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var classInfo = dba.ExecProcedure<UdtReadShumokuListRet>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.syumokuMst = classInfo;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -282,7 +283,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadKamokuList).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var CategoryInfo = dba.ExecProcedure<UdtReadKamokuListRet>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.kamokuMst = CategoryInfo;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -293,7 +294,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadSaimokuList).Name, "GetPrintSeteiData")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 var scategoryinfo = dba.ExecProcedure<UdtReadSaimokuListRet>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.saimokuMst = scategoryinfo;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -305,12 +306,12 @@ namespace K_ESCOMPASS_SERVER {
                 IEnumerable<UdtMstBangoType> bangoTypeResult = null;
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 bangoTypeResult = dba.ExecProcedure<UdtMstBangoType>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     //値が無い場合メンテンナンスマスタの設定を表示する
                     if(bangoTypeResult.Count() == 0) {
                         using(var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMainteBangoType).Name, "GetPrintSeteiData")) {
                             bangoTypeResult = dbaM.ExecProcedure<UdtMstBangoType>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 //印刷設定取得
                                 foreach(var mstResult in bangoTypeResult) {
                                     mstResult.BUKEN_NO = Buken;
@@ -408,7 +409,7 @@ namespace K_ESCOMPASS_SERVER {
                 // A nonzero ReturnValue only sets the error status; nothing is thrown.
                 // returnResponse runs on both paths.
                 dba.ExecProcedure();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     this.setStatus(ServiceStatusConstant.G010_WRITE_PRINT_SETTEI_DATA.OK);
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_WRITE_PRINT_SETTEI_DATA.E);
@@ -428,7 +429,7 @@ namespace K_ESCOMPASS_SERVER {
             // UPDATE_CD stamping.
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintTemplate).Name, "GetPrintSeteiMstData")) {
                 var printconfig = dba.ExecProcedure<UdtMstPrintTemplate>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.templateInf = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETEI_MST_DATA.E);
@@ -438,7 +439,7 @@ namespace K_ESCOMPASS_SERVER {
             //内訳記号
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstUchiwakeKigoList).Name, "GetPrintSeteiMstData")) {
                 var printconfig = dba.ExecProcedure<UdtUchiwakeKigoListRet>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.kigoInfo = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETEI_MST_DATA.E);
@@ -448,7 +449,7 @@ namespace K_ESCOMPASS_SERVER {
             //印刷設定
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintSetei).Name, "GetPrintSeteiMstData")) {
                 var printconfig = dba.ExecProcedure<UdtMstPrintSetei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     //NULLではString.EmptyでStringの検索をしているため
                     //-1をNullに置きかえる
                     foreach (var config in printconfig) {
@@ -506,7 +507,7 @@ namespace K_ESCOMPASS_SERVER {
             //印刷設定明細
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintSeteiDetail).Name, "GetPrintSeteiMstData")) {
                 var printconfig = dba.ExecProcedure<UdtMstPrintSeteiDetail>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.printSeteiDatail = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETEI_MST_DATA.E);
@@ -516,7 +517,7 @@ namespace K_ESCOMPASS_SERVER {
             //印刷設定回号
             using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintKaisoSetei).Name, "GetPrintSeteiMstData")) {
                 var printconfig = dbaM.ExecProcedure<UdtMstPrintKaisoSetei>();
-                if (dbaM.ReturnValue == 0) {
+                if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.printKaisoSetei = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETEI_MST_DATA.E);
@@ -527,7 +528,7 @@ namespace K_ESCOMPASS_SERVER {
             //印刷設定備考
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintBikoSetei).Name, "GetPrintSeteiMstData")) {
                 var printconfig = dba.ExecProcedure<UdtMstPrintBikoSetei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.printBikoSetei = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETEI_MST_DATA.E);
@@ -538,7 +539,7 @@ namespace K_ESCOMPASS_SERVER {
             //印刷設定諸経費
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintIshikiSetei).Name, "GetPrintSeteiMstData")) {
                 var printconfig = dba.ExecProcedure<UdtMstPrintIshikiSetei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.printIshikiSetei = printconfig;
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETEI_MST_DATA.E);
@@ -552,7 +553,7 @@ namespace K_ESCOMPASS_SERVER {
 
                 IEnumerable<UdtMstBangoType> bangoInfo = null;
                 bangoInfo = dbaM.ExecProcedure<UdtMstBangoType>();
-                if (dbaM.ReturnValue == 0) {
+                if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     printconfigData.bangoTypeMst = bangoInfo;
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETEI_MST_DATA.OK);
                 } else {
@@ -633,7 +634,7 @@ namespace K_ESCOMPASS_SERVER {
                 dba.SetParam("UdtMstPrintIshikiSetei", System.Data.SqlDbType.Structured, DataObjectUtility.List2DataTable(mitsumoriPrintSeteiData.printIshikiSetei));
 
                 dba.ExecProcedure();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     this.setStatus(ServiceStatusConstant.G010_WRITE_PRINT_SETEI_MST_DATA.OK);
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_WRITE_PRINT_SETEI_MST_DATA.E);
@@ -654,7 +655,7 @@ namespace K_ESCOMPASS_SERVER {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, keyBuukenUchiwakePrm.BUKEN_NO);
                 dba.SetParam("UCHIWAKE_NO", System.Data.SqlDbType.BigInt, keyBuukenUchiwakePrm.UCHIWAKE_NO);
                 var result = dba.ExecProcedure<UdtReadUchiwakeTreeRet>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     this.setStatus(ServiceStatusConstant.G010_GET_BUKKEN_UCHIWAKE_TREE.OK);
                     return this.returnResponse<IEnumerable<UdtReadUchiwakeTreeRet>>(result);
                 } else {
@@ -681,11 +682,11 @@ namespace K_ESCOMPASS_SERVER {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 IEnumerable<UdtUchiwakeKigoListRet> printconfig = null;
                 printconfig = dba.ExecProcedure<UdtUchiwakeKigoListRet>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     if (printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstUchiwakeKigoList).Name, "GetUchiwakeKigoSeteiData")) {
                             printconfig = dbaM.ExecProcedure<UdtUchiwakeKigoListRet>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;
                                 }
@@ -709,12 +710,12 @@ namespace K_ESCOMPASS_SERVER {
                 IEnumerable<UdtMstBangoType> bangoTypeResult = null;
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 bangoTypeResult = dba.ExecProcedure<UdtMstBangoType>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     //値が無い場合メンテンナンスマスタの設定を表示する
                     if (bangoTypeResult.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMainteBangoType).Name, "GetUchiwakeKigoSeteiData")) {
                             bangoTypeResult = dbaM.ExecProcedure<UdtMstBangoType>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 //印刷設定取得
                                 foreach (var mstResult in bangoTypeResult) {
                                     mstResult.BUKEN_NO = Buken;
@@ -737,13 +738,13 @@ namespace K_ESCOMPASS_SERVER {
                 dbaM.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, Buken);
                 IEnumerable<UdtMstPrintKaisoSetei> printconfig = null;
                 printconfig = dbaM.ExecProcedure<UdtMstPrintKaisoSetei>();
-                if (dbaM.ReturnValue == 0) {
+                if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
 
                     //帳表種別回号レベルが存在しない場合作成
                     if (!printconfig.Any()) {
                         using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintKaisoSetei).Name, "GetUchiwakeKigoSeteiData")) {
                             printconfig = dba.ExecProcedure<UdtMstPrintKaisoSetei>();
-                            if (dba.ReturnValue == 0) {
+                            if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 //印刷設定取得
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = Buken;
@@ -781,7 +782,7 @@ namespace K_ESCOMPASS_SERVER {
                 dba.SetParam("vmUchiwakeKigo", System.Data.SqlDbType.Structured, DataObjectUtility.List2DataTable(Prm.printKaisoSetei));
                 dba.ExecProcedure();
 
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.OK);
                 } else {
                     this.setStatus(ServiceStatusConstant.G010_GET_PRINT_SETTEI_DATA.E);
@@ -799,7 +800,7 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadUchiwakeTreeShitei).Name, "GetShiteiUchiwakeTree")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, keyBuukenUchiwakePrm.BukenNo);
                 var result = dba.ExecProcedure<UdtReadUchiwakeTreeRetShitei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     this.setStatus(ServiceStatusConstant.G010_GET_BUKKEN_UCHIWAKE_TREE.OK);
                     return this.returnResponse<IEnumerable<UdtReadUchiwakeTreeRetShitei>>(result);
                 } else {
@@ -820,7 +821,7 @@ namespace K_ESCOMPASS_SERVER {
                 // single procedure call.
                 dba.SetParam("UdtUchiwakeShitei",System.Data.SqlDbType.Structured, DataObjectUtility.List2DataTable(excelTeikyo));
                 var result = dba.ExecProcedure<UdtReadUchiwakeTreeRetShitei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     this.setStatus(ServiceStatusConstant.H040_EXCEL_FILE_TEIKYO.OK);
                 } else {
                     this.setStatus(ServiceStatusConstant.H040_EXCEL_FILE_TEIKYO.E);
@@ -913,7 +914,7 @@ namespace K_ESCOMPASS_SERVER {
 
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintTemplate).Name, "getPrintTemplate")) {
                 var printconfig = dba.ExecProcedure<UdtMstPrintTemplate>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     // The helpers only return false on failure. Setting the status is left to
                     // GetPrintSeteiDataKaiPage.
                     mitsumoriPrintSeteiData.templateInf = printconfig;
@@ -937,12 +938,12 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadPrintSetei).Name, "getPrintSettei")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, bukenNo);
                 var printconfig = dba.ExecProcedure<UdtMstPrintSetei>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     //値が無い場合、メンテンナンスマスタの設定を表示する
                     if (printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintSetei).Name, "getPrintSettei")) {
                             printconfig = dbaM.ExecProcedure<UdtMstPrintSetei>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = bukenNo;
                                     // This repeats the print settings block of GetPrintSeteiData,
@@ -1015,12 +1016,12 @@ namespace K_ESCOMPASS_SERVER {
             using (var dba = getDataBaseAccess(typeof(Procedure.ReadPrintSeteiDetail).Name, "getPrintSetteiDetail")) {
                 dba.SetParam("BUKEN_NO", System.Data.SqlDbType.Int, bukenNo);
                 var printconfig = dba.ExecProcedure<UdtMstPrintSeteiDetail>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     //値が無い場合、メンテンナンスマスタの設定を表示する
                     if (printconfig.Count() == 0) {
                         using (var dbaM = getDataBaseAccess(typeof(Procedure.ReadMstMaintePrintSeteiDetail).Name, "getPrintSetteiDetail")) {
                             printconfig = dbaM.ExecProcedure<UdtMstPrintSeteiDetail>();
-                            if (dbaM.ReturnValue == 0) {
+                            if (dbaM.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                                 //印刷設定取得
                                 foreach (var mstConfig in printconfig) {
                                     mstConfig.BUKEN_NO = bukenNo;
@@ -1049,7 +1050,7 @@ namespace K_ESCOMPASS_SERVER {
                 // list.
                 dba.SetParam("MITSUMORISHO_FLG", System.Data.SqlDbType.Bit, true);
                 var printconfig = dba.ExecProcedure<UdtExcelTeikyo>();
-                if (dba.ReturnValue == 0) {
+                if (dba.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL) {
                     mitsumoriPrintSeteiData.excelTeikyo = printconfig;
                 } else {
                     return false;

@@ -4,6 +4,7 @@ using System.Data;
 using K_ESCOMPASS_COMMON_LIB.DataObject.UserDataType;
 using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using SYMETEC_COMMON_LIB.Utility;
+using SYMETEC_SERVER_LIB.Constant;
 
 namespace K_ESCOMPASS_SERVER
 {
@@ -35,7 +36,7 @@ namespace K_ESCOMPASS_SERVER
 
 
                 // Only a return value of zero counts as success; any other value sets ERROR.
-                if (db.ReturnValue == 0)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                 {
                     retTyoubou = response;
                     setStatus(K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant.H040_EXCEL_FILE_TEIKYO.SUCCESS);
@@ -71,7 +72,7 @@ namespace K_ESCOMPASS_SERVER
 
                 var response = db.ExecProcedure<UdtExcelSeteiNoRet>();
 
-                if (db.ReturnValue == 0)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                 {
                     retTyoubou = response;
                     setStatus(K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant.H040_EXCEL_FILE_TEIKYO.SUCCESS);
@@ -104,7 +105,7 @@ namespace K_ESCOMPASS_SERVER
                 db.ExecProcedure();
 
                 // レスポンス作成
-                if (db.ReturnValue == 0)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                 {
                     setStatus(K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant.H040_EXCEL_FILE_TEIKYO.SUCCESS);
                 }
@@ -135,7 +136,7 @@ namespace K_ESCOMPASS_SERVER
                 // ERROR status and must check the status.
                 retTyoubou = db.ExecProcedure<UdtReadMeisaiSolvirixCsv>();
 
-                if (db.ReturnValue == 0)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                 {
                     // This status comes from the H130 group, not the H040 group used by the
                     // template methods.
@@ -171,7 +172,7 @@ namespace K_ESCOMPASS_SERVER
                 // ERROR status and must check the status.
                 retTyoubou = db.ExecProcedure<UdtReadMeisaiBrinetro>();
 
-                if (db.ReturnValue == 0)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                 {
                     setStatus(K_ESCOMPASS_COMMON_LIB.Constant.ServiceStatusConstant.H040_GENKA_OUTPUT.SUCCESS);
                 }
@@ -201,7 +202,7 @@ namespace K_ESCOMPASS_SERVER
                 // ERROR status and must check the status.
                 retTyoubou = db.ExecProcedure<UdtReadMeisaiSynomexExcel>();
 
-                if (db.ReturnValue == 0)
+                if (db.ReturnValue == SqlServerConstant.RETURN_VALUE.NORMAL)
                 {
                     // This method reports under its own status group, so callers can tell it apart
                     // from the other exports.

@@ -10,6 +10,7 @@ using K_ESCOMPASS_COMMON_LIB.DataObject.WebService;
 using K_ESCOMPASS_COMMON_LIB.Constant;
 using K_ESCOMPASS_COMMON_LIB.Utility;
 using K_ESCOMPASS_SERVER_LIB.Constant.Procedure;
+using SYMETEC_SERVER_LIB.Constant;
 using SYMETEC_SERVER_LIB.DataBase;
 using SYMETEC_COMMON_LIB.Utility;
 
@@ -46,7 +47,7 @@ namespace K_ESCOMPASS_SERVER
 
                     // Zero is the only return value treated as success; any other value, positive
                     // or negative, is reported as SQL_ERROR and the rows already read are dropped.
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_READ_UCHIWAKE_TREE.SQL_ERROR);
 
@@ -85,7 +86,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtSokatsuUchiwake> tmpResult = dba.ExecProcedure<UdtSokatsuUchiwake>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_UCHIWAKE.SQL_ERROR);
 
@@ -123,7 +124,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_WRITE_SOKATSU_UCHIWAKE.SQL_ERROR);
 
@@ -170,7 +171,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_WRITE_BUKEN_SOKATSU.SQL_ERROR);
 
@@ -210,7 +211,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtSokatsuHeiretsu> tmpResult = dba.ExecProcedure<UdtSokatsuHeiretsu>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_HEIRETSU.SQL_ERROR);
 
@@ -248,7 +249,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtReadUchiwakeTreeRet> tmpResult = dba.ExecProcedure<UdtReadUchiwakeTreeRet>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_UCHIWAKE_TREE.SQL_ERROR);
 
@@ -286,7 +287,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtReadUchiwakeTreeRet> tmpResult = dba.ExecProcedure<UdtReadUchiwakeTreeRet>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_UCHIWAKE_TREE.SQL_ERROR);
 
@@ -325,7 +326,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtReadUchiwakeTreeRet> tmpResult = dba.ExecProcedure<UdtReadUchiwakeTreeRet>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_UCHIWAKE_TREE.SQL_ERROR);
                         // 処理終了
@@ -363,7 +364,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtSokatsuUchiwake> tmpResult = dba.ExecProcedure<UdtSokatsuUchiwake>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_UCHIWAKE_INJI_FLG.SQL_ERROR);
 
@@ -402,7 +403,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_WRITE_SOKATSU_HEIRETSU_TREE.SQL_ERROR);
 
@@ -447,7 +448,7 @@ namespace K_ESCOMPASS_SERVER
                     // rows never reach the caller.
                     result.SokatsuHeiretsu = dba.ExecProcedure<UdtSokatsuHeiretsu>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_HEIRETSU_KG.SQL_ERROR);
 
@@ -464,7 +465,7 @@ namespace K_ESCOMPASS_SERVER
 
                     result.SokatsuHeiUchiKg = dba.ExecProcedure<UdtSokatsuHeiUchiKg>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_HEIRETSU_KG.SQL_ERROR);
 
@@ -509,7 +510,7 @@ namespace K_ESCOMPASS_SERVER
 
                     result.SokatsuHeiretsu = dba.ExecProcedure<UdtSokatsuHeiretsu>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_HEIRETSU_KG.SQL_ERROR);
 
@@ -530,7 +531,7 @@ namespace K_ESCOMPASS_SERVER
                     dba.SetParam("MASTER_CATEGORY_NO", SqlDbType.Int, sokatsu.SetsubikojiMasterNo);
                     result.SokatsuHeiUchiKg = dba.ExecProcedure<UdtSokatsuHeiUchiKg>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_HEIRETSU_KG.SQL_ERROR);
 
@@ -569,7 +570,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtBukenInf> tmpResult = dba.ExecProcedure<UdtBukenInf>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_BUKEN_SOKATSU.SQL_ERROR);
 
@@ -612,7 +613,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_WRITE_HEI_KG.SQL_ERROR);
 
@@ -653,7 +654,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_WRITE_TO_LIST.SQL_ERROR);
 
@@ -691,7 +692,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtSokatsuTou> tmpResult = dba.ExecProcedure<UdtSokatsuTou>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_READ_TO_LIST.SQL_ERROR);
 
@@ -728,7 +729,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtSokatsuTouUchiwake> tmpResult = dba.ExecProcedure<UdtSokatsuTouUchiwake>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOAKTSU_TOU_TREE.SQL_ERROR);
 
@@ -773,7 +774,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_WRITE_SOKATSU_TOU_UCHIWAKE.SQL_ERROR);
 
@@ -811,7 +812,7 @@ namespace K_ESCOMPASS_SERVER
 
                     IEnumerable<UdtSokatsuTouUchiwake> tmpResult = dba.ExecProcedure<UdtSokatsuTouUchiwake>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_TOU_UCHIWAKE.SQL_ERROR);
 
@@ -849,7 +850,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_WRITE_TOU_OUTPUT_SOKATSU.SQL_ERROR);
 
@@ -894,7 +895,7 @@ namespace K_ESCOMPASS_SERVER
                     // with the whole result if the procedure reports failure.
                     result.SokatsuTou = dba.ExecProcedure<UdtSokatsuTou>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_TOU_KG.SQL_ERROR);
 
@@ -913,7 +914,7 @@ namespace K_ESCOMPASS_SERVER
 
                     result.SokatsuTouUchiKg = dba.ExecProcedure<UdtSokatsuTouUchiKg>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_SOKATSU_TOU_KG.SQL_ERROR);
 
@@ -953,7 +954,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_WRITE_TOU_KG.SQL_ERROR);
 
@@ -993,7 +994,7 @@ namespace K_ESCOMPASS_SERVER
 
                     dba.ExecProcedure();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_DELETE_SOKATSU_HYO.SQL_ERROR);
 
@@ -1035,7 +1036,7 @@ namespace K_ESCOMPASS_SERVER
 
                     var tmpResult = dba.ExecProcedure<UdtBukenSeteiDetail>();
 
-                    if (dba.ReturnValue != 0)
+                    if (dba.ReturnValue != SqlServerConstant.RETURN_VALUE.NORMAL)
                     {
                         this.setStatus(ServiceStatusConstant.N010_GET_BUKEN_SETEI_DEATIL.SQL_ERROR);
 
