@@ -41,10 +41,10 @@ namespace K_ESCOMPASS_SERVER
                     return returnResponse(seiriNo);
                 }
 
-                var a = Path.Combine(dataDirectory.FullName, "Meisai.bin");
-                using (var s = File.OpenRead(a))
+                var meisaiPath = Path.Combine(dataDirectory.FullName, "Meisai.bin");
+                using (var stream = File.OpenRead(meisaiPath))
                 {
-                    this.setsubiIfcMeisaiCollection = formatter.Deserialize(s) as IEnumerable<DObjSetsubiIfcFileWork>;
+                    this.setsubiIfcMeisaiCollection = formatter.Deserialize(stream) as IEnumerable<DObjSetsubiIfcFileWork>;
                 }
             }
             finally
