@@ -126,7 +126,7 @@ namespace K_ESCOMPASS_SERVER
 
             using (Stream stream = File.OpenRead(Path.Combine(this.dataDirectory.FullName, "UdtDataTorikomiUchiwakeDetail.bin")))
             {
-                importData2nd.TorikomiUchiwakeDetail = this.deserializeImportData(stream) as IEnumerable<UdtDataTorikomiUchiwakeDetail>;
+                importData2nd.TorikomiUchiwakeDetail = this.formatter.Deserialize(stream) as IEnumerable<UdtDataTorikomiUchiwakeDetail>;
             }
 
             if (!this.writeImportData(importData2nd))
@@ -146,7 +146,7 @@ namespace K_ESCOMPASS_SERVER
 
             using (Stream stream = File.OpenRead(Path.Combine(this.dataDirectory.FullName, "UdtDataTorikomiUchiwakeTekiyo.bin")))
             {
-                importData3rd.TorikomiUchiwakeTekiyo = this.deserializeImportData(stream) as IEnumerable<UdtDataTorikomiUchiwakeTekiyo>;
+                importData3rd.TorikomiUchiwakeTekiyo = this.formatter.Deserialize(stream) as IEnumerable<UdtDataTorikomiUchiwakeTekiyo>;
             }
 
             if (!this.writeImportData(importData3rd))
@@ -170,7 +170,7 @@ namespace K_ESCOMPASS_SERVER
             {
                 using (Stream stream = File.OpenRead(torikomiUchiwakeDalrivoBikoPath))
                 {
-                    importData4th.TorikomiUchiwakeDalrivoBiko = this.deserializeImportData(stream) as IEnumerable<UdtDataTorikomiUchiwakeDalrivoBiko>;
+                    importData4th.TorikomiUchiwakeDalrivoBiko = this.formatter.Deserialize(stream) as IEnumerable<UdtDataTorikomiUchiwakeDalrivoBiko>;
                 }
 
                 if (!this.writeImportData(importData4th))
@@ -180,18 +180,6 @@ namespace K_ESCOMPASS_SERVER
             }
 
             return true;
-        }
-
-        /// <summary>
-        /// 取込データファイルを、許可された型のみで復元します。
-        /// </summary>
-        /// <param name="stream">ストリーム</param>
-        /// <returns>復元結果</returns>
-        private object deserializeImportData(Stream stream)
-        {
-            BinaryFormatter importFormatter = new BinaryFormatter();
-            importFormatter.Binder = new ImportDataBinder();
-            return importFormatter.Deserialize(stream);
         }
 
         /// <summary>
