@@ -7,10 +7,8 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
     /// Parameter names and table types for the data import append step, keyed by the SeiriNo
     /// returned from WriteDatatorikomiII_GetSeiriNo. The first eight PRM_ strings and their TYPE_
     /// fields repeat those in WriteDatatorikomiKyotsu word for word, so a change to a shared table
-    /// type must be made in both classes. The pairing is by name and does not always hold.
-    /// PRM_UWAGAKI_SETEI_DETAIL_TYPE names "UdtUwagakiSeteiPrm", but TYPE_UWAGAKI_SETEI_DETAIL
-    /// holds typeof(UdtIOBukenSeteiDetail), the same type as TYPE_BUKEN_SETEI_DETAIL, whereas
-    /// UpdateTanka pairs the same string with typeof(UdtUwagakiSeteiPrm). The two DALRIVO_BIKO
+    /// type must be made in both classes. PRM_UWAGAKI_SETEI_DETAIL_TYPE names "UdtUwagakiSeteiPrm",
+    /// and TYPE_UWAGAKI_SETEI_DETAIL holds that type, as in UpdateTanka. The two DALRIVO_BIKO
     /// parameters have no TYPE_ entry, and their names lack the _TYPE suffix. PRM_SEIRI_NO_BIGINT
     /// is described as INTEGER yet named BIGINT, so check the procedure's declared type before
     /// binding it.
@@ -156,10 +154,10 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
         public static readonly Type TYPE_BUKEN_SETEI_DETAIL = typeof(UdtIOBukenSeteiDetail);
 
         /// <summary>
-        /// 型情報：(UDTIOBukenSeteiDetail)
+        /// 型情報：(UDTUwagakiSeteiPrm)
         /// 上書き設定詳細型
         /// </summary>
-        public static readonly Type TYPE_UWAGAKI_SETEI_DETAIL = typeof(UdtIOBukenSeteiDetail);
+        public static readonly Type TYPE_UWAGAKI_SETEI_DETAIL = typeof(UdtUwagakiSeteiPrm);
 
         #endregion
     }

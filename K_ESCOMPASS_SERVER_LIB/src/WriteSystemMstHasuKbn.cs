@@ -14,5 +14,6 @@ namespace K_ESCOMPASS_SERVER_LIB.Constant.Procedure
 
         public static readonly Type TYPE_MST_HASU_KBN_LIST = typeof(UdtMstHasuKbn);
         public static readonly Type TYPE_OYA_MST_HASU_KBN = typeof(UdtMstHasuKbn);
+        public static readonly Type TYPE_MST_HASU_KBN_DETAIL_LIST = typeof(UdtMstHasuKbnDetail);
     }
 }
