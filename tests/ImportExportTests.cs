@@ -240,6 +240,13 @@ namespace Tests
             WsDatateikyoRet ret = (WsDatateikyoRet)new BinaryFormatter().Deserialize(new MemoryStream(reply.Bytes));
             Assert.Equal("t1", ret.MeisaikeTekiyoRetList.Single().TEKIYO_NM);
             Assert.Equal(1, (int)Server.Params("ReadDatateikyoMeisaiTekiyo")["UdtDatateikyoPrm"][0]["BUKEN_NO"]);
+
+            // Nameless breakdowns after a numbered one get distinct negative numbers.
+            Server.Rows("ReadDataTekyoKamokubetsuTreeInf", new object[] { new { UCHIWAKE_NO = 7L }, new { KAMOKU_CD = "0000" }, new { KAMOKU_CD = "0000" } });
+            reply = Server.Post("H000_DataExport.svc/GetExportData", new { DataTeikyoInfo = new { BUKEN_NO = 1 }, KamokubetsuMode = 1 });
+            Assert.Equal("H000_GET_DATA_EXPORT.OK", reply.Status);
+            ret = (WsDatateikyoRet)new BinaryFormatter().Deserialize(new MemoryStream(reply.Bytes));
+            Assert.Equal(new long?[] { 7, -2, -1 }, ret.UchiwakeInfRetList.Select(r => r.UCHIWAKE_NO));
         }
 
         [Fact]

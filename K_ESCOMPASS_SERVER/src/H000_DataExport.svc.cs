@@ -811,18 +811,16 @@ namespace K_ESCOMPASS_SERVER
                 {
                     List<UdtDatateikyoUchiwakeInfRet> rtnList = new List<UdtDatateikyoUchiwakeInfRet>();
                     // Nameless breakdown rows get negative numbers. The counter starts at the
-                    // number of rows whose UCHIWAKE_NO is null. It drops by one after every row
-                    // while above zero, whatever that row holds, so the number a row gets depends
-                    // on its position. With rows [null, null, 7] the count is 2: the rows get -2
-                    // and -1, and 7 keeps its number.
+                    // number of rows whose UCHIWAKE_NO is null and drops by one after each row
+                    // that was numbered. With rows [7, null, null] the count is 2: 7 keeps its
+                    // number, and the null rows get -2 and -1.
                     int noUchiwakeNoCount = result.Where(x => x.UCHIWAKE_NO == null).Count();
                     foreach (var item in result)
                     {
                         if (item.UCHIWAKE_NO == null)
                         {
                             // Only null rows whose KAMOKU_CD is null or "0000" are renamed and
-                            // numbered. Other null rows pass through with UCHIWAKE_NO still null,
-                            // but they still lower the counter.
+                            // numbered. Other null rows pass through with UCHIWAKE_NO still null.
                             if (item.KAMOKU_CD == null || item.KAMOKU_CD == "0000")
                             {
                                 item.UCHIWAKE_NM = "（名称なし）";
@@ -830,7 +828,7 @@ namespace K_ESCOMPASS_SERVER
                             }
                         }
                         rtnList.Add(item);
-                        if (noUchiwakeNoCount > 0)
+                        if (item.UCHIWAKE_NO < 0 && noUchiwakeNoCount > 0)
                         {
                             noUchiwakeNoCount = noUchiwakeNoCount - 1;
                         }
