@@ -87,7 +87,7 @@ namespace Tests
         {
             Server.Rows("ReadProjectBukenPrmList", new[] { new { PROJECT_NO = 1, BUKEN_NO = 5, PROJECT_NM = "P" } });
             Server.Rows("ReadProjectInf", new[] { new { PROJECT_NO = 1, PROJECT_NM = "P" } });
-            var uchiwake = new[] { new { BUKEN_NO = 5, UCHIWAKE_NO = 11L }, new { BUKEN_NO = 5, UCHIWAKE_NO = 12L } };
+            var uchiwake = new[] { new { BUKEN_NO = 5, UCHIWAKE_NO = 11L, KEISAN_KEIHI_KBN = 2 }, new { BUKEN_NO = 5, UCHIWAKE_NO = 12L, KEISAN_KEIHI_KBN = 2 } };
             Server.Rows("ExportUchiwakeInf", uchiwake);
             Server.Rows("ExportUchiwakeDetail", new[] { new { BUKEN_NO = 5, UCHIWAKE_NO = 11L, UCHIWAKE_NM = "u1", TANI_NM = "m", UCHI_TN_KOTEI_FLG = true } });
 
@@ -96,7 +96,7 @@ namespace Tests
             Assert.Equal("C061_EXPORT_PROJECT_BUKEN.NORMAL", export.Status);
             Assert.Equal(5, (int)Server.Params("ExportUchiwakeInf")["UdtIOProjectBukenInf"].Single()["BUKEN_NO"]);
             Server.Rows("ImportProjectBukenII_GetSeiriNo", new[] { new { SERCHKEY_NO = 9 } });
-            Reply import = Server.Post("C062_ProjectBukenImport.svc/ImportProjectBuken", export.Bytes);
+            Reply import = Server.Post("C062_ProjectBukenImport.svc/ImportProjectBukenTnKoteiKeep", export.Bytes);
             Assert.Equal("C062_IMPORT_PROJECT_BUKEN.OK", import.Status);
             var appends = Server.Calls("ImportProjectBukenII_AppendData").Select(c => c["Params"]).ToList();
             Assert.Equal("P", (string)appends[0]["UdtProjectInf"].Single()["PROJECT_NM"]);
@@ -106,6 +106,13 @@ namespace Tests
             var detail = appends.SelectMany(a => a["UdtUchiwakeDetail"]).Single();
             Assert.Equal(new object[] { 5, 11L, "u1", "m", true },
                 new object[] { (int)detail["BUKEN_NO"], (long)detail["UCHIWAKE_NO"], (string)detail["UCHIWAKE_NM"], (string)detail["TANI_NM"], (bool)detail["UCHI_TN_KOTEI_FLG"] });
+
+            // The plain import keeps neither the fixed-price flags nor the expense kinds.
+            int staged = appends.Count;
+            Assert.Equal("C062_IMPORT_PROJECT_BUKEN.OK", Server.Post("C062_ProjectBukenImport.svc/ImportProjectBuken", export.Bytes).Status);
+            var plain = Server.Calls("ImportProjectBukenII_AppendData").Skip(staged).Select(c => c["Params"]).ToList();
+            Assert.False((bool)plain.SelectMany(a => a["UdtUchiwakeDetail"]).Single()["UCHI_TN_KOTEI_FLG"]);
+            Assert.Equal(new[] { 0, 0 }, plain.SelectMany(a => a["UdtUchiwakeInf"]).Select(r => (int)r["KEISAN_KEIHI_KBN"]));
         }
 
         [Fact]

@@ -94,6 +94,11 @@ namespace K_ESCOMPASS_SERVER
         private bool? kakudoCnvFlg { set; get; }
 
         /// <summary>
+        /// 一時テーブルへの登録に失敗した場合はtrue
+        /// </summary>
+        private bool appendError { set; get; }
+
+        /// <summary>
         /// The import list is split into UdtBukenInf rows first, because bukenInf is sent as a
         /// table parameter. ImportList must not be null, since the foreach in
         /// analyzeProjectBukenList throws on null. The procedure's rows are returned whatever the
@@ -144,13 +149,12 @@ namespace K_ESCOMPASS_SERVER
         {
             try
             {
-                // Both keep flags are set true on every entry. The wrappers that set them first
-                // end with the same values, and the resets guarded by "!= true" in
-                // readUchiwakeInf, readUchiwakeDetail and readMeisaiFuzokuDetail do not run on any
-                // path through this method. kakudoCnvFlg is not set here, so
+                // The keep flags stay as the wrapper entry points set them, and a direct call keeps
+                // neither, so the resets in readUchiwakeInf, readUchiwakeDetail and
+                // readMeisaiFuzokuDetail run. kakudoCnvFlg is not set here, so
                 // ImportProjectBuken_OPCD6 is the only shown caller that turns it on.
-                this.keisanKeihiKeep = true;
-                this.tankaKoteiKeep = true;
+                this.keisanKeihiKeep = this.keisanKeihiKeep ?? false;
+                this.tankaKoteiKeep = this.tankaKoteiKeep ?? false;
                 this.tempDirectory = FileUtility.CreateTempDirectory();
 
                 if (this.tempDirectory == null)
@@ -300,10 +304,10 @@ namespace K_ESCOMPASS_SERVER
                             .Take(FLASH_STEP);
 
                         // Each buken's files are staged before its flush, because flush works from
-                        // what is staged under seiriNo. A failed flush stops the loop, and earlier
-                        // passes are neither repeated nor undone here.
+                        // what is staged under seiriNo. A failed staging call or flush stops the
+                        // loop, and earlier passes are neither repeated nor undone here.
                         this.readEachFile(flashtemp);
-                        if (!this.flush())
+                        if (this.appendError || !this.flush())
                         {
                             this.setStatus(ServiceStatusConstant.C062_IMPORT_PROJECT_BUKEN.NG);
                             this.returnResponse();
@@ -422,8 +426,6 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="stream">インポート対象ストリーム</param>
         public void ImportProjectBukenTnKoteiKeep(Stream stream)
         {
-            // ImportProjectBuken sets tankaKoteiKeep to true again itself, so this gives the same
-            // flags as a direct call.
             this.tankaKoteiKeep = true;
             this.ImportProjectBuken(stream);
         }
@@ -435,8 +437,6 @@ namespace K_ESCOMPASS_SERVER
         /// <param name="stream"></param>
         public void ImportProjectBukenKeisanKeihiKeep(Stream stream)
         {
-            // ImportProjectBuken sets keisanKeihiKeep to true again itself, so this gives the same
-            // flags as a direct call.
             this.keisanKeihiKeep = true;
             this.ImportProjectBuken(stream);
         }
@@ -2046,6 +2046,7 @@ namespace K_ESCOMPASS_SERVER
                 }
                 else
                 {
+                    this.appendError = true;
                     return false;
                 }
             }
